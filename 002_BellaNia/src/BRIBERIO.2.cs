@@ -8,8 +8,6 @@ using System.Security.Permissions;
 using System.Management;
 using System.Threading;
 using ValleVo;
-using ValleVo.DO_Bluetooth;
-using ValleVo.DO_WiFi;
 using ValleVo.DO_TCPIP;
 using ValleVo.DO_USB;
 using ValleVo.DO_RS232;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using ValleVo;
-using PropertyGridEx;
 using CategoryAttribute = System.ComponentModel.CategoryAttribute;
 using System.ComponentModel;
 using System.Collections;

@@ -1,14 +1,9 @@
 using System;
 using ValleVo;
-using ValleVo.DO_ImageUtility;
-using ValleVo.DO_ImageUtility.DLL_Wrapper;
 using ValleVo.DO_RS232;
 using ValleVo.DO_TCPIP;
 using ValleVo.DO_Utility;
-using BellaNia.Common;
-using BellaNia.BRIBERIO_View.Forms;
 using BellaNia.Forms;
-using BellaNia.Print.Models.Summit800;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -77,7 +72,7 @@ namespace BellaNia
             QueryFullPrinterConfigurationMsgStr = string.Format(QueryFullPrinterConfigurationMsgStr,
                                                                  SendCmdStr);
             worker.ReportProgress(QUERY_PROGRESS_PERCENTANGE,
-                                  new BRIBERIOUserState(BRIBERIO.FormatSendingStatusMsg(QueryFullPrinterConfigurationMsgStr)));
+                                  new BRIBERIOUserState(FormatSendingStatusMsg(QueryFullPrinterConfigurationMsgStr)));
 
             // Send <STX>KQQQ command string to printer
             QueryAnswerStr = QueryPrinterKcQQQInformationWithRemoveUnwantedChars(DLPCmds,SendCmdStr);
@@ -107,7 +102,7 @@ namespace BellaNia
 
             // Report query give full printer configuration
             worker.ReportProgress(QUERY_PROGRESS_PERCENTANGE,
-                                  new BRIBERIOUserState(BRIBERIO.FormatReceivingStatusMsg(QueryAnswerStr)));
+                                  new BRIBERIOUserState(FormatReceivingStatusMsg(QueryAnswerStr)));
 
             // Remove the Escape control code, because the Escape control code exists in query response only
             QueryAnswerStr = g_DPL_PrinterObject.RemoveEscCharsFrString(QueryAnswerStr);
@@ -571,7 +566,7 @@ namespace BellaNia
                     g_DPL_PrinterObject.PrinterVersion.Length < 1)
                 {
                     ErrorInfoStr = GetTextFromResource("BRIBERIO_MISSING_FIRMWARE_INFORMATION");
-                    throw new DO_StatusException(BRIBERIO.FormatSendingErrorStatusMsg(ErrorInfoStr));
+                    throw new DO_StatusException(FormatSendingErrorStatusMsg(ErrorInfoStr));
                 }
 
                 string Temp;
@@ -615,7 +610,7 @@ namespace BellaNia
                     {
                         ErrorInfoStr = GetTextFromResource("BRIBERIO_MISSING_MODEL_INFORMATION_FR_VERSION");
                         ErrorInfoStr = string.Format(ErrorInfoStr, g_DPL_PrinterObject.PrinterVersion);
-                        throw new DO_StatusException(BRIBERIO.FormatSendingErrorStatusMsg(ErrorInfoStr));
+                        throw new DO_StatusException(FormatSendingErrorStatusMsg(ErrorInfoStr));
                     }
 
                     Temp = g_DPL_PrinterObject.PrinterVersion.Substring(StartIndex, EndIndex - StartIndex);

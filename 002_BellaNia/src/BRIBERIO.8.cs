@@ -14,7 +14,7 @@ using System.Text;
 
 using ValleVo;
 using ValleVo.DO_USB;
-using ValleVo.DO_Global;
+using static ValleVo.DO_Global;
 using ValleVo.DPL_PrinterHelper;
 
 namespace BellaNia
@@ -258,7 +258,7 @@ namespace BellaNia
                 // Entries are appended in a fixed order: USB printers, driver-backed parallel
                 // printers, raw parallel ports, then CDC printers. Duplicates are skipped by exact
                 // string match.
-                foreach (DO_USB.DO_USBPrinterClassContext UsbContext in g_ListOfDOPrinterContext)
+                foreach (ValleVo.DO_USB.DO_USBPrinterClassContext UsbContext in g_ListOfDOPrinterContext)
                 {
                     tabString = UsbContext.USBPortStr + PORT_NAME_SEPARATOR_STR + UsbContext.PrinterNameStr;
 
@@ -271,7 +271,7 @@ namespace BellaNia
                     }
                 }
 
-                foreach (DO_USB.DO_USBPrinterClassContext ParallelPortContext in g_ListOfDOParalellPrinterContext)
+                foreach (ValleVo.DO_USB.DO_USBPrinterClassContext ParallelPortContext in g_ListOfDOParalellPrinterContext)
                 {
                     tabString = ParallelPortContext.USBPortStr + PORT_NAME_SEPARATOR_STR + ParallelPortContext.PrinterNameStr;
 
@@ -293,7 +293,7 @@ namespace BellaNia
                     // A raw parallel port is offered only when no driver-backed parallel printer
                     // already covers it. The match is a substring test of the port name inside the
                     // printer's port string.
-                    foreach (DO_USB.DO_USBPrinterClassContext Parallelcontext in g_ListOfDOParalellPrinterContext)
+                    foreach (ValleVo.DO_USB.DO_USBPrinterClassContext Parallelcontext in g_ListOfDOParalellPrinterContext)
                     {
                         if (Parallelcontext.USBPortStr.Contains(ParallelPortContext.PortNameStr))
                         {

@@ -134,13 +134,12 @@ namespace BellaNia
         public const string BRIBERIO_TREEVIEW_HCC_NAME = "HCCSettings";
         public BRIBERIO_QueryProgressForm g_BRIBERIOProgressForm;
         public BRIBERIOBackgroundWorkerHelper m_BackgroundWorkerHelper;
-        private List<DO_USB.DO_USBPrinterClassContext> g_ListOfDOPrinterContext;
-        private List<DO_USB.DO_USBPrinterClassContext> g_ListOfDOParalellPrinterContext;
+        private List<ValleVo.DO_USB.DO_USBPrinterClassContext> g_ListOfDOPrinterContext;
+        private List<ValleVo.DO_USB.DO_USBPrinterClassContext> g_ListOfDOParalellPrinterContext;
         private List<DO_ParallelContext> g_ListOfParallelPortContext;
-        private List<DO_USB.DO_USBCDCClassContext> g_ListOfDOCDCPrinterContext;
-        public static ResourceManager g_ResMgr;
-        public DO_TCPIP.DO_TCPIPContext g_BRIBERIO_TCPIPContextInformation;
-        public DO_USB.DO_USBPrinterClassContext g_BRIBERIO_USBPrinterClassContext;
+        private List<ValleVo.DO_USB.DO_USBCDCClassContext> g_ListOfDOCDCPrinterContext;
+        public ValleVo.DO_TCPIP.DO_TCPIPContext g_BRIBERIO_TCPIPContextInformation;
+        public ValleVo.DO_USB.DO_USBPrinterClassContext g_BRIBERIO_USBPrinterClassContext;
 
         public DO_ParallelContext g_BRIBERIO_ParallelContext;
 
@@ -440,7 +439,7 @@ namespace BellaNia
                     BRIBERIOSerialPort.DataBits,
                     BRIBERIOSerialPort.StopBits.ToString(),
                     BRIBERIOSerialPort.Parity.ToString(),
-                    DO_RS232.DO_RS232Comm.HandshakesMappingStr[BRIBERIOSerialPort.Handshake.ToString()]));
+                    ValleVo.DO_RS232.DO_RS232Comm.HandshakesMappingStr[BRIBERIOSerialPort.Handshake.ToString()]));
             }
             else if (CommMethod == DO_Global.DO_COMMUNCATION_METHOD.TCPIP.ToString())
             {

@@ -21,6 +21,7 @@ namespace BellaNia
 
         public System.Windows.Forms.Panel DataUIPanel;
         public UserControl m_BasedUserControl { get; set; }
+        protected static BRIBERIO MainForm { get { return BRIBERIO.MainForm; } }
         public System.Collections.Hashtable m_Key_Value_Pair_Dictionary;
         
         public string m_QueryCmd_For_Configuration = DO_DPL_CommandTypes.STX_KcQQQ_Command_Str;

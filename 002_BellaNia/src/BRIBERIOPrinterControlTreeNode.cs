@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Resources;
 
 using ValleVo;
-using ValleVo.Utility;
-using ValleVo.Utility.InterDeviceCommunication;
  
 namespace BellaNia
 {

@@ -18,6 +18,7 @@ namespace BellaNia
     IsNullable = false)]
     public class BRIBERIOPrinterDiagnosticParam
     {
+        private static BRIBERIO MainForm { get { return BRIBERIO.MainForm; } }
         /****
         * Define variables to serialize.
         ****/

@@ -152,13 +152,13 @@ namespace BellaNia
                     worker.ReportProgress(percentageCompleted,
                                 new BRIBERIOUserState(MainForm.FormatSendingStatusMsg(StatusStr)));
 
-                    StatusStr = MainForm.GetTextFromResource("BRIBERIO_OPEN_COMMUNICATION_CHANNEL");
+                    StatusStr = BRIBERIO.GetTextFromResource("BRIBERIO_OPEN_COMMUNICATION_CHANNEL");
                     worker.ReportProgress(percentageCompleted,
                                 new BRIBERIOUserState(MainForm.FormatSendingStatusMsg(StatusStr)));
                     if (DLP.OpenCommChannel() == false)
-                        throw new DO_StatusException(MainForm.GetTextFromResource("BRIBERIO_OPEN_COMMUNICATION_CHANNEL_FAILED"));
+                        throw new DO_StatusException(BRIBERIO.GetTextFromResource("BRIBERIO_OPEN_COMMUNICATION_CHANNEL_FAILED"));
 
-                    StatusStr = MainForm.GetTextFromResource("BRIBERIO_SEND_CONFIGURE_VALUE_TO_PRINTER");
+                    StatusStr = BRIBERIO.GetTextFromResource("BRIBERIO_SEND_CONFIGURE_VALUE_TO_PRINTER");
                     // The full command text fills the placeholder of the resource string.
                     StatusStr = String.Format(StatusStr, cmdStr);
                     worker.ReportProgress(percentageCompleted,
@@ -176,9 +176,9 @@ namespace BellaNia
                     if (MainForm.g_DPL_PrinterObject.ParseAGroupFromACmdTableForCurrentValueOnly(BackGroundWorkerResultStr,
                                     "G[",
                                     m_Key_Value_Pair_Dictionary) == false)
-                        throw new DO_StatusException(MainForm.GetTextFromResource("BRIBERIO_PARSE_NE_GENERAL_GROUP_FAILED"));
+                        throw new DO_StatusException(BRIBERIO.GetTextFromResource("BRIBERIO_PARSE_NE_GENERAL_GROUP_FAILED"));
 
-                    StatusStr = MainForm.GetTextFromResource("BRIBERIO_CONFIGURE_UPDATE_VALUE_DONE");
+                    StatusStr = BRIBERIO.GetTextFromResource("BRIBERIO_CONFIGURE_UPDATE_VALUE_DONE");
                     worker.ReportProgress(100,
                                 new BRIBERIOUserState(MainForm.FormatSendingStatusMsg(StatusStr)));
 

@@ -6,7 +6,6 @@ using System.Text.RegularExpressions;
 
 using ValleVo;
 
-using SystemDictionary = System.Collections.Generic.Dictionary<string, DO_DPL_Command>;
 using DictionaryIterator = System.Collections.Generic.KeyValuePair<string, object>;
 using SystemStringDictionary = System.Collections.Generic.Dictionary<string, string>;
 using System.ComponentModel;

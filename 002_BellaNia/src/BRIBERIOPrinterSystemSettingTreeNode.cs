@@ -6,13 +6,11 @@ using System.Windows.Forms;
 
 using ValleVo;
 
-using SystemDictionary = System.Collections.Generic.Dictionary<string, DO_DPL_Command>;
 using DictionaryIterator = System.Collections.Generic.KeyValuePair<string, object>;
 using SystemStringDictionary = System.Collections.Generic.Dictionary<string, string>;
 
 using System.ComponentModel;
 using BellaNia.Forms;
-using ValleVo.Utility;
 
 namespace BellaNia
 {

@@ -707,9 +707,9 @@ namespace BellaNia
             try
             {
                 string Status;
-                // Precondition: the channel object is a DO_TCPIP.DO_TCPIPComm. This method is only
+                // Precondition: the channel object is a ValleVo.DO_TCPIP.DO_TCPIPComm. This method is only
                 // queued from the TCP/IP branch of DownloadBinFileViaCopyFileMethod.
-                string IPAddress = (DPLCmd.GetCommObj() as DO_TCPIP.DO_TCPIPComm).TCPIPContext.IPAddressStr;
+                string IPAddress = (DPLCmd.GetCommObj() as ValleVo.DO_TCPIP.DO_TCPIPComm).TCPIPContext.IPAddressStr;
                 
                 // Up to 180 rounds of two pings each, every ping with a 120 ms timeout. No sleep
                 // follows a failed round, so a round lasts as long as its pings take to fail. The

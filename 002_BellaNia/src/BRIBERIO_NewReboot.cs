@@ -324,10 +324,10 @@ namespace BellaNia
             // WorkerThreadHelper and m_BackgroundWorkerHelper are two separate instances.
             WorkerThreadHelper = new BRIBERIOBackgroundWorkerHelper();
 
-            g_ListOfDOPrinterContext = new List<DO_USB.DO_USBPrinterClassContext>();
-            g_ListOfDOParalellPrinterContext = new List<DO_USB.DO_USBPrinterClassContext>();
+            g_ListOfDOPrinterContext = new List<ValleVo.DO_USB.DO_USBPrinterClassContext>();
+            g_ListOfDOParalellPrinterContext = new List<ValleVo.DO_USB.DO_USBPrinterClassContext>();
             g_ListOfParallelPortContext = new List<DO_ParallelContext>();
-            g_ListOfDOCDCPrinterContext = new List<DO_USB.DO_USBCDCClassContext>();
+            g_ListOfDOCDCPrinterContext = new List<ValleVo.DO_USB.DO_USBCDCClassContext>();
 
             mainForm = this;
             InitializeComponent();

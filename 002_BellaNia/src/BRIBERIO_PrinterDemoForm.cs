@@ -324,7 +324,7 @@ namespace BellaNia
                             }
 
                             strCompletedMsg = String.Format(sCurrentStatusMsg, delayCountDown);
-                            bgw.ReportProgress(nPercentProgress, new BRIBERIOUserState(null,
+                            bgw.ReportProgress(nPercentProgress, new BRIBERIOUserState((string)null,
                                 BRIBERIO.MainForm.FormatSendingStatusMsg(strCompletedMsg)));
 
                             if (delayCountDown > 0)
@@ -489,7 +489,7 @@ namespace BellaNia
                         strCompletedMsg = BRIBERIO.GetTextFromResource("BRIBERIO_PRINTER_DEMO_DELAY_BETWEEN_PRINTING_FILE");
                         strCompletedMsg = String.Format(strCompletedMsg, PrinterDemoPara.DelayBetweenEachFilePrinting);
 
-                        bgw.ReportProgress(nPercentProgress, new BRIBERIOUserState(null,
+                        bgw.ReportProgress(nPercentProgress, new BRIBERIOUserState((string)null,
                             BRIBERIO.MainForm.FormatSendingStatusMsg(strCompletedMsg)));
 
                         // Runs after every file, the last one included, so a pass ends with this

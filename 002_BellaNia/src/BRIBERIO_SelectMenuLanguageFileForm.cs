@@ -50,7 +50,7 @@ namespace BellaNia
             // not cause validation, so the dialog can be closed with an invalid path.
             if (this.ValidateChildren() == false)
             {
-                MessageBox.Show(MainForm.GetTextFromResource("BRIBERIO_INVALID_INPUT_DATA_ON_FORM"),
+                MessageBox.Show(BRIBERIO.GetTextFromResource("BRIBERIO_INVALID_INPUT_DATA_ON_FORM"),
                             ((Button)sender).Text.ToString(),
                              MessageBoxButtons.OK, MessageBoxIcon.Error);
 
@@ -75,7 +75,7 @@ namespace BellaNia
             // the moment Add is pressed.
             if (InputText.Length == 0 || (File.Exists(InputText) == false))
             {
-                ErrorStr = MainForm.GetTextFromResource("BRIBERIO_MENU_LANGUAGE_FILE_INVALID_FILE");
+                ErrorStr = BRIBERIO.GetTextFromResource("BRIBERIO_MENU_LANGUAGE_FILE_INVALID_FILE");
                 // A newline fills the placeholder, which splits the message over two lines.
                 ErrorStr = String.Format(ErrorStr, "\n");
                 e.Cancel = true;

@@ -172,7 +172,7 @@ namespace BellaNia
             // 999999.
             Cmd.Append(nLengthOfCertificate.ToString("D6"));
             Cmd.Append(0.ToString("D8"));
-            Cmd.Append(DO_Utility.DO_String.ByteArrayToHexString(PayLoad));
+            Cmd.Append(ValleVo.DO_Utility.DO_String.ByteArrayToHexString(PayLoad));
 
             // The CRC runs over the raw payload bytes, not over the hex text appended above.
             uint CrcValue = 0xFFFFFFFF;

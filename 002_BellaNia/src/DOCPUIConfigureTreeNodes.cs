@@ -669,7 +669,7 @@ namespace BellaNia
                             // reloaded. This returns BRIBERIOSerialPort to the settings last written
                             // to the configuration file.
                             commChannel.CloseCommChannel();
-                            DO_RS232.DO_SerializeSerialPort.LoadSerialConfiguration(BRIBERIO.MainForm.BRIBERIOSerialPort, BRIBERIO.MainForm.BRIBERIO_SERIAL_PORT_CONFIG_FULL_FILENAME);
+                            ValleVo.DO_RS232.DO_SerializeSerialPort.LoadSerialConfiguration(BRIBERIO.MainForm.BRIBERIOSerialPort, BRIBERIO.MainForm.BRIBERIO_SERIAL_PORT_CONFIG_FULL_FILENAME);
 
                             // Cancel is set before the throw. The run ends both flagged as
                             // cancelled and with the failure message reported by the catch below.
@@ -683,7 +683,7 @@ namespace BellaNia
 
                         // The new serial settings are written only after the printer has answered
                         // on them. A failed change never overwrites the saved file.
-                        DO_RS232.DO_SerializeSerialPort.SaveSerialConfiguration(BRIBERIO.MainForm.BRIBERIOSerialPort, BRIBERIO.MainForm.BRIBERIO_SERIAL_PORT_CONFIG_FULL_FILENAME);
+                        ValleVo.DO_RS232.DO_SerializeSerialPort.SaveSerialConfiguration(BRIBERIO.MainForm.BRIBERIOSerialPort, BRIBERIO.MainForm.BRIBERIO_SERIAL_PORT_CONFIG_FULL_FILENAME);
 
                     }
 
