@@ -24,6 +24,7 @@ namespace BellaNia
         {
             get { return mainForm; }
         }
+        public const int INVALID_SELECTION = -1;
         private DO_RemoteLaunchContext g_RemoteLaunchContext;
 
         public BRIBERIO_PRINTER_TYPES g_PrinterType = BRIBERIO_PRINTER_TYPES.NOT_SET;

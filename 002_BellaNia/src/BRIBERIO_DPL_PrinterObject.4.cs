@@ -68,6 +68,14 @@ namespace BellaNia
       /// This member variable will hold the retrieve FTP pasword
       /// </summary>
       public string m_password = "";
+      /// <summary>
+      /// Row labels (CommandAttribute names) that the grids and user controls match by text.
+      /// </summary>
+      public const string DHCP_OPTION_COLUMN_NAME_STR = "User Class Option for DHCP (DHCP Option 77)";
+      public const string NETWORK_AUTHENTICATION_TYPE_LABEL = "Network Authentication Type";
+      public const string EAP_TYPE_LABEL = "EAP Type";
+      public const string PHASE_2_METHOD_LABEL = "Phase 2 Method";
+      public const string SELECTED_TOGGLE_INPUT_MODE_LABEL_STR = "Selected Toggle Input Modes for Auto Input Mode";
 
       /// <summary>
       /// CProcessCommandStrings constructor.

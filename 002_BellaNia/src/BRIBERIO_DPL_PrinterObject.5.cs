@@ -1375,6 +1375,19 @@ namespace BellaNia
 
         }
 
+        /// <summary>
+        /// Reverses EncryptCredentialInformation on the same four fields.
+        /// </summary>
+        public void DecryptCredentialInformation()
+        {
+            ValleVo.DO_Crypto_Symmetric.DO_Crypto myCrypto = new ValleVo.DO_Crypto_Symmetric.DO_Crypto();
+
+            m_Passphrase = myCrypto.DecryptData(m_Passphrase);
+            m_Passkey = myCrypto.DecryptData(m_Passkey);
+            m_username = myCrypto.DecryptData(m_username);
+            m_password = myCrypto.DecryptData(m_password);
+        }
+
 
 
 
