@@ -20,6 +20,8 @@ namespace ValleVo
         {
             DO_SE_INVALID_PORT = 0,
             DO_SE_WRITE_TIMEOUT = 1,
+            CommunicationError = 2,
+            DLP_TIME_OUT = 3,
             DO_SE_UNKNOWN = 65535
         }
 

@@ -24,6 +24,10 @@ namespace ValleVo
         public const String DO_CONTROL_CODE_DEFAULT_ESC_STR = "0x1B";
         #endregion
 
+        public const byte DO_COMMAND_RX_TERMINAL_CHAR_CR = 0x0D;
+        public const byte DO_COMMAND_RX_TERMINAL_CHAR_LF = 0x0A;
+        public const byte DO_COMMAND_RX_TERMINAL_CHAR_ETX = 0x03;
+
         /// <summary>
         /// The base name must match the embedded resource name. GetString returns null for a key
         /// that is not in the resources.
@@ -37,8 +41,9 @@ namespace ValleVo
         {
             Update_Available_Connections_For_Printer,
             RS232,
-            TCP_IP,
-            USB_VIRTUAL_COM,
+            TCPIP,
+            RS232_USB_VCP,
+            BLUETOOTH_SERIALPORT,
             LAST_COMMUNICATION_MARK
         }
 
@@ -154,7 +159,22 @@ namespace ValleVo
             DO_MP_NOVA_II,
             DO_MP_COMPACT_III,
 
-            DO_UNKNOWN = 0xFFFF
+            DO_UNKNOWN = 0xFFFF,
+            A_ClassMII, AMPROLINE, AON_2X2FAMILY, COBRA_U, DO_PRINTER_MODEL_MAKITA, DO_PRINTER_MODEL_NETIRA, DO_PRINTER_MODEL_NETIRA_RL4, DO_PRINTER_MODEL_TAMPA,
+            DO_PRINTER_MODEL_XILOG, DO_PRINTER_MODEL_XILOG_RL4, DPL_BSX, DPL_BSX5, DPL_BSX6, DPL_BSX_C, DPL_BSX_C_NON_RFID, DPL_G_SERIES,
+            DPL_G_SERIES_C, DPL_G_SERIES_C_NON_RFID, DPL_PSX_PRO, DPL_PSX_PRO_C, DPL_PX4I, DPL_PX4I_C, DPL_PX4I_C_NON_RFID, DPL_RX2A,
+            DPL_RX2A_C, DPL_RX3, DPL_RX3A, DPL_RX3A_C, DPL_RX3C, DPL_RX4, DPL_RX4C, DPL_UNKNOWN,
+            E4310C, E_4310B, E_ClassMII, E_ClassMIII_BSC, E_ClassMIII_BSC_32MB_SDRAM, E_ClassMIII_BSC_ADV, E_ClassMIII_BSC_ADV_Alternate, E_ClassMIII_Pro,
+            E_ClassMIII_ProPlus, GUARDIAN, GUARDIAN_2, H_Class, I_Class, I_ClassMII, IFAMILY, LB404,
+            LEGACY_T, LL320, LL404, LL404_LEGACY, LP2, LT404, M_ClassMII, M_ClassMIII,
+            MARK_II, MARK_III, MODEL_E_PLUS, MODEL_EFAMILY, MODEL_EIII_ADVANCE_WLRW, MODEL_EIII_PRO, MODEL_EIII_PRO_FLRW, MODEL_EIII_PRO_FLRW_RELEASE_4,
+            MODEL_EIII_PRO_PLUS, MODEL_EIII_PRO_WLRW, MODEL_EPLUS5, MODEL_HFAMILY, MODEL_NETIRA_T2, MP_Compact4_Mark_III, MP_COMPACT_4, MP_COMPACT_4_U,
+            MP_COMPACT_M3, MP_NOVA, MP_Nova4_Mark_II, MP_NOVA_M2, NIRA_1, NIRA_2, NOVA_4, NOVA_4N,
+            NOVA_ICLASS_MARK_II, PC23D, PC23D_LEGACY, PC43D_LEGACY, PC43DA, PF42D, PF4i, PF8d,
+            PF8t, PF8t_GEN4, PLT, RL3, RL320, RL4, RL4_1, RL_2,
+            RL_4, RL_4U, RL_BATTERY, RL_MARK_II, RT410, RT412, RT421, RT42K,
+            RT431, RT431_LEGACY, S_Class, S_ClassMII, SAVANNA_U, SAVANNA_U2, SPECTRUM_ARRAY2, SPECTRUM_ARRAY3,
+            SPECTRUM_ARRAY4, Unknown, VELOCITY
         }
 
         /// <summary>
@@ -325,6 +345,9 @@ namespace ValleVo
             "DPL",        
             "EZ-Print"
         };
+
+        /// <summary>Indexes StoredLabelTypeStrs.</summary>
+        public enum StoredLabelTypeRange { StoredLabelTypeRange_Graphical, StoredLabelTypeRange_EZ }
 
         #endregion public Pre-defined Menu items
     }
