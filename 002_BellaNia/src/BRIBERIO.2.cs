@@ -756,7 +756,7 @@ namespace BellaNia
             bool bRelease = false;
             // This only applies to the USB virtual COM port method; any other method returns false
             // without searching.
-            if (!MainForm.AppsSettings.CommunicationMethodStr.Contains(DO_Global.DO_COMMUNCATION_METHOD.USB_Virtual_COM_Port.ToString())) return bRelease;
+            if (!MainForm.AppsSettings.CommunicationMethodStr.Contains(DO_Global.DO_COMMUNCATION_METHOD.RS232_USB_VCP.ToString())) return bRelease;
             try
             {
                 string strDisplay = GetTextFromResource("BRIBERIO_USB_VIRTUAL_COM_DETECT_UPDATE_PROGRESS");

@@ -419,7 +419,7 @@ namespace BellaNia
                     || ePrinterModel == DO_Global.DO_PRINTER_MODEL.LEGACY_T || ePrinterModel == DO_Global.DO_PRINTER_MODEL.MARK_II || ePrinterModel == DO_Global.DO_PRINTER_MODEL.NOVA_4N)
                 {
                     NodeTreeNames.Add(BRIBERIO.BRIBERIO_TREEVIEW_GENERAL_NETWORK_NAME);
-                    if (g_PrinterType == BRIBERIO_PRINTER_TYPES.WIFI)
+                    if (g_PrinterType == BRIBERIO_PRINTER_TYPES.WIFI_801_11)
                     {
                         NodeTreeNames.Add(BRIBERIO.BRIBERIO_TREEVIEW_LEGACY_DESKTOP_WIFI_SETTING_NAME);
                     }
@@ -438,7 +438,7 @@ namespace BellaNia
                         NodeTreeNames.Add(BRIBERIO.BRIBERIO_TREEVIEW_WIFI_NAME);
                         NodeTreeNames.Add(BRIBERIO.BRIBERIO_TREEVIEW_BLUETOOTH_NAME);
                     }
-                    else if (g_PrinterType == BRIBERIO_PRINTER_TYPES.WIFI)
+                    else if (g_PrinterType == BRIBERIO_PRINTER_TYPES.WIFI_801_11)
                     {
                         NodeTreeNames.Add(BRIBERIO.BRIBERIO_TREEVIEW_GENERAL_NETWORK_NAME);
                         NodeTreeNames.Add(BRIBERIO.BRIBERIO_TREEVIEW_WIRELESS_GENERAL_NETWORK_NAME);

@@ -86,7 +86,7 @@ namespace BellaNia
                     SerialPort Port = this.BRIBERIOSerialPort;
                     InfoStr = "-->" + Port.PortName;
                 }
-                else if (CommunicationMethodstr == DO_COMMUNCATION_METHOD.RS232_ETHERNET.ToString())
+                else if (CommunicationMethodstr == DO_COMMUNCATION_METHOD.TCPIP.ToString())
                 {
                     InfoStr = string.Format("-->{0}:{1}", this.g_BRIBERIO_TCPIPContextInformation.IPAddressStr, this.g_BRIBERIO_TCPIPContextInformation.TCPIPPortNumber);
                 }
@@ -129,7 +129,7 @@ namespace BellaNia
                         WriteTimeout = BRIBERIOSerialPort.WriteTimeout
                     };
                 }
-                else if (CommunicationMethodstr == DO_COMMUNCATION_METHOD.RS232_ETHERNET.ToString())
+                else if (CommunicationMethodstr == DO_COMMUNCATION_METHOD.TCPIP.ToString())
                 {
                     CommunicationObject = new DO_TCPIPContext(this.g_BRIBERIO_TCPIPContextInformation);
                 }
@@ -207,7 +207,7 @@ namespace BellaNia
                     ? ("USB Virtual COM Port: " + BRIBERIOSerialPort.PortName)
                     : BRIBERIOSerialPort.PortName);
             }
-            else if (CommunicationMethodstr == DO_COMMUNCATION_METHOD.RS232_ETHERNET.ToString())
+            else if (CommunicationMethodstr == DO_COMMUNCATION_METHOD.TCPIP.ToString())
             {
                 DOPrinter = new DO_DPL(new ValleVo.DO_TCPIP.DO_TCPIPComm(this.g_BRIBERIO_TCPIPContextInformation));
                 MsgStr = GetTextFromResource("BRIBERIO_CREATE_TCPIP_COMMUNICATION_CHANNEL");
@@ -288,7 +288,7 @@ namespace BellaNia
                     ? ("USB Virtual COM Port: " + serialPort.PortName)
                     : serialPort.PortName);
             }
-            else if (CommunicationMethodstr == DO_COMMUNCATION_METHOD.RS232_ETHERNET.ToString())
+            else if (CommunicationMethodstr == DO_COMMUNCATION_METHOD.TCPIP.ToString())
             {
                 DO_TCPIPContext tcpipPort = (DO_TCPIPContext)(CommunicationObject);
                 //Setup the TCPIP communications channel.
@@ -374,7 +374,7 @@ namespace BellaNia
                     ? ("USB Virtual COM Port: " + BRIBERIOSerialPort.PortName)
                     : BRIBERIOSerialPort.PortName);
             }
-            else if (MainForm.AppsSettings.CommunicationMethodStr == DO_COMMUNCATION_METHOD.RS232_ETHERNET.ToString())
+            else if (MainForm.AppsSettings.CommunicationMethodStr == DO_COMMUNCATION_METHOD.TCPIP.ToString())
             {
                 DOPrinter = new DO_DPL(new ValleVo.DO_TCPIP.DO_TCPIPComm(g_BRIBERIO_TCPIPContextInformation));
                 MsgStr = GetTextFromResource("BRIBERIO_CREATE_TCPIP_COMMUNICATION_CHANNEL");

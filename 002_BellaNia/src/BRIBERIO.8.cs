@@ -37,6 +37,7 @@ namespace BellaNia
             BLUETOOTH = 1,
             WIRED_LAN = 2,
             WIFI_BLUETOOTH = 3,
+            NOT_SET = -1,
             NONE = 0xFF
         }
 
@@ -141,7 +142,7 @@ namespace BellaNia
         {
             // The method prefix keeps CDC entries distinct from other port names in the combo box.
             // A CDC entry is only found again if the caller builds the string the same way.
-            return DO_COMMUNCATION_METHOD.USBCDC + PORT_NAME_SEPARATOR_STR + PortName;
+            return DO_COMMUNCATION_METHOD.RS232_USB_VCP + PORT_NAME_SEPARATOR_STR + PortName;
         }
         
         public void UpdateCommunicationIndex(int nIndex)

@@ -297,7 +297,7 @@ namespace BellaNia
             {
                 string MethodStr = ((DO_Global.DO_COMMUNCATION_METHOD)MethodIndex).ToString();
                 // The USB virtual COM port entry is not listed
-                if (MethodStr != DO_Global.DO_COMMUNCATION_METHOD.USB_VCOM.ToString())
+                if (MethodStr != DO_Global.DO_COMMUNCATION_METHOD.RS232_USB_VCP.ToString())
                 {
                     toolStripComboBoxCommunicationMethod.Items.Add(MethodStr);
                 }
@@ -427,7 +427,7 @@ namespace BellaNia
             StringBuilder StatusText = new StringBuilder();
             // AppsSettings must be loaded before this runs, because every branch reads from it.
             string CommMethod = AppsSettings.CommunicationMethodStr;
-            string VirtualComMethod = DO_Global.DO_COMMUNCATION_METHOD.USB_VCOM.ToString();
+            string VirtualComMethod = DO_Global.DO_COMMUNCATION_METHOD.RS232_USB_VCP.ToString();
 
             // RS232 and TCPIP are matched by exact text, while the remaining methods are matched
             // by substring. Renaming an enum member therefore changes which branch a saved setting

@@ -601,7 +601,7 @@ namespace BellaNia
 
                     // String values are escaped and quoted after the key lookup, so the mapped key
                     // is what gets quoted.
-                    if(CommandAttr.DataType == EnumAttributeType.String)
+                    if(CommandAttr.DataType == CommandAttribute.DPL_DATA_TYPE.DPL_DT_STRING)
                     {
                         valuestr = BRIBERIO.MainForm.g_DPL_PrinterObject.AddEscapeCharsAndSingleQuotesToString(valuestr);
                     }

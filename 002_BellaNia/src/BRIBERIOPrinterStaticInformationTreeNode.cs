@@ -127,7 +127,7 @@ namespace BellaNia
                     dgv.Rows.Add("Bluetooth Device Address", strBluetoothAddr);
                 }
             }
-            else if (BRIBERIO.MainForm.g_PrinterType == BRIBERIO.BRIBERIO_PRINTER_TYPES.WIFI)
+            else if (BRIBERIO.MainForm.g_PrinterType == BRIBERIO.BRIBERIO_PRINTER_TYPES.WIFI_801_11)
             {
                 strMacAddr = PrinterObject.GetPrinterFormatedRadioMACAddress();
                 if (strMacAddr.Length > 0)

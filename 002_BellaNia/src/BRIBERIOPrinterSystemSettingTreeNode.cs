@@ -174,7 +174,7 @@ namespace BellaNia
                         }
                     }
                     
-                    if (obj.DataType == DO_DPL_COMMAND_DATA_TYPE.DO_DPL_STRING)
+                    if (obj.DataType == CommandAttribute.DPL_DATA_TYPE.DPL_DT_STRING)
                     {
                         output = BRIBERIO.MainForm.g_DPL_PrinterObject.AddEscapeCharsAndSingleQuotesToString(output);
                     }

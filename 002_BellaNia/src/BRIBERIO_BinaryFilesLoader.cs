@@ -820,7 +820,7 @@ namespace BellaNia
                         // WaitForPrinterEx2 with the channel left as it is. On this path the fixed
                         // sleeps add up to 23 s per file change besides the ping wait: 1 + 2 + 10
                         // + 10.
-                        if (BRIBERIO.MainForm.AppsSettings.CommunicationMethodStr == DO_Global.DO_COMMUNCATION_METHOD.DOM_TCPIP_OVER_ETHERNET.ToString())
+                        if (BRIBERIO.MainForm.AppsSettings.CommunicationMethodStr == DO_Global.DO_COMMUNCATION_METHOD.TCPIP.ToString())
                         {
                             Thread.Sleep(2000);
                             //printer may be rebooted, so close communication channel.
@@ -958,10 +958,10 @@ namespace BellaNia
                 case BRIBERIOBinaryFileLoaderParam.BinaryFileLoader_Mode.BFL_APPLICATION_MODE:
                     // && binds tighter than ||, so the last clause accepts a method name
                     // containing both "USB" and "-->".
-                    if (BRIBERIO.MainForm.AppsSettings.CommunicationMethodStr == DO_Global.DO_COMMUNCATION_METHOD.DOM_BI_DIRECTIONAL.ToString() ||
-                        BRIBERIO.MainForm.AppsSettings.CommunicationMethodStr.Contains(DO_Global.DO_COMMUNCATION_METHOD.DOM_USB.ToString()) ||
+                    if (BRIBERIO.MainForm.AppsSettings.CommunicationMethodStr == DO_Global.DO_COMMUNCATION_METHOD.RS232.ToString() ||
+                        BRIBERIO.MainForm.AppsSettings.CommunicationMethodStr.Contains(DO_Global.DO_COMMUNCATION_METHOD.RS232_USB_VCP.ToString()) ||
                         BRIBERIO.MainForm.AppsSettings.CommunicationMethodStr.Contains("LPT") ||
-                        BRIBERIO.MainForm.AppsSettings.CommunicationMethodStr == DO_Global.DO_COMMUNCATION_METHOD.DOM_TCPIP_OVER_ETHERNET.ToString() ||
+                        BRIBERIO.MainForm.AppsSettings.CommunicationMethodStr == DO_Global.DO_COMMUNCATION_METHOD.TCPIP.ToString() ||
                         BRIBERIO.MainForm.AppsSettings.CommunicationMethodStr.Contains("USB") && BRIBERIO.MainForm.AppsSettings.CommunicationMethodStr.Contains("-->"))
                     {
                         bValid = true;
@@ -972,7 +972,7 @@ namespace BellaNia
                     }
                     break;
                 case BRIBERIOBinaryFileLoaderParam.BinaryFileLoader_Mode.BFL_BOOT1_MODE:
-                    if (BRIBERIO.MainForm.AppsSettings.CommunicationMethodStr == DO_Global.DO_COMMUNCATION_METHOD.DOM_BI_DIRECTIONAL.ToString())
+                    if (BRIBERIO.MainForm.AppsSettings.CommunicationMethodStr == DO_Global.DO_COMMUNCATION_METHOD.RS232.ToString())
                     {
                         bValid = true; 
                     }
@@ -982,8 +982,8 @@ namespace BellaNia
                     }
                     break;
                 case BRIBERIOBinaryFileLoaderParam.BinaryFileLoader_Mode.BLF_BOOT2_MODE:
-                    if (BRIBERIO.MainForm.AppsSettings.CommunicationMethodStr == DO_Global.DO_COMMUNCATION_METHOD.DOM_BI_DIRECTIONAL.ToString() ||
-                        BRIBERIO.MainForm.AppsSettings.CommunicationMethodStr.Contains(DO_Global.DO_COMMUNCATION_METHOD.DOM_USB.ToString()) ||
+                    if (BRIBERIO.MainForm.AppsSettings.CommunicationMethodStr == DO_Global.DO_COMMUNCATION_METHOD.RS232.ToString() ||
+                        BRIBERIO.MainForm.AppsSettings.CommunicationMethodStr.Contains(DO_Global.DO_COMMUNCATION_METHOD.RS232_USB_VCP.ToString()) ||
                         BRIBERIO.MainForm.AppsSettings.CommunicationMethodStr.Contains("LPT"))
                     {
                         bValid = true;

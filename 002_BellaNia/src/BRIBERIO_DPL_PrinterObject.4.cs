@@ -256,7 +256,7 @@ namespace BellaNia
 
                   // Check to see if the kgqp data is a string value.  If it is a string, remove the leading and trailing single quote, 
                   // and strip out the escape char.
-                  if(cmdAttr.DataType == BRIBERIO_Datatype.DataTypeString)
+                  if(cmdAttr.DataType == CommandAttribute.DPL_DATA_TYPE.DPL_DT_STRING)
                   {
                      cmdAttr.Value = RemoveEscapeCharsFrString(itemValue);
                   }
@@ -531,7 +531,7 @@ namespace BellaNia
                           break;
                       }
 
-                      if (cmdAttr.DataType == BRIBERIO_Datatype.DataTypeString)
+                      if (cmdAttr.DataType == CommandAttribute.DPL_DATA_TYPE.DPL_DT_STRING)
                       {
                           cmdAttr.Value = RemoveEscapeCharsFrString(itemValue);
                       }
@@ -713,7 +713,7 @@ namespace BellaNia
                   // leaves its attribute hidden.
                   if (itemArray.Count() == 2)
                   {
-                     if (cmdAttr.DataType == BRIBERIO_Datatype.DataTypeString)
+                     if (cmdAttr.DataType == CommandAttribute.DPL_DATA_TYPE.DPL_DT_STRING)
                      {
                         cmdAttr.Value = RemoveEscapeCharsFrString(itemArray[1]);
                      }
@@ -811,7 +811,7 @@ namespace BellaNia
                   itemArray = item.Split(new char[]{','});
                   if (itemArray.Count() == 2 && cmdEntry.SequenceEqual(itemArray[0]))
                   {
-                     if (cmdAttr.DataType == BRIBERIO_Datatype.DataTypeString)
+                     if (cmdAttr.DataType == CommandAttribute.DPL_DATA_TYPE.DPL_DT_STRING)
                      {
                         cmdAttr.Value = RemoveEscapeCharsFrString(itemArray[1]);
                      }

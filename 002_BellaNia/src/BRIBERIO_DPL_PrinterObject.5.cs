@@ -665,6 +665,21 @@ namespace BellaNia
             }
 
         }
+
+        /// <summary>
+        /// Like SetKeyChoices, but also maps each printer value to its display text.
+        /// </summary>
+        public void SetKeyvalueMap(Hashtable table, string key, string[] strs, string[] values)
+        {
+            if (table.ContainsKey(key))
+            {
+                CommandAttribute attb = table[key] as CommandAttribute;
+                if (attb != null)
+                {
+                    attb.SetKeyValueMap(strs, values);
+                }
+            }
+        }
         #region Memory module handling functions
 
         /// <summary>

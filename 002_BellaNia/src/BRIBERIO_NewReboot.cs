@@ -279,7 +279,7 @@ namespace BellaNia
         {
             // The combo box entry that triggers printer detection is matched by this enum name,
             // not by position.
-            REFRESH_LIST_PRINTERS_COMMUNICATION_METHOD = ValleVo.DO_Global.DO_COMMUNCATION_METHOD.DetectAvailablePrinters.ToString();
+            REFRESH_LIST_PRINTERS_COMMUNICATION_METHOD = ValleVo.DO_Global.DO_COMMUNCATION_METHOD.Update_Available_Connections_For_Printer.ToString();
 
             g_AttributesCauseResetPrinter = new StringBuilder();
 
@@ -555,7 +555,7 @@ namespace BellaNia
                     //Do actual refreshing as the above combox index changed
                     DetectAvailablePrintersToolStripButton_Click(sender, e);                    
                 }
-                else if (AppsSettings.CommunicationMethodStr.Contains(DO_Global.DO_COMMUNCATION_METHOD.USB_CDC.ToString()))
+                else if (AppsSettings.CommunicationMethodStr.Contains(DO_Global.DO_COMMUNCATION_METHOD.RS232_USB_VCP.ToString()))
                 {
                    
                    
@@ -596,7 +596,7 @@ namespace BellaNia
                         }
                     }				
                 }
-                else if (AppsSettings.CommunicationMethodStr == DO_Global.DO_COMMUNCATION_METHOD.SerialPort.ToString())
+                else if (AppsSettings.CommunicationMethodStr == DO_Global.DO_COMMUNCATION_METHOD.RS232.ToString())
                 {
                     //set user selected serial port
                     BRIBERIOSerialPort.PortName = g_Selected_RS232_PortName;
