@@ -264,7 +264,7 @@ namespace BellaNia
 
                   // Check to see if the kgqp data is a string value.  If it is a string, remove the leading and trailing single quote, 
                   // and strip out the escape char.
-                  if(cmdAttr.DataType == BRIBERIO_Datatype.DataTypeString)
+                  if(cmdAttr.DataType == CommandAttribute.DPL_DATA_TYPE.DPL_DT_STRING)
                   {
                      cmdAttr.Value = RemoveEscapeCharsFrString(itemValue);
                   }
@@ -539,7 +539,7 @@ namespace BellaNia
                           break;
                       }
 
-                      if (cmdAttr.DataType == BRIBERIO_Datatype.DataTypeString)
+                      if (cmdAttr.DataType == CommandAttribute.DPL_DATA_TYPE.DPL_DT_STRING)
                       {
                           cmdAttr.Value = RemoveEscapeCharsFrString(itemValue);
                       }
@@ -721,7 +721,7 @@ namespace BellaNia
                   // leaves its attribute hidden.
                   if (itemArray.Count() == 2)
                   {
-                     if (cmdAttr.DataType == BRIBERIO_Datatype.DataTypeString)
+                     if (cmdAttr.DataType == CommandAttribute.DPL_DATA_TYPE.DPL_DT_STRING)
                      {
                         cmdAttr.Value = RemoveEscapeCharsFrString(itemArray[1]);
                      }
@@ -819,7 +819,7 @@ namespace BellaNia
                   itemArray = item.Split(new char[]{','});
                   if (itemArray.Count() == 2 && cmdEntry.SequenceEqual(itemArray[0]))
                   {
-                     if (cmdAttr.DataType == BRIBERIO_Datatype.DataTypeString)
+                     if (cmdAttr.DataType == CommandAttribute.DPL_DATA_TYPE.DPL_DT_STRING)
                      {
                         cmdAttr.Value = RemoveEscapeCharsFrString(itemArray[1]);
                      }
