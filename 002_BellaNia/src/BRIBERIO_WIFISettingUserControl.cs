@@ -11,7 +11,7 @@ using System.Threading;
 
 namespace BellaNia
 {
-    public partial class BRIBERIO_WIFISettingUserControl : UserControl
+    public partial class BRIBERIO_WIFISettingUserControl : BRIBERIO_BasedGenericUserControl
     {
         private BRIBERIOBackgroundWorkerHelper WorkerThreadHelper = new BRIBERIOBackgroundWorkerHelper();
         /// <summary>
