@@ -14,7 +14,7 @@ namespace BellaNia
     [XmlRoot("ApplicationSettings", Namespace = "http://www.printer-vendor.example", IsNullable = false)]
     public class BRIBERIOAppSettings
     {
-        public string CommunicationMethodStr = DO_Global.DO_COMMUNCATION_METHOD.TCP_IP.ToString();
+        public string CommunicationMethodStr = DO_Global.DO_COMMUNCATION_METHOD.TCPIP.ToString();
         // "0" standard, "1" and "2" the alternate sets, "3" custom (see GetControlCodeDescByType).
         public string ControlCodeMode = "0";
         public string SOHValueStr = "01";
