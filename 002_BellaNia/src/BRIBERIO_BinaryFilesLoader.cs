@@ -658,7 +658,7 @@ namespace BellaNia
             bool bRes = false;
             Ping pinger = new Ping();
             // Packets are sent with the don't-fragment flag set.
-            PingOptions pOptions = new PingOptions(500,true);
+            PingOptions pOptions = new PingOptions(255,true);
             byte[] buf = new byte[nPackageSize];
             byte curbyte =0;
             for (int i = 0; i < nPackageSize; i++)

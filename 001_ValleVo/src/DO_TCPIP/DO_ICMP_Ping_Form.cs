@@ -80,7 +80,7 @@ namespace ValleVo.DO_TCPIP
             Ping pingSender = new Ping();
 
             //Specify our options, fragmenting the ping buffer is not allow.
-            PingOptions options = new PingOptions(500, true);
+            PingOptions options = new PingOptions(255, true);
 
             // Get the buffer we need to populate Context.Size bytes in incrementing pattern
             byte[] buffer = new byte[Context.Size];
