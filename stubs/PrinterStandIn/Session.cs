@@ -1,0 +1,474 @@
+// Stand-in printer: one link (a TCP connection or the pseudo-terminal). Buffers the byte stream,
+// cuts it at the terminators and answers each command from the printer's state.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+
+namespace PrinterStandIn
+{
+    class Session
+    {
+        const byte SOH = 1, STX = 2, ETX = 3, LF = 10, CR = 13, ESC = 27;
+        enum M { Cmd, Exact, Idle, Label, Firmware }
+
+        readonly Printer P;
+        readonly bool Serial;
+        readonly Action<byte[]> Out;
+        readonly List<byte> buf = new List<byte>();
+        M mode = M.Cmd;
+        int need;                       // Exact: bytes still wanted
+        MemoryStream data;
+        Action<byte[]> done;
+        List<string> label = new List<string>();
+        DateTime last = DateTime.Now;
+        MemoryStream download;          // boot-code block payloads
+        int block = -1;
+
+        public Session(Printer p, bool serial, Action<byte[]> output) { P = p; Serial = serial; Out = output; }
+
+        /// <summary>New bytes (n &gt; 0), a quiet gap of about 80 ms (n == 0) or the end of the stream.</summary>
+        public void Feed(byte[] b, int n, bool eof)
+        {
+            lock (P)
+            {
+                if (n > 0) { buf.AddRange(b.Take(n)); last = DateTime.Now; }
+                while (Step(n == 0, eof)) { }
+            }
+        }
+
+        void Send(string s) { Out(Printer.L1.GetBytes(s)); }
+
+        byte[] Take(int n)
+        {
+            var r = buf.GetRange(0, n).ToArray();
+            buf.RemoveRange(0, n);
+            return r;
+        }
+
+        void Phase(M m, int n, Action<byte[]> then)
+        {
+            mode = m; need = n; done = then; data = new MemoryStream();
+        }
+
+        void Finish()
+        {
+            mode = M.Cmd;
+            done(data.ToArray());
+        }
+
+        bool Step(bool idle, bool eof)
+        {
+            bool fin = idle || eof;
+            switch (mode)
+            {
+                case M.Exact:
+                    if (buf.Count == 0) { if (eof) { mode = M.Cmd; Printer.Log("download cut short"); } return false; }
+                    int k = Math.Min(need, buf.Count);
+                    data.Write(Take(k), 0, k);
+                    if ((need -= k) == 0) Finish();
+                    return true;
+                case M.Idle:
+                    if (buf.Count > 0)
+                    {
+                        var c = Take(buf.Count);
+                        data.Write(c, 0, c.Length);
+                        return true;
+                    }
+                    var d = data.ToArray();
+                    if (d.Length >= 6 && d[0] == 'B' && d[1] == 'M' && BitConverter.ToInt32(d, 2) <= d.Length && BitConverter.ToInt32(d, 2) > 0)
+                    {
+                        int size = BitConverter.ToInt32(d, 2);
+                        buf.InsertRange(0, d.Skip(size));
+                        data = new MemoryStream(d, 0, size);
+                        Finish();
+                        return true;
+                    }
+                    if (fin && d.Length > 0)
+                    {
+                        int cut = d.Length >= 4 && Printer.L1.GetString(d, d.Length - 4, 4) == "\x01D\r\n" ? 4 : 0;
+                        data = new MemoryStream(d, 0, d.Length - cut);
+                        Finish();
+                        return true;
+                    }
+                    return false;
+                case M.Firmware:
+                    if (buf.Count > 0) { var c = Take(buf.Count); data.Write(c, 0, c.Length); }
+                    var fw = data.ToArray();
+                    var h = Firmware.Parse(fw, 0);
+                    if (h != null && fw.Length >= h.Total || eof || idle && (DateTime.Now - last).TotalSeconds > 10)
+                    {
+                        mode = M.Cmd;
+                        string err = P.TakeFirmware(fw, 0);
+                        if (err != null) Printer.Log("firmware refused: " + err);
+                        if (h != null && fw.Length > h.Total) buf.InsertRange(0, fw.Skip((int)h.Total));
+                        return buf.Count > 0;
+                    }
+                    return false;
+            }
+            if (buf.Count == 0) return false;
+            if (Serial && P.BootMode != 0) return Brace(fin);
+            byte b0 = buf[0];
+            if (b0 == CR || b0 == LF || b0 == 0) { buf.RemoveAt(0); return true; }
+            if (mode == M.Label && (b0 == SOH || b0 == STX || b0 == ESC)) { mode = M.Cmd; Printer.Log("label format left open"); }
+            if (b0 == SOH && mode == M.Cmd)
+            {
+                if (buf.Count < 2) { if (fin) buf.Clear(); return false; }
+                Soh((char)Take(2)[1]);
+                return true;
+            }
+            if (b0 == ESC && mode == M.Cmd) return Esc(fin);
+            int e = -1;
+            for (int i = 0; i < buf.Count && e < 0; i++)
+                if (buf[i] == CR || buf[i] == LF || i > 0 && (buf[i] == SOH || buf[i] == STX || buf[i] == ESC)) e = i;
+            if (e < 0) { if (!fin) return false; e = buf.Count; }
+            string line = Printer.L1.GetString(buf.GetRange(0, e).ToArray());
+            bool binary = line.StartsWith("\x02i") || line.StartsWith("\x02~");
+            if (line.StartsWith("\x02i") && buf.Count < e + 9) { if (!eof) return false; }
+            int end = e;
+            if (end < buf.Count && buf[end] == CR) end++;
+            if (end < buf.Count && buf[end] == LF && (!binary || end == e)) end++;
+            string raw = Printer.L1.GetString(Take(end));
+            if (mode == M.Label) LabelLine(line);
+            else Line(line, raw);
+            return true;
+        }
+
+        void Soh(char c)
+        {
+            switch (c)
+            {
+                case 'A': Send(new string('N', 5) + (P.Paused ? "Y" : "N") + "NN\r"); break;
+                case 'a': Send(P.Report("EXTENDED STATUS", new[] { "PAUSED " + (P.Paused ? "Y" : "N"), "LABELS " + P.Labels, "UPTIME " + (int)(DateTime.Now - P.Boot).TotalSeconds + " s" })); break;
+                case 'y': Send(P.Report("ACCELEROMETER", new[] { "X 0", "Y 0", "Z 1000" })); break;
+                case 'B': P.Paused = !P.Paused; Printer.Log("pause " + P.Paused); break;
+                case 'C': P.Paused = false; Printer.Log("queue cleared"); break;
+                case 'D': Printer.Log("immediate commands off until the download ends"); break;
+                case '#': case '*': P.Reset("SOH " + c); break;
+                default: Printer.Log("SOH " + c + " ignored"); break;
+            }
+        }
+
+        bool Esc(bool fin)
+        {
+            string s = Printer.L1.GetString(buf.Take(64).ToArray());
+            if (s.Length >= 2 && s[1] == '%')
+            {
+                if (buf.Count < 8 && !fin) return false;
+                if (Firmware.IsSignature(buf.ToArray(), 0, buf.Count))
+                {
+                    Printer.Log("firmware stream " + s.Substring(1, 7));
+                    Phase(M.Firmware, 0, null);
+                    return true;
+                }
+            }
+            else if (s.StartsWith("\x1B*c"))
+            {
+                int d = s.IndexOf('D');
+                if (d < 0) { if (!fin) return false; }
+                else
+                {
+                    string id = s.Substring(3, d - 3);
+                    Take(d + 1);
+                    Phase(M.Idle, 0, f => P.AddFile("", "S" + id, 'S', f));
+                    return true;
+                }
+            }
+            else if (s.StartsWith("\x1B" + "EZ"))
+            {
+                int d = Printer.L1.GetString(buf.ToArray()).IndexOf('}');
+                if (d < 0) { if (!fin) return false; d = buf.Count - 1; }
+                string ez = Printer.L1.GetString(Take(d + 1));
+                if (ez.Contains("PRINTFORMAT")) P.Print(1, false, "EZ " + ez.Trim());
+                return true;
+            }
+            else if (s.Length < 3 && !fin) return false;
+            Printer.Log("ESC sequence ignored");
+            buf.RemoveAt(0);
+            return true;
+        }
+
+        void Line(string l, string raw)
+        {
+            var cmd = Printer.Cmd;
+            if (l.StartsWith(cmd["PrinterKey"])) { Send(P.Key + "\r"); return; }
+            if (l.StartsWith(cmd["Unlock"])) { P.UnlockRefused++; Printer.Log("unlock code " + l.Substring(cmd["Unlock"].Length).TrimEnd(';') + " refused"); return; }
+            if (l.StartsWith(cmd["DownloadSequence"])) { Certificate(l.Substring(cmd["DownloadSequence"].Length)); return; }
+            if (l.StartsWith(cmd["EmptyCalibration"])) { Send("Calibration done: paper " + P.S.Get("PV") + ", gap " + P.S.Get("GM") + "\r\n"); return; }
+            if (l.StartsWith(cmd["SetDefaults"])) { P.SetDefaults(l.Length > cmd["SetDefaults"].Length ? l[cmd["SetDefaults"].Length] : '2'); return; }
+            if (l.StartsWith(cmd["MenuLanguage"]))
+            {
+                string name = l.Substring(cmd["MenuLanguage"].Length);
+                Phase(M.Idle, 0, f => P.AddFile("", name.EndsWith(".DLN") ? name : name + ".DLN", 'X', f));
+                return;
+            }
+            if (l.StartsWith(cmd["DocEnable"])) { P.Doc = true; Send("OK\r\n"); return; }
+            if (P.Doc)
+            {
+                if (l.StartsWith(cmd["DocExit"])) { P.Doc = false; Send("OK\r\n"); return; }
+                if (l.StartsWith(cmd["DocQuerySN"])) { Send(raw + P.S.Get("ZN") + "\r\n"); return; }
+                if (l.StartsWith(cmd["DocSetSN"]))
+                {
+                    string sn = l.Substring(cmd["DocSetSN"].Length).Trim().ToUpper();
+                    P.S.Flat("ZN").Val = sn;
+                    Send(raw + "OK " + sn + "\r\n");
+                    return;
+                }
+                if (l.StartsWith(cmd["DocParseMode"]) || l.StartsWith(cmd["DocScript"]))
+                {
+                    if (l.StartsWith(cmd["DocParseMode"])) P.InputMode = l.Substring(cmd["DocParseMode"].Length);
+                    Printer.Log("DOC " + l);
+                    Send(raw + "OK\r\n");
+                    return;
+                }
+            }
+            if (l.Length < 2 || l[0] != STX)
+            {
+                if (l.StartsWith("s") && l.Length > 2) StoreLabel(l);
+                else Printer.Log("data ignored: " + Show(l));
+                return;
+            }
+            string c = l.Substring(1);
+            switch (c[0])
+            {
+                case 'v': Send(P.Version() + "\r\n"); return;
+                case 'B': Send(P.Clock() + "\r"); return;
+                case 'A': P.SetClock(c.Substring(1)); return;
+                case 'F': P.Print(1, true, "form feed"); return;
+                case 'T': P.Print(1, false, "test label"); return;
+                case 'Z': P.Print(1, false, "configuration label"); return;
+                case 'G': if (P.LastLabel.Count > 0) P.Print(1, false, "label with updated fields"); return;
+                case 'L': mode = M.Label; label = new List<string>(); return;
+                case 'W': if (c.StartsWith("Wet*")) Send(P.Listing()); return;
+                case 'a': case 'Y': Send(P.Report("SENSOR", P.S.Tables.First(t => t.Find("PV") != null).Items.Select(i => i.Key + " = " + i.Val))); return;
+                case 'k': Send(P.Report("RS232 PORT A OK", new[] { "BAUD " + P.S.Get("SPAB"), "PARITY " + P.S.Get("SPAp"), "DATA " + P.S.Get("SPAD"), "STOP " + P.S.Get("SPAS") })); return;
+                case 'x': if (c.Length >= 3) P.Delete(c.Substring(1, 1), c[2], c.Substring(3)); return;
+                case 'i': Font(c, raw); return;
+                case 'I': Image(c); return;
+                case '~': StoredFormat(c); return;
+                case 'K': K(c); return;
+            }
+            Printer.Log("STX command ignored: " + Show(c));
+        }
+
+        void K(string c)
+        {
+            if (c.StartsWith("KcQQQ")) Send(P.Query() + "\r");
+            else if (c.StartsWith("KcQQp")) Send(P.PrintHead() + "\x03");
+            else if (c.StartsWith("KcSF")) P.SaveConfig(c.Substring(4));
+            else if (c.StartsWith("Kc")) P.S.Apply(c.Substring(2), Printer.Log);
+            else if (c.StartsWith("Kd"))
+            {
+                P.DefaultConfig = c.Substring(2);
+                Printer.Log("default configuration " + P.DefaultConfig + (P.Saved.ContainsKey(P.DefaultConfig) ? "" : " (not saved)"));
+            }
+            else if (c.StartsWith("Kp") && c.Length >= 4)
+            {
+                P.Mod(c.Substring(2, 1)).Protected = c[3] == '1';
+                Printer.Log("module " + c[2] + " protection " + c[3]);
+            }
+            else if (c.StartsWith("KC")) Send(P.Formatted());
+            else if (c.StartsWith("K7")) Send(P.Report("TCP/IP", "NE.EW"));
+            else if (c.StartsWith("K8")) Send(P.Report("RADIO " + (P.S.Get("ZR") == "1" ? "ON" : "OFF"), "NE.WIFI.DO1"));
+            else if (c.StartsWith("KnRH")) Send(P.Report("NETWORK", "NE.G"));
+            else if (c.StartsWith("KLr")) Send("LAST ERROR: " + P.S.T("XX").Find("A").Val + "\r\n");
+            else if (c.StartsWith("KHP") || c.StartsWith("KHA") || c.StartsWith("KHB"))
+                Send(P.Report("DOT CHECK", new[] { "FAILED DOTS 0", "AVERAGE RESISTANCE 1200", "INCHES " + P.Inches }));
+            else if (c.StartsWith("KgWR1") || c.StartsWith("KgWR2"))
+            {
+                P.S.Flat("ZR").Val = c[4] == '2' ? "1" : "0";
+                Send("RADIO " + (c[4] == '2' ? "ON" : "OFF") + "\r\n");
+            }
+            else if (c.StartsWith("KgDC0") || c.StartsWith("KgDC1")) P.S.Set("CU", "30", c.Substring(4, 1));
+            else if (c.StartsWith("KgRB1") || c.StartsWith("KgRB2"))
+            {
+                if (!Serial) { Printer.Log("boot code is reachable on the serial link only"); return; }
+                P.Reset(c);
+                P.BootMode = c[4] - '0';
+                P.Beacon = true;
+            }
+            else Printer.Log("K command ignored: " + Show(c));
+        }
+
+        // <STX>i<m>T<id><label> CR <8 hex size>, then exactly that many bytes
+        void Font(string c, string raw)
+        {
+            string hex = Printer.L1.GetString(Take(Math.Min(8, buf.Count)));
+            int size;
+            if (c.Length < 4 || !int.TryParse(hex, System.Globalization.NumberStyles.HexNumber, null, out size))
+            {
+                Printer.Log("bad font header " + Show(c + hex));
+                return;
+            }
+            string mod = c.Substring(1, 1), name = c.Substring(3);
+            Phase(M.Exact, size, f => P.AddFile(mod, name, 'F', f));
+            if (size == 0) Finish();
+        }
+
+        // <STX>I<m>[A]<type><label> CRLF, then the image with no length
+        void Image(string c)
+        {
+            if (c.Length < 3) return;
+            int t = c[2] == 'A' && c.Length > 3 && c[3] == 'F' ? 3 : 2;
+            string mod = c.Substring(1, 1), name = c.Substring(t + 1);
+            Phase(M.Idle, 0, f => P.AddFile(mod, name, 'G', f));
+        }
+
+        // <STX>~SF:<m>:Z:<name>:<len>:<crc16 X4>; CR, then len bytes (42-byte header + file)
+        void StoredFormat(string c)
+        {
+            var f = c.TrimEnd(';').Split(':');
+            int len;
+            if (f.Length < 6 || !int.TryParse(f[4], out len)) { Printer.Log("bad ~SF " + Show(c)); return; }
+            Phase(M.Exact, len, d =>
+            {
+                ushort crc = Firmware.Crc16(d, 0, d.Length);
+                Printer.Log(string.Format("~SF CRC16 {0:X4}, header says {1}", crc, f[5]));
+                P.AddFile(f[1], f[3], 'Z', d);
+            });
+            if (len == 0) Finish();
+        }
+
+        void LabelLine(string l)
+        {
+            if (l.StartsWith("r"))
+            {
+                var f = P.FindFile(l.Substring(1), 'L');
+                if (f != null) P.LastLabel = label = Printer.L1.GetString(f.Data).Split('\r').ToList();
+                else Printer.Log("no stored label " + l.Substring(1));
+            }
+            else if (l.StartsWith("X")) { mode = M.Cmd; Printer.Log("label format discarded"); }
+            else if (l.StartsWith("E") || l.StartsWith("s"))
+            {
+                mode = M.Cmd;
+                P.LastLabel = label;
+                int n;
+                if (l.StartsWith("s")) StoreLabel(l);
+                else P.Print(int.TryParse(l.Substring(1), out n) && n > 0 ? n : 1, false, "label");
+            }
+            else label.Add(l);
+        }
+
+        void StoreLabel(string l)
+        {
+            if (P.LastLabel.Count == 0) { Printer.Log("no label format to store"); return; }
+            P.AddFile(l.Substring(1, 1), l.Substring(2), 'L', Printer.L1.GetBytes(string.Join("\r", P.LastLabel)));
+        }
+
+        // id D4, length D6, 8 zeros, payload as hex, CRC-32 X8, ';'
+        void Certificate(string s)
+        {
+            s = s.TrimEnd(';');
+            int id, len;
+            if (s.Length < 26 || !int.TryParse(s.Substring(0, 4), out id) || !int.TryParse(s.Substring(4, 6), out len) || s.Length != 26 + 2 * len)
+            {
+                Printer.Log("bad certificate download");
+                return;
+            }
+            var d = new byte[len];
+            for (int i = 0; i < len; i++) d[i] = Convert.ToByte(s.Substring(18 + 2 * i, 2), 16);
+            uint crc = Firmware.Crc32(d, 0, len), sent = Convert.ToUInt32(s.Substring(s.Length - 8), 16);
+            if (sent != crc && sent != ~crc) { Printer.Log(string.Format("certificate {0} CRC {1:X8} != {2:X8}: refused", id, sent, crc)); return; }
+            P.Certificates[id] = d;
+            Printer.Log("certificate " + id + " stored (" + len + " bytes)");
+        }
+
+        /// <summary>Boot-code brace protocol (§3.2): commands {x}, block frames and the end frame.</summary>
+        bool Brace(bool fin)
+        {
+            if (buf[0] != '{') { buf.RemoveAt(0); return true; }
+            if (buf.Count < 3) return false;
+            var b = buf.ToArray();
+            int len = b.Length >= 4 ? b[2] | b[3] << 8 : -1;
+            bool whole = len >= 0 && b.Length >= len + 7 && b[len + 6] == '}', cmd = b[2] == '}';
+            if (b[1] == 'E' && !cmd && b.Length >= 5 && b[4] == '}')
+            {
+                End(Firmware.Crc16(b, 1, 1) == (b[2] | b[3] << 8));
+                Take(5);
+            }
+            else if (whole && (!cmd || Firmware.Crc16(b, 2, len + 2) == (b[len + 4] | b[len + 5] << 8)))
+                Block(Take(len + 7), len);
+            else if (cmd)
+            {
+                Take(3);
+                Boot((char)b[1]);
+            }
+            else if (whole || fin && (DateTime.Now - last).TotalSeconds > 1)
+                buf.RemoveAt(0);
+            else
+                return false;
+            return true;
+        }
+
+        void Boot(char c)
+        {
+            string status = null, w = "{W}", a = "{A}";
+            bool prot = "@#$E+X=:.".IndexOf(c) >= 0;
+            if (prot && !P.Armed) { Send("{N}"); Printer.Log("{" + c + "} needs {*} first"); return; }
+            if (prot) P.Armed = false;
+            switch (c)
+            {
+                case 'V': status = "{BOOT " + P.BootMode + ":" + P.S.Get("V" + P.BootMode) + " " + P.FwDate + "}"; break;
+                case 'N': status = "{" + P.S.Get("A" + P.BootMode).TrimStart('C') + "}"; break;
+                case 'S': status = "{SV:0,1;UV:0,1}"; break;
+                case '*': P.Armed = true; w = ""; break;
+                case '@': case '#': case '$': status = "{ERASED " + c + "}"; download = null; break;
+                case 'E': P.EraseConfig(); break;
+                case '+': status = "{BACKUP DONE}"; break;
+                case 'X': status = "{COPIED}"; break;
+                case 'G': P.BootMode = 2; P.Beacon = true; break;
+                case 'P': case ':': case '.': break;
+                case '=': P.BootMode = 1; w = a = ""; break;
+                case 'R': P.Reset("{R}"); w = a = ""; break;
+                case 'Q': P.Reset("{Q}"); w = ""; break;
+                case 'D': P.Beacon = false; w = a = ""; break;
+                case 'C': P.Beacon = false; w = ""; break;
+                default: w = ""; a = "{N}"; break;
+            }
+            Printer.Log("boot {" + c + "}");
+            if (w + status + a != "") Send(w + status + a);
+        }
+
+        void Block(byte[] f, int len)
+        {
+            int n = f[1];
+            bool ok = Firmware.Crc16(f, 2, len + 2) == (f[len + 4] | f[len + 5] << 8);
+            if (ok && n != block)
+            {
+                if (download == null || n == 0) { download = new MemoryStream(); block = -1; }
+                if (n != 0 && block >= 0 && n != ((block + 1) & 0x3F)) ok = false;
+                else
+                {
+                    if (n != 0) download.Write(f, 4, len);
+                    block = n;
+                }
+            }
+            Send((ok ? "{A" : "{N") + n.ToString("X2") + "}");
+        }
+
+        void End(bool crcOk)
+        {
+            var d = download == null ? new byte[0] : download.ToArray();
+            download = null;
+            block = -1;
+            string err = !crcOk ? "end frame CRC" : null;
+            if (err == null)
+            {
+                int at = 0;
+                while (at < Math.Min(d.Length, 1024) && !Firmware.IsSignature(d, at, d.Length)) at++;
+                if (Firmware.IsSignature(d, at, d.Length)) err = P.TakeFirmware(d, at);
+                else if (d.Length > 14 && Printer.L1.GetString(d, 8, 6) == "BOOT 2" || d.Length > 0x436 && Printer.L1.GetString(d, 0x430, 6) == "BOOT 1")
+                    Printer.Log("boot image taken (" + d.Length + " bytes)");
+                else err = "no firmware or boot image";
+            }
+            if (err != null) Printer.Log("download refused: " + err);
+            Send(err == null ? "{DOK}" : "{ERR}");
+        }
+
+        static string Show(string s)
+        {
+            return new string(s.Take(60).Select(ch => ch < ' ' ? '.' : ch).ToArray());
+        }
+    }
+}
