@@ -35,7 +35,7 @@ namespace PrinterStandIn
             { "DownloadSequence", "\x02KgDS" }, // + id D4 + length D6 + 8 zeros + payload hex + CRC32 X8 + ";"
             { "EmptyCalibration", "\x02KgEC" },
             { "SetDefaults", "\x02KgFD" },      // + 1 firmware defaults, 2 saved default (Kd), 3 = 2 and sensor calibration cleared
-            { "MenuLanguage", "\x02dX" },       // + file name + CR, then the .DLN body until the line goes quiet
+            { "MenuLanguage", "\u0002dX" },       // + file name + CR, then the .DLN body until the line goes quiet
             { "DocEnable", "DOC+ENABLE" },
             { "DocExit", "DOC+EXIT" },
             { "DocQuerySN", "DOC+SN?" },
@@ -61,7 +61,7 @@ namespace PrinterStandIn
             new Module { Name = "Y", Free = 4194304, Protected = true },
         };
         public Dictionary<int, byte[]> Certificates = new Dictionary<int, byte[]>();
-        public List<string> LastLabel = new List<string>();
+        public List<string> Label, LastLabel = new List<string>();  // Label: the format being received (null outside <STX>L)
         // boot code (serial only): 0 = application, 1 = Boot1, 2 = Boot2
         public int BootMode;
         public bool Armed, Beacon;

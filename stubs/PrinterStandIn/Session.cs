@@ -11,7 +11,7 @@ namespace PrinterStandIn
     class Session
     {
         const byte SOH = 1, STX = 2, ETX = 3, LF = 10, CR = 13, ESC = 27;
-        enum M { Cmd, Exact, Idle, Label, Firmware }
+        enum M { Cmd, Exact, Idle, Firmware }
 
         readonly Printer P;
         readonly bool Serial;
@@ -21,7 +21,6 @@ namespace PrinterStandIn
         int need;                       // Exact: bytes still wanted
         MemoryStream data;
         Action<byte[]> done;
-        List<string> label = new List<string>();
         DateTime last = DateTime.Now;
         MemoryStream download;          // boot-code block payloads
         int block = -1;
@@ -87,7 +86,7 @@ namespace PrinterStandIn
                     }
                     if (fin && d.Length > 0)
                     {
-                        int cut = d.Length >= 4 && Printer.L1.GetString(d, d.Length - 4, 4) == "\x01D\r\n" ? 4 : 0;
+                        int cut = d.Length >= 4 && Printer.L1.GetString(d, d.Length - 4, 4) == "\u0001D\r\n" ? 4 : 0;
                         data = new MemoryStream(d, 0, d.Length - cut);
                         Finish();
                         return true;
@@ -111,14 +110,14 @@ namespace PrinterStandIn
             if (Serial && P.BootMode != 0) return Brace(fin);
             byte b0 = buf[0];
             if (b0 == CR || b0 == LF || b0 == 0) { buf.RemoveAt(0); return true; }
-            if (mode == M.Label && (b0 == SOH || b0 == STX || b0 == ESC)) { mode = M.Cmd; Printer.Log("label format left open"); }
-            if (b0 == SOH && mode == M.Cmd)
+            if (P.Label != null && (b0 == SOH || b0 == STX || b0 == ESC)) { P.Label = null; Printer.Log("label format left open"); }
+            if (b0 == SOH)
             {
                 if (buf.Count < 2) { if (fin) buf.Clear(); return false; }
                 Soh((char)Take(2)[1]);
                 return true;
             }
-            if (b0 == ESC && mode == M.Cmd) return Esc(fin);
+            if (b0 == ESC) return Esc(fin);
             int e = -1;
             for (int i = 0; i < buf.Count && e < 0; i++)
                 if (buf[i] == CR || buf[i] == LF || i > 0 && (buf[i] == SOH || buf[i] == STX || buf[i] == ESC)) e = i;
@@ -130,7 +129,7 @@ namespace PrinterStandIn
             if (end < buf.Count && buf[end] == CR) end++;
             if (end < buf.Count && buf[end] == LF && (!binary || end == e)) end++;
             string raw = Printer.L1.GetString(Take(end));
-            if (mode == M.Label) LabelLine(line);
+            if (P.Label != null) LabelLine(line);
             else Line(line, raw);
             return true;
         }
@@ -239,7 +238,8 @@ namespace PrinterStandIn
                 case 'T': P.Print(1, false, "test label"); return;
                 case 'Z': P.Print(1, false, "configuration label"); return;
                 case 'G': if (P.LastLabel.Count > 0) P.Print(1, false, "label with updated fields"); return;
-                case 'L': mode = M.Label; label = new List<string>(); return;
+                case 'L': P.Label = new List<string>(); return;
+                case 'U': Printer.Log("field update " + Show(c)); return;
                 case 'W': if (c.StartsWith("Wet*")) Send(P.Listing()); return;
                 case 'a': case 'Y': Send(P.Report("SENSOR", P.S.Tables.First(t => t.Find("PV") != null).Items.Select(i => i.Key + " = " + i.Val))); return;
                 case 'k': Send(P.Report("RS232 PORT A OK", new[] { "BAUD " + P.S.Get("SPAB"), "PARITY " + P.S.Get("SPAp"), "DATA " + P.S.Get("SPAD"), "STOP " + P.S.Get("SPAS") })); return;
@@ -335,19 +335,19 @@ namespace PrinterStandIn
             if (l.StartsWith("r"))
             {
                 var f = P.FindFile(l.Substring(1), 'L');
-                if (f != null) P.LastLabel = label = Printer.L1.GetString(f.Data).Split('\r').ToList();
+                if (f != null) P.Label = Printer.L1.GetString(f.Data).Split('\r').ToList();
                 else Printer.Log("no stored label " + l.Substring(1));
             }
-            else if (l.StartsWith("X")) { mode = M.Cmd; Printer.Log("label format discarded"); }
+            else if (l.StartsWith("X")) { P.Label = null; Printer.Log("label format discarded"); }
             else if (l.StartsWith("E") || l.StartsWith("s"))
             {
-                mode = M.Cmd;
-                P.LastLabel = label;
+                P.LastLabel = P.Label;
+                P.Label = null;
                 int n;
                 if (l.StartsWith("s")) StoreLabel(l);
                 else P.Print(int.TryParse(l.Substring(1), out n) && n > 0 ? n : 1, false, "label");
             }
-            else label.Add(l);
+            else P.Label.Add(l);
         }
 
         void StoreLabel(string l)
@@ -430,19 +430,17 @@ namespace PrinterStandIn
             if (w + status + a != "") Send(w + status + a);
         }
 
+        // A first block 0 is the download header; a repeated number is a resend. Numbers wrap at 64.
         void Block(byte[] f, int len)
         {
             int n = f[1];
             bool ok = Firmware.Crc16(f, 2, len + 2) == (f[len + 4] | f[len + 5] << 8);
             if (ok && n != block)
             {
-                if (download == null || n == 0) { download = new MemoryStream(); block = -1; }
-                if (n != 0 && block >= 0 && n != ((block + 1) & 0x3F)) ok = false;
-                else
-                {
-                    if (n != 0) download.Write(f, 4, len);
-                    block = n;
-                }
+                bool header = download == null && n == 0;
+                if (download == null) download = new MemoryStream();
+                if (!header) download.Write(f, 4, len);
+                block = n;
             }
             Send((ok ? "{A" : "{N") + n.ToString("X2") + "}");
         }
