@@ -20,6 +20,7 @@ namespace PrinterStandIn
         M mode = M.Cmd;
         int need;                       // Exact: bytes still wanted
         MemoryStream data;
+        Firmware fw;                    // header of the firmware stream being received
         Action<byte[]> done;
         DateTime last = DateTime.Now;
         MemoryStream download;          // boot-code block payloads
@@ -69,39 +70,31 @@ namespace PrinterStandIn
                     if ((need -= k) == 0) Finish();
                     return true;
                 case M.Idle:
-                    if (buf.Count > 0)
+                    if (buf.Count > 0) { var c = Take(buf.Count); data.Write(c, 0, c.Length); return true; }
+                    var d = data.GetBuffer();
+                    int len = (int)data.Length, bmp = len >= 6 && d[0] == 'B' && d[1] == 'M' ? BitConverter.ToInt32(d, 2) : 0;
+                    if (bmp > 0 && bmp <= len)
                     {
-                        var c = Take(buf.Count);
-                        data.Write(c, 0, c.Length);
-                        return true;
+                        buf.InsertRange(0, d.Skip(bmp).Take(len - bmp));
+                        data.SetLength(bmp);
                     }
-                    var d = data.ToArray();
-                    if (d.Length >= 6 && d[0] == 'B' && d[1] == 'M' && BitConverter.ToInt32(d, 2) <= d.Length && BitConverter.ToInt32(d, 2) > 0)
+                    else if (fin && len > 0)
                     {
-                        int size = BitConverter.ToInt32(d, 2);
-                        buf.InsertRange(0, d.Skip(size));
-                        data = new MemoryStream(d, 0, size);
-                        Finish();
-                        return true;
+                        if (len >= 4 && Printer.L1.GetString(d, len - 4, 4) == "\u0001D\r\n") data.SetLength(len - 4);
                     }
-                    if (fin && d.Length > 0)
-                    {
-                        int cut = d.Length >= 4 && Printer.L1.GetString(d, d.Length - 4, 4) == "\u0001D\r\n" ? 4 : 0;
-                        data = new MemoryStream(d, 0, d.Length - cut);
-                        Finish();
-                        return true;
-                    }
-                    return false;
+                    else return false;
+                    Finish();
+                    return true;
                 case M.Firmware:
                     if (buf.Count > 0) { var c = Take(buf.Count); data.Write(c, 0, c.Length); }
-                    var fw = data.ToArray();
-                    var h = Firmware.Parse(fw, 0);
-                    if (h != null && fw.Length >= h.Total || eof || idle && (DateTime.Now - last).TotalSeconds > 10)
+                    if (fw == null && data.Length < 1 << 20) fw = Firmware.Parse(data.ToArray(), 0);
+                    if (fw != null && data.Length >= fw.Total || eof || idle && (DateTime.Now - last).TotalSeconds > 10)
                     {
                         mode = M.Cmd;
-                        string err = P.TakeFirmware(fw, 0);
+                        var all = data.ToArray();
+                        string err = P.TakeFirmware(all, 0);
                         if (err != null) Printer.Log("firmware refused: " + err);
-                        if (h != null && fw.Length > h.Total) buf.InsertRange(0, fw.Skip((int)h.Total));
+                        if (fw != null && all.Length > fw.Total) buf.InsertRange(0, all.Skip((int)fw.Total));
                         return buf.Count > 0;
                     }
                     return false;
@@ -159,6 +152,7 @@ namespace PrinterStandIn
                 {
                     Printer.Log("firmware stream " + s.Substring(1, 7));
                     Phase(M.Firmware, 0, null);
+                    fw = null;
                     return true;
                 }
             }
@@ -191,6 +185,7 @@ namespace PrinterStandIn
         void Line(string l, string raw)
         {
             var cmd = Printer.Cmd;
+            Printer.Log("< " + Show(l));
             if (l.StartsWith(cmd["PrinterKey"])) { Send(P.Key + "\r"); return; }
             if (l.StartsWith(cmd["Unlock"])) { P.UnlockRefused++; Printer.Log("unlock code " + l.Substring(cmd["Unlock"].Length).TrimEnd(';') + " refused"); return; }
             if (l.StartsWith(cmd["DownloadSequence"])) { Certificate(l.Substring(cmd["DownloadSequence"].Length)); return; }

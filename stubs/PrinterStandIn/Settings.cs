@@ -88,7 +88,7 @@ namespace PrinterStandIn
             foreach (var t in Tables.Where(which))
             {
                 t.Present = d[t.Name + "/"] == "1";
-                foreach (var i in t.Items) i.Val = d[t.Name + "/" + i.Key];
+                foreach (var i in t.Items.Where(i => !i.Ro)) i.Val = d[t.Name + "/" + i.Key];
             }
         }
 
