@@ -154,7 +154,8 @@ namespace PrinterStandIn
         /// <summary>Labels printed (feedOnly: media moved without printing), counted in inches of label length ML.</summary>
         public void Print(int n, bool feedOnly, string what)
         {
-            int inch = Math.Max(1, int.Parse(S.Get("ML")) / 100) * n;
+            int ml;
+            int inch = Math.Max(1, int.TryParse(S.Get("ML"), out ml) ? ml / 100 : 1) * n;
             Inches += inch; InchesRes += inch; Moved += inch;
             if (!feedOnly) { Labels += n; LabelsRes += n; }
             Log(what + ": " + n + " label(s), " + inch + " in");

@@ -2,6 +2,7 @@
 // TCP/IP on 127.0.0.1 and, with --pty, over a pseudo-terminal that stands in for the serial port.
 // Usage: mono PrinterStandIn.exe [port] [--pty]
 using System;
+using System.Globalization;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
@@ -15,6 +16,7 @@ namespace PrinterStandIn
 
         static int Main(string[] args)
         {
+            CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             int port = 9100;
             bool pty = false;
             foreach (var a in args)

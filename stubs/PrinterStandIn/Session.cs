@@ -10,7 +10,7 @@ namespace PrinterStandIn
 {
     class Session
     {
-        const byte SOH = 1, STX = 2, ETX = 3, LF = 10, CR = 13, ESC = 27;
+        const byte SOH = 1, STX = 2, LF = 10, CR = 13, ESC = 27;
         enum M { Cmd, Exact, Idle, Firmware }
 
         readonly Printer P;
@@ -34,7 +34,16 @@ namespace PrinterStandIn
             lock (P)
             {
                 if (n > 0) { buf.AddRange(b.Take(n)); last = DateTime.Now; }
-                while (Step(n == 0, eof)) { }
+                try
+                {
+                    while (Step(n == 0, eof)) { }
+                }
+                catch (Exception ex)
+                {
+                    Printer.Log("input dropped after an error: " + ex.Message);
+                    buf.Clear();
+                    mode = M.Cmd;
+                }
             }
         }
 
@@ -100,7 +109,13 @@ namespace PrinterStandIn
                     return false;
             }
             if (buf.Count == 0) return false;
-            if (Serial && P.BootMode != 0) return Brace(fin);
+            if (P.BootMode != 0)
+            {
+                if (Serial) return Brace(fin);
+                Printer.Log("in boot code: TCP/IP input ignored");
+                buf.Clear();
+                return false;
+            }
             byte b0 = buf[0];
             if (b0 == CR || b0 == LF || b0 == 0) { buf.RemoveAt(0); return true; }
             if (P.Label != null && (b0 == SOH || b0 == STX || b0 == ESC)) { P.Label = null; Printer.Log("label format left open"); }
@@ -132,7 +147,8 @@ namespace PrinterStandIn
             switch (c)
             {
                 case 'A': Send(new string('N', 5) + (P.Paused ? "Y" : "N") + "NN\r"); break;
-                case 'a': Send(P.Report("EXTENDED STATUS", new[] { "PAUSED " + (P.Paused ? "Y" : "N"), "LABELS " + P.Labels, "UPTIME " + (int)(DateTime.Now - P.Boot).TotalSeconds + " s" })); break;
+                case 'a': Send(P.Report("EXTENDED STATUS", new[] { "PAUSED " + (P.Paused ? "Y" : "N"), "LABELS " + P.Labels, "INPUT MODE " + P.InputMode,
+                    "UPTIME " + (int)(DateTime.Now - P.Boot).TotalSeconds + " s", "UNLOCK CODES REFUSED " + P.UnlockRefused })); break;
                 case 'y': Send(P.Report("ACCELEROMETER", new[] { "X 0", "Y 0", "Z 1000" })); break;
                 case 'B': P.Paused = !P.Paused; Printer.Log("pause " + P.Paused); break;
                 case 'C': P.Paused = false; Printer.Log("queue cleared"); break;
@@ -265,7 +281,7 @@ namespace PrinterStandIn
             }
             else if (c.StartsWith("KC")) Send(P.Formatted());
             else if (c.StartsWith("K7")) Send(P.Report("TCP/IP", "NE.EW"));
-            else if (c.StartsWith("K8")) Send(P.Report("RADIO " + (P.S.Get("ZR") == "1" ? "ON" : "OFF"), "NE.WIFI.DO1"));
+            else if (c.StartsWith("K8")) Send(P.Report("RADIO " + (P.S.Get("ZR") == "1" ? "ON" : "OFF"), "NE.WIFI.DO1") + "  CERTIFICATES " + string.Join(",", P.Certificates.Keys) + "\r\n");
             else if (c.StartsWith("KnRH")) Send(P.Report("NETWORK", "NE.G"));
             else if (c.StartsWith("KLr")) Send("LAST ERROR: " + P.S.T("XX").Find("A").Val + "\r\n");
             else if (c.StartsWith("KHP") || c.StartsWith("KHA") || c.StartsWith("KHB"))
