@@ -30,8 +30,8 @@ namespace BellaNia
             PreDefinedCmds.Add("<SOH>*: Reset (including the processor)", ValleVo.DO_DPL_CommandTypes.SOH_Reset_Command_Str);
             PreDefinedCmds.Add("<SOH>A: Get Status String", ValleVo.DO_DPL_CommandTypes.SOH_Status_Command_Str);
             PreDefinedCmds.Add("<SOH>a: Get Extended Status String", ValleVo.DO_DPL_CommandTypes.SOH_Extended_Status_Command_Str);
-            PreDefinedCmds.Add("<SOH>B: Toggle Pause Mode", "\x01B\r");
-            PreDefinedCmds.Add("<SOH>C: Stop/Cancel/Clear the printer Queue Buffer", "\x01C\r");
+            PreDefinedCmds.Add("<SOH>B: Toggle Pause Mode", "\u0001B\r");
+            PreDefinedCmds.Add("<SOH>C: Stop/Cancel/Clear the printer Queue Buffer", "\u0001C\r");
             PreDefinedCmds.Add("<SOH>y: Retrieve current Accelerometer Data", ValleVo.DO_DPL_CommandTypes.SOH_GET_Accelerometer_Command_Str);
             PreDefinedCmds.Add("<STX>B: Get Printer Time and Date", ValleVo.DO_DPL_CommandTypes.STX_GetPrinter_Time_Date_Command_Str);
             PreDefinedCmds.Add("<STX>F: Form Feed", ValleVo.DO_DPL_CommandTypes.STX_FormFeed_Command_Str);
