@@ -25,23 +25,23 @@ namespace PrinterStandIn
     class Printer
     {
         /// <summary>
-        /// Commands whose bytes PROTOCOL.md marks "(not in tree)": one entry each, to be aligned with
-        /// DO_DPL_CommandTypes. Each is matched as a line prefix.
+        /// Commands whose bytes PROTOCOL.md marks "(not in tree)": one entry each, the same bytes as
+        /// DO_DPL_CommandTypes (and BRIBERIO_SetDefaultSettingForm for the defaults). Each is matched as a line prefix.
         /// </summary>
         public static readonly Dictionary<string, string> Cmd = new Dictionary<string, string>
         {
             { "PrinterKey", "\x02KgPK" },
-            { "Unlock", "\x02KgUL" },           // + code + ";"
-            { "DownloadSequence", "\x02KgDS" }, // + id D4 + length D6 + 8 zeros + payload hex + CRC32 X8 + ";"
+            { "Unlock", "\x02KcUL" },           // + code + ";"
+            { "DownloadSequence", "\x02KcWC" }, // + id D4 + length D6 + 8 zeros + payload hex + CRC32 X8 + ";"
             { "EmptyCalibration", "\x02KgEC" },
-            { "SetDefaults", "\x02KgFD" },      // + 1 firmware defaults, 2 saved default (Kd), 3 = 2 and sensor calibration cleared
+            { "SetDefaults", "\x02KF" },      // + 1 firmware defaults, 2 saved default (Kd), 3 = 2 and sensor calibration cleared
             { "MenuLanguage", "\u0002dX" },       // + file name + CR, then the .DLN body until the line goes quiet
-            { "DocEnable", "DOC+ENABLE" },
-            { "DocExit", "DOC+EXIT" },
-            { "DocQuerySN", "DOC+SN?" },
-            { "DocSetSN", "DOC+SN=" },          // + serial number
-            { "DocParseMode", "DOC+MODE=" },    // + AUTO, DPL, ZPL, CPCL, ALVEZO, PLI, PLE, LABELPOINT, ExPCL
-            { "DocScript", "DOC+SCRIPT=" },     // + BYPASS, RESUME, EXIT
+            { "DocEnable", "DOC ENABLE" },
+            { "DocExit", "DOC EXIT" },
+            { "DocQuerySN", "DOC GET SERIAL" },
+            { "DocSetSN", "DOC SET SERIAL " },          // + serial number
+            { "DocParseMode", "DOC SET PARSEMODE " },    // + AUTO, DPL, ZPL, CPCL, ALVEZO, PLI, PLE, LABELPOINT, ExPCL
+            { "DocScript", "DOC SCRIPT " },     // + BYPASS, RESUME, EXIT
         };
 
         public static readonly Encoding L1 = Encoding.GetEncoding(28591);
