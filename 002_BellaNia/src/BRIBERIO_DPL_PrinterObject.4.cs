@@ -68,6 +68,14 @@ namespace BellaNia
       /// This member variable will hold the retrieve FTP pasword
       /// </summary>
       public string m_password = "";
+      /// <summary>
+      /// Row labels (CommandAttribute names) that the grids and user controls match by text.
+      /// </summary>
+      public const string DHCP_OPTION_COLUMN_NAME_STR = "User Class Option for DHCP (DHCP Option 77)";
+      public const string NETWORK_AUTHENTICATION_TYPE_LABEL = "Network Authentication Type";
+      public const string EAP_TYPE_LABEL = "EAP Type";
+      public const string PHASE_2_METHOD_LABEL = "Phase 2 Method";
+      public const string SELECTED_TOGGLE_INPUT_MODE_LABEL_STR = "Selected Toggle Input Modes for Auto Input Mode";
 
       /// <summary>
       /// CProcessCommandStrings constructor.
@@ -256,7 +264,7 @@ namespace BellaNia
 
                   // Check to see if the kgqp data is a string value.  If it is a string, remove the leading and trailing single quote, 
                   // and strip out the escape char.
-                  if(cmdAttr.DataType == BRIBERIO_Datatype.DataTypeString)
+                  if(cmdAttr.DataType == CommandAttribute.DPL_DATA_TYPE.DPL_DT_STRING)
                   {
                      cmdAttr.Value = RemoveEscapeCharsFrString(itemValue);
                   }
@@ -531,7 +539,7 @@ namespace BellaNia
                           break;
                       }
 
-                      if (cmdAttr.DataType == BRIBERIO_Datatype.DataTypeString)
+                      if (cmdAttr.DataType == CommandAttribute.DPL_DATA_TYPE.DPL_DT_STRING)
                       {
                           cmdAttr.Value = RemoveEscapeCharsFrString(itemValue);
                       }
@@ -713,7 +721,7 @@ namespace BellaNia
                   // leaves its attribute hidden.
                   if (itemArray.Count() == 2)
                   {
-                     if (cmdAttr.DataType == BRIBERIO_Datatype.DataTypeString)
+                     if (cmdAttr.DataType == CommandAttribute.DPL_DATA_TYPE.DPL_DT_STRING)
                      {
                         cmdAttr.Value = RemoveEscapeCharsFrString(itemArray[1]);
                      }
@@ -811,7 +819,7 @@ namespace BellaNia
                   itemArray = item.Split(new char[]{','});
                   if (itemArray.Count() == 2 && cmdEntry.SequenceEqual(itemArray[0]))
                   {
-                     if (cmdAttr.DataType == BRIBERIO_Datatype.DataTypeString)
+                     if (cmdAttr.DataType == CommandAttribute.DPL_DATA_TYPE.DPL_DT_STRING)
                      {
                         cmdAttr.Value = RemoveEscapeCharsFrString(itemArray[1]);
                      }

@@ -665,6 +665,21 @@ namespace BellaNia
             }
 
         }
+
+        /// <summary>
+        /// Like SetKeyChoices, but also maps each printer value to its display text.
+        /// </summary>
+        public void SetKeyvalueMap(Hashtable table, string key, string[] strs, string[] values)
+        {
+            if (table.ContainsKey(key))
+            {
+                CommandAttribute attb = table[key] as CommandAttribute;
+                if (attb != null)
+                {
+                    attb.SetKeyValueMap(strs, values);
+                }
+            }
+        }
         #region Memory module handling functions
 
         /// <summary>
@@ -1373,6 +1388,19 @@ namespace BellaNia
             m_username = myCrypto.EncryptData(m_username);
             m_password = myCrypto.EncryptData(m_password);
 
+        }
+
+        /// <summary>
+        /// Reverses EncryptCredentialInformation on the same four fields.
+        /// </summary>
+        public void DecryptCredentialInformation()
+        {
+            ValleVo.DO_Crypto_Symmetric.DO_Crypto myCrypto = new ValleVo.DO_Crypto_Symmetric.DO_Crypto();
+
+            m_Passphrase = myCrypto.DecryptData(m_Passphrase);
+            m_Passkey = myCrypto.DecryptData(m_Passkey);
+            m_username = myCrypto.DecryptData(m_username);
+            m_password = myCrypto.DecryptData(m_password);
         }
 
 
