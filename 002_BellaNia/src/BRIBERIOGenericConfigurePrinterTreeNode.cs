@@ -456,8 +456,10 @@ namespace BellaNia
                 {
                     BRIBERIODataGridViewCBCellAttributes CBCellAttributes = new BRIBERIODataGridViewCBCellAttributes(CommandAttr.Choices, CommandAttr.CbStyle, CommandAttr.BReadOnly);
                     string[] RowDataStr = { CommandAttr.Binclude.ToString(), CommandAttr.Name, CommandAttr.Value, null, CommandAttr.NewValue };
-                    rowInformationIndex = dataGridView.Rows.Add(RowDataStr);
-                    dataGridView.Rows[rowInformationIndex].Tag = CommandAttr;
+                    // The row holds its Tag before it joins the grid: Mono raises CellValueChanged while Rows.Add fills the cells.
+                    DataGridViewRow row = new DataGridViewRow { Tag = CommandAttr };
+                    row.CreateCells(dataGridView, RowDataStr);
+                    rowInformationIndex = dataGridView.Rows.Add(row);
 
                     // Show read-only or settable attribute information
                     dataGridView.Rows[rowInformationIndex].ReadOnly = CommandAttr.BReadOnly;

@@ -352,6 +352,8 @@ namespace BellaNia
             // InitToolStripAndMenuItem runs before the tree is built and before settings are
             // loaded.
             InitConfigurationTree();
+            // Windows' tree control selects its first node when it takes the focus at start; Mono's does not.
+            treeViewBRIBERIO.SelectedNode = treeViewBRIBERIO.Nodes[0];
 
 
             //Load Configuration
