@@ -387,6 +387,11 @@ namespace BellaNia
             imageColumn.HeaderText = "Status";
             imageColumn.SortMode = DataGridViewColumnSortMode.Automatic;
             dataGridView.Columns.Add(imageColumn);
+            // Mono's image cell paints only an Image, whatever ValuesAreIcons says.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                dataGridView.CellFormatting += (s, e) => { if (e.Value is Icon) { e.Value = ((Icon)e.Value).ToBitmap(); e.FormattingApplied = true; } };
+            }
             
             
             // Create and add "New Value" column to the DataGridView.
