@@ -49,7 +49,9 @@ namespace PrinterStandIn
         Dictionary<string, string> initial;
         public Dictionary<string, Dictionary<string, string>> Saved = new Dictionary<string, Dictionary<string, string>>();
         public string DefaultConfig = "";
-        public string Model = "I4212e", Fw = "11.10_0001", FwDate = "01/02/2024", Key = "7F3A-19C2-5D08", InputMode = "DPL";
+        public string Model = "I4212e", Fw = "11.10_0001", FwDate = "01/02/2024", Key = "7F3A-19C2-5D08";
+        // EM codes 0-7 (A = Auto), the order of the DOC parse-mode names
+        static readonly string[] Modes = { "DPL", "ZPL", "CPCL", "ALVEZO", "PLI", "PLE", "LABELPOINT", "EXPCL" };
         public TimeSpan ClockOffset;
         public DateTime Boot = DateTime.Now;
         public bool Paused, Doc;
@@ -206,7 +208,18 @@ namespace PrinterStandIn
             return Modules.SelectMany(m => m.Files).FirstOrDefault(f => f.Name == name && f.Type == type);
         }
 
-        public void SaveConfig(string name) { Saved[name] = S.Snapshot(); Log("configuration saved as " + name); }
+        public string InputMode
+        {
+            get { int i; return int.TryParse(S.Get("EM"), out i) && i < Modes.Length ? Modes[i] : "AUTO"; }
+            set { int i = Array.IndexOf(Modes, value.ToUpper()); S.Flat("EM").Val = i < 0 ? "A" : i.ToString(); }
+        }
+
+        /// <summary>The configuration file in flash: restorable by name and listed in the default module as type C.</summary>
+        public void SaveConfig(string name)
+        {
+            Saved[name] = S.Snapshot();
+            AddFile(S.Get("DM"), name, 'C', L1.GetBytes(S.Query()));
+        }
 
         public void SetDefaults(char how)
         {

@@ -1,0 +1,264 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using ValleVo;
+using Xunit;
+
+namespace BellaNia.Tests
+{
+    // Jobs 11-15, 46 and 47: settings sent to the printer from the dialogs and the tree pages.
+    public class SendSettingsJobTests
+    {
+        /// <summary>Answers each modal form (message boxes included) once, from the loop that shows it.</summary>
+        sealed class Answerer : IDisposable
+        {
+            readonly Timer timer = new Timer { Interval = 50 };
+            readonly HashSet<Form> done = new HashSet<Form>();
+
+            public Answerer(Action<Form> answer)
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && done.Add(f)).ToList())
+                    {
+                        answer(f);
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+            }
+        }
+
+        static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        static void Call(object target, string handler)
+        {
+            target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { null, EventArgs.Empty });
+        }
+
+        static void WaitForWorker(Form form, string worker)
+        {
+            BackgroundWorker w = (BackgroundWorker)form.GetType().GetField(worker, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            MainWindow.WaitFor(() => !w.IsBusy);
+            Application.DoEvents();
+        }
+
+        /// <summary>Sends cmd straight to the stand-in; with a reply end, reads the reply up to it.</summary>
+        static string Direct(MainWindow window, string cmd, char end = '\0')
+        {
+            using (var client = new TcpClient("127.0.0.1", window.Printer.Port))
+            {
+                NetworkStream stream = client.GetStream();
+                byte[] bytes = Encoding.GetEncoding(28591).GetBytes(cmd);
+                stream.Write(bytes, 0, bytes.Length);
+                var reply = new StringBuilder();
+                int ch;
+                while (end != '\0' && (ch = stream.ReadByte()) >= 0 && ch != end)
+                {
+                    reply.Append((char)ch);
+                }
+                return reply.ToString();
+            }
+        }
+
+        static string KcQQQ(MainWindow window)
+        {
+            return Direct(window, "\x02KcQQQ\r\n", '\r');
+        }
+
+        /// <summary>Selects a page as a click in the tree does and returns its user control.</summary>
+        static T Page<T>(MainWindow window, string node) where T : UserControl
+        {
+            var page = (BRIBERIOGenericConfigurePrinterTreeNode)window.Form.treeViewBRIBERIO.Nodes[0].Nodes[node];
+            window.Form.treeViewBRIBERIO.SelectedNode = page;
+            Application.DoEvents();
+            return (T)page.m_BasedUserControl;
+        }
+
+        static DataGridViewRow Row(DataGridView grid, string key)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().First(r => ((CommandAttribute)r.Tag).ConfigureCmdStr == key);
+        }
+
+        static void SetNewValue(DataGridView grid, string key, string value)
+        {
+            Row(grid, key).Cells["New-Value-Column"].Value = value;
+        }
+
+        /// <summary>The page's Send button, as the user presses it.</summary>
+        static void Send(MainWindow window)
+        {
+            window.Click("btnSend_Click");
+            MainWindow.WaitFor(() => !window.Field<BackgroundWorker>("SendBackgroundWorker").IsBusy);
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void SetNewValuesSendsTheCheckedNewValues()
+        {
+            using (var window = new MainWindow())
+            using (new Answerer(f => f.DialogResult = DialogResult.Yes))
+            {
+                window.Query();
+                SetNewValue(Page<BRIBERIO_DataGridViewUserControl>(window, "MediaLabelSettings").dataGridView, "ML", "600");
+                var form = new BRIBERIO_SetCurrentSettingsForm();
+                Find<ComboBox>(form, "SetCurrentSettingOptionComboBox").SelectedIndex = 3;
+                Call(form, "SetButton_Click");
+                WaitForWorker(form, "SetCurrentSettingBackgroundWorker");
+                Assert.Contains(";ML600;", KcQQQ(window));
+            }
+        }
+
+        // Job 12 on a page of the generic send path; the next query shows the sent value.
+        [Fact]
+        public void SendOfTheSensorCalibrationPageSetsThePrintersValue()
+        {
+            using (var window = new MainWindow())
+            {
+                window.Query();
+                DataGridView grid = Page<BRIBERIO_SensorCalibrationUserControl>(window, "SensorCalibration").dataGridView;
+                Assert.Equal("100", ((CommandAttribute)Row(grid, "PV").Tag).Value);
+                SetNewValue(grid, "PV", "120");
+                Send(window);
+                Assert.Contains(";PV120;", KcQQQ(window));
+                window.Query();
+                grid = Page<BRIBERIO_SensorCalibrationUserControl>(window, "SensorCalibration").dataGridView;
+                Assert.Equal("120", ((CommandAttribute)Row(grid, "PV").Tag).Value);
+            }
+        }
+
+        // Job 12 on the WIFI page (its own send path): a WPA/WPA2-PSK pass phrase.
+        [Fact]
+        public void SendOfTheWifiPageSetsThePassPhrase()
+        {
+            using (var window = new MainWindow())
+            {
+                window.Query();
+                var wifi = Page<BRIBERIO_WIFISettingUserControl>(window, "WIFISettings");
+                wifi.WPA_WPA2_AuthenticationRadioButton.Checked = true;
+                SetNewValue(wifi.SpecificWPA_WPA2AuthenticationSettingDataGridView, "42", "WPA/WPA2-PSK");
+                BRIBERIO_WPA_WPA2_PSK_ParamUserControl psk = wifi.m_WPA_WPA2_AuthenticateUserControl.m_WPA_WPA2_PSK_Param;
+                Assert.True(psk.Visible);
+                psk.PassPhraseCheckBox.Checked = true;
+                psk.PassPhraseTextBox.Text = "secret phrase";
+                Send(window);
+                string reply = KcQQQ(window);
+                Assert.Contains("42,2:", reply);
+                Assert.Contains("47,'secret phrase':", reply);
+                window.Query();
+                wifi = Page<BRIBERIO_WIFISettingUserControl>(window, "WIFISettings");
+                Assert.Equal("WPA/WPA2-PSK", ((CommandAttribute)Row(wifi.SpecificWPA_WPA2AuthenticationSettingDataGridView, "42").Tag).Value);
+            }
+        }
+
+        [Fact]
+        public void SetDefaultSettingsRestoresTheFirmwareDefaults()
+        {
+            using (var window = new MainWindow())
+            using (new Answerer(f => f.DialogResult = DialogResult.Yes))
+            {
+                window.Query();
+                Direct(window, "\x02KcML600;\r\n");
+                var form = new BRIBERIO_SetDefaultSettingForm();
+                Call(form, "SetButton_Click");
+                WaitForWorker(form, "SetDefaultSettingBackgroundWorker");
+                Assert.Contains(";ML400;", KcQQQ(window));
+            }
+        }
+
+        [Fact]
+        public void SetInputModeSwitchesThePrinterToZpl()
+        {
+            using (var window = new MainWindow())
+            using (new Answerer(f => f.DialogResult = DialogResult.Yes))
+            {
+                var form = new BRIBERIO_SetInputMode();
+                Find<ComboBox>(form, "InputModeComboBox").SelectedItem = "ZPL";
+                Call(form, "SetButton_Click");
+                WaitForWorker(form, "SetInputBackgroundWorker");
+                Assert.Contains(";EM1;", KcQQQ(window));
+            }
+        }
+
+        // Job 15: the file is listed on the Memory Modules page and is what the factory-default restore brings back.
+        [Fact]
+        public void SaveSettingsToFlashStoresTheFactoryDefaultFile()
+        {
+            using (var window = new MainWindow())
+            using (new Answerer(f =>
+            {
+                if (f is BRIBERIO_SavePrinterConfigureToFileForm)
+                {
+                    Find<TextBox>(f, "ConfigFilenameTextBox").Text = "MYCFG";
+                    Find<CheckBox>(f, "SetFileAsFactoryDefaultCheckBox").Checked = true;
+                    Find<Button>(f, "OKButton").PerformClick();
+                }
+                else
+                {
+                    f.DialogResult = DialogResult.OK;
+                }
+            }))
+            {
+                Direct(window, "\x02KcML500;\r\n");
+                window.Click("SaveSettingsToFlashToolStripMenuItem_Click");
+                window.Query();
+                DataGridView files = Page<BRIBERIO_MemoryModulesUserControl>(window, "MemoryModules").FileListDataGridView;
+                Assert.Contains(files.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["Filename-Column"].Value == "MYCFG" && (string)r.Cells["FileType-Column"].Value == "Configuration(C)");
+                Direct(window, "\x02KcML600;\r\n\x02KF2\r\n");
+                Assert.Contains(";ML500;", KcQQQ(window));
+            }
+        }
+
+        [Fact]
+        public void DhcpUserClassGoesToTheWirelessNetworkPage()
+        {
+            using (var window = new MainWindow())
+            using (new Answerer(f =>
+            {
+                Find<RichTextBox>(f, "DataRichTextBox").Text = "abc";
+                Call(f, "AddUserDataInstanceButton_Click");
+                Find<Button>(f, "OKButton").PerformClick();
+            }))
+            {
+                window.Query();
+                var page = Page<BRIBERIO_NetworkSettingUserControl>(window, "WirelessGeneralNetworkSettings");
+                Call(page, "DHCPOptionButton_Click");
+                Send(window);
+                Assert.Contains("31,M\u0004\u0003abc:", KcQQQ(window), StringComparison.Ordinal);
+            }
+        }
+
+        [Fact]
+        public void ToggleInputModesForAutoAreChosenAndSent()
+        {
+            using (var window = new MainWindow())
+            using (new Answerer(f =>
+            {
+                var modes = Find<CheckedListBox>(f, "InputModesCheckedListBox");
+                modes.SetItemChecked(0, true);
+                modes.SetItemChecked(2, true);
+                Find<Button>(f, "OKButton").PerformClick();
+            }))
+            {
+                window.Query();
+                DataGridView grid = Page<BRIBERIO_DataGridViewUserControl>(window, "SystemSettings").dataGridView;
+                SetNewValue(grid, "AT", DO_DPL_CommandTypes.SelectedToggleModesForAutoInputMode[0]);
+                Assert.Equal("DPL, or CPCL (5 : 0x0005)", ((CommandAttribute)Row(grid, "AT").Tag).NewValue);
+                Send(window);
+                Assert.Contains(";AT5;", KcQQQ(window));
+            }
+        }
+    }
+}
