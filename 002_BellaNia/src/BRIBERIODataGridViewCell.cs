@@ -26,7 +26,9 @@ namespace BellaNia
             // opens with whatever was applied before the failure.
             try
             {
-                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                // Mono's text box cell would put its own TextBox in place of the combo box.
+                if (Type.GetType("Mono.Runtime") == null)
+                    base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
 
                 BRIBERIODataGridViewComboBoxEditingControl ctrl = 
                     this.DataGridView.EditingControl as BRIBERIODataGridViewComboBoxEditingControl;
