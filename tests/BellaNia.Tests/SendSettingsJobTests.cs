@@ -163,6 +163,25 @@ namespace BellaNia.Tests
             }
         }
 
+        // The settings grids under Mono: the status icon reaches its image cell as an image, and the
+        // New Value editor is the combo box with the setting's choices.
+        [Fact]
+        public void SettingsGridShowsStatusImagesAndTheChoiceEditor()
+        {
+            using (var window = new MainWindow())
+            {
+                window.Query();
+                DataGridView grid = Page<BRIBERIO_DataGridViewUserControl>(window, "RS232").dataGridView;
+                DataGridViewRow row = Row(grid, "SPAB");
+                Assert.IsAssignableFrom<System.Drawing.Image>(row.Cells["Status-Column"].FormattedValue);
+                grid.CurrentCell = row.Cells["New-Value-Column"];
+                Assert.True(grid.BeginEdit(true));
+                var editor = Assert.IsType<BRIBERIODataGridViewComboBoxEditingControl>(grid.EditingControl);
+                Assert.Equal(DO_DPL_CommandTypes.RS232_BaudRateStrs, editor.Items.Cast<string>());
+                Assert.Equal("9600", editor.Text);
+            }
+        }
+
         [Fact]
         public void SetDefaultSettingsRestoresTheFirmwareDefaults()
         {
