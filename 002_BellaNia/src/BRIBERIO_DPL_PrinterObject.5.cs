@@ -1090,9 +1090,9 @@ namespace BellaNia
             CommandAttribute attr;
             string KeyValueStr, ValueStr;
 
-            // This walks the Hashtable directly, so entries come out in no defined order. Each
-            // entry ends in its own ";", so the printer reads every item separately.
-            foreach (string item in CmdTable.Keys)
+            // Ordinal order puts a key before the keys it prefixes (SG before SGD), as ParseCmdTable
+            // needs when a saved file is opened. Each entry ends in its own ";".
+            foreach (string item in CmdTable.Keys.Cast<string>().OrderBy(k => k, StringComparer.Ordinal))
             {
                 attr = CmdTable[item] as CommandAttribute;
 
