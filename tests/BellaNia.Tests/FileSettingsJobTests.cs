@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -69,6 +70,34 @@ namespace BellaNia.Tests
             finally
             {
                 Directory.Delete(folder, true);
+            }
+        }
+            [Fact]
+        public void ViewLogFileOpensTodaysLogInNotepad()
+        {
+            string bin = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(bin);
+            string path = Environment.GetEnvironmentVariable("PATH");
+            try
+            {
+                File.WriteAllText(Path.Combine(bin, "Notepad.exe"), "#!/bin/sh\necho \"$*\" > \"$0.arg\"\n");
+                Process.Start("chmod", "+x " + Path.Combine(bin, "Notepad.exe")).WaitForExit();
+                Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+                using (var window = new MainWindow())
+                {
+                    window.Query();
+                    window.Click("viewLogFileToolStripMenuItem_Click");
+                    string arg = Path.Combine(bin, "Notepad.exe.arg");
+                    MainWindow.WaitFor(() => File.Exists(arg) && File.ReadAllText(arg).Length > 0, 5000);
+                    string log = File.ReadAllText(arg).Trim();
+                    Assert.Equal(Path.Combine(window.Form.g_CommonDataPath, DateTime.Now.ToShortDateString().Replace('/', '_') + "_BRIBERIO.log"), log);
+                    Assert.Contains("KcQQQ", File.ReadAllText(log));
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+                Directory.Delete(bin, true);
             }
         }
     }
