@@ -100,5 +100,152 @@ namespace BellaNia.Tests
                 Directory.Delete(bin, true);
             }
         }
+            /// <summary>Starts the program again, as Program.Main does, on the settings files left by the last run.</summary>
+        static BRIBERIO Restart()
+        {
+            var form = new BRIBERIO(null, null);
+            form.Dispose();
+            return form;
+        }
+
+        static void Choose(MainWindow window, string method)
+        {
+            window.Field<ToolStripComboBox>("toolStripComboBoxCommunicationMethod").SelectedItem = method;
+        }
+
+        static string StatusBar(MainWindow window)
+        {
+            return window.Field<ToolStripStatusLabel>("toolStripStatusLabelCommunication").Text;
+        }
+
+        [Fact]
+        public void ExitSavesTheChosenConnection()
+        {
+            using (var window = new MainWindow())
+            {
+                Choose(window, "RS232");
+                window.Click("exitToolStripMenuItem_Click");
+                Assert.True(window.Form.IsDisposed);
+                Assert.Equal("RS232", Restart().AppsSettings.CommunicationMethodStr);
+            }
+        }
+
+        [Fact]
+        public void Rs232DialogBaudRateIsInTheSerialSettingsAfterARestart()
+        {
+            using (var window = new MainWindow())
+            {
+                WithDialog<ValleVo.DO_RS232.DO_RS232ConfigForm>(window, "rS232ToolStripMenuItem_Click", rs232 =>
+                {
+                    ((ComboBox)rs232.Controls.Find("BaudRateComboBox", true)[0]).SelectedItem = 19200;
+                    Call(rs232, "OKButton_Click", null, EventArgs.Empty);
+                });
+                Choose(window, "RS232");
+                Assert.Contains(": 19200,", StatusBar(window));
+                Assert.Equal(19200, Restart().BRIBERIOSerialPort.BaudRate);
+            }
+        }
+
+        [Fact]
+        public void TcpIpDialogPointsQueryAtTheGivenPort()
+        {
+            using (var window = new MainWindow())
+            {
+                window.Form.g_BRIBERIO_TCPIPContextInformation.TCPIPPortNumber = 1;
+                WithDialog<ValleVo.DO_TCPIP.DO_TCPIPConfigForm>(window, "TCPIPToolStripMenuItem_Click", tcp =>
+                {
+                    tcp.Controls.Find("TCPIPPortTextBox", true)[0].Text = window.Printer.Port.ToString();
+                    Call(tcp, "OKButton_Click", null, EventArgs.Empty);
+                });
+                Assert.Contains("127.0.0.1:" + window.Printer.Port, StatusBar(window));
+                window.Query();
+                Assert.StartsWith("VER: I4212e", window.Form.g_DPL_PrinterObject.PrinterVersion);
+                Assert.Equal((uint)window.Printer.Port, Restart().g_BRIBERIO_TCPIPContextInformation.TCPIPPortNumber);
+            }
+        }
+
+        [Fact]
+        public void OptionsChangeIsStillThereAfterExitAndARestart()
+        {
+            using (var window = new MainWindow())
+            {
+                WithDialog<BRIBERIO_ApplicationSettingOptionsForm>(window, "optionsToolStripMenuItem_Click", options =>
+                {
+                    options.DataBlockSize = "2048";
+                    options.ControlCodeMode = "1";
+                    Call(options, "OKButton_Click", null, EventArgs.Empty);
+                });
+                Assert.Contains("Control Code: " + ValleVo.DO_DPL_CommandTypes.ControlCodeStrs[1], StatusBar(window));
+                window.Click("exitToolStripMenuItem_Click");
+                BRIBERIO again = Restart();
+                Assert.Equal("2048", again.AppsSettings.BlockDataSizeStr);
+                Assert.Equal(new[] { "1", "5E", "7E" }, new[] { again.AppsSettings.ControlCodeMode, again.AppsSettings.SOHValueStr, again.AppsSettings.STXValueStr });
+            }
+        }
+
+        [Fact]
+        public void SaveSettingsWritesTheAppAndSerialSettings()
+        {
+            using (var window = new MainWindow())
+            {
+                Choose(window, "RS232");
+                window.Form.g_Selected_RS232_PortName = "/dev/ttyS3";
+                window.Click("SaveSettingsToolStripMenuItem_Click");
+                BRIBERIO again = Restart();
+                Assert.Equal("RS232", again.AppsSettings.CommunicationMethodStr);
+                Assert.Equal("/dev/ttyS3", again.BRIBERIOSerialPort.PortName);
+            }
+        }
+
+        [Fact]
+        public void ChoosingAConnectionShowsItAndDetectionFindsNoneHere()
+        {
+            using (var window = new MainWindow(pty: true))
+            {
+                window.Form.g_Selected_RS232_PortName = window.Printer.PtyPath;
+                Choose(window, "RS232");
+                Assert.StartsWith("(" + window.Printer.PtyPath + ": 9600,", StatusBar(window));
+                Choose(window, "TCPIP");
+                Assert.StartsWith("(TCPIP: 127.0.0.1:" + window.Printer.Port + ")", StatusBar(window));
+                ToolStripComboBox combo = window.Field<ToolStripComboBox>("toolStripComboBoxCommunicationMethod");
+                Choose(window, "Update_Available_Connections_For_Printer");
+                MainWindow.WaitFor(() => !window.Field<System.ComponentModel.BackgroundWorker>("DectectAttachedPrintersBackgroundWorker").IsBusy);
+                Assert.Equal(new[] { "Update_Available_Connections_For_Printer", "RS232", "TCPIP" }, combo.Items.Cast<string>());
+            }
+        }
+            [Fact]
+        public void QueryOverRs232FillsTheTreeAsOverTcpIp()
+        {
+            using (var window = new MainWindow(pty: true))
+            {
+                window.Query();
+                string overTcp = window.Form.g_DPL_PrinterObject.BuildKcConfigurationCmd(false, false);
+                window.Form.g_Selected_RS232_PortName = window.Printer.PtyPath;
+                Choose(window, "RS232");
+                window.Query();
+                BRIBERIO_DPL_PrinterObject printer = window.Form.g_DPL_PrinterObject;
+                Assert.StartsWith("VER: I4212e", printer.PrinterVersion);
+                Assert.Equal("SN0000123", printer.GetPrinterSerialNumber());
+                Assert.Equal(overTcp, printer.BuildKcConfigurationCmd(false, false));
+            }
+        }
+            [Fact]
+        public void PageSendOverTcpIpIsInThePrinterAndTheNextQuery()
+        {
+            using (var window = new MainWindow())
+            {
+                window.Query();
+                TreeView tree = window.Field<TreeView>("treeViewBRIBERIO");
+                var node = (BRIBERIOPrinterMediaLabelSettingTreeNode)tree.Nodes[0].Nodes[BRIBERIO.BRIBERIO_TREEVIEW_MEDIA_LABEL_NAME];
+                tree.SelectedNode = node;
+                DataGridViewRow row = node.m_UserControl.dataGridView.Rows.Cast<DataGridViewRow>()
+                    .First(r => ((CommandAttribute)r.Tag).ConfigureCmdStr == "LW");
+                row.Cells["New-Value-Column"].Value = "416";
+                Call(window.Form, "btnSend_Click", null, EventArgs.Empty);
+                MainWindow.WaitFor(() => !window.Field<System.ComponentModel.BackgroundWorker>("SendBackgroundWorker").IsBusy);
+                window.Query();
+                Assert.Equal("416", ((CommandAttribute)window.Form.g_DPL_PrinterObject.m_DPL_KcQQQ_ForMediaLabelSettings_Dictionary["LW"]).Value);
+            }
+        }
     }
 }
