@@ -601,9 +601,9 @@ namespace BellaNia
                 else
                 {
                     // Expects the "VER: <model>, <firmware>" form that
-                    // PopulateDataFromConfigurationFile also builds. For "VER: M410, 2.02us0.30"
-                    // plus one trailing character (22 chars), StartIndex is 5 and EndIndex is 9.
-                    // That gives model "M410".
+                    // PopulateDataFromConfigurationFile also builds, trimmed at its end as
+                    // QueryPrinter leaves it. For "VER: M410, 2.02us0.30", StartIndex is 5 and
+                    // EndIndex is 9. That gives model "M410" and firmware "2.02us0.30".
                     StartIndex = g_DPL_PrinterObject.PrinterVersion.IndexOf(": ") + 2;
                     EndIndex = g_DPL_PrinterObject.PrinterVersion.IndexOf(",", StartIndex);
                     if (EndIndex == -1)
@@ -619,7 +619,7 @@ namespace BellaNia
                     ConfigFileWriter.Write(CRLF, 0, CRLF.Length);
 
                     // Printer Firmware Version : 2.02us0.30
-                    Temp = g_DPL_PrinterObject.PrinterVersion.Substring(EndIndex + 2, g_DPL_PrinterObject.PrinterVersion.Length - (EndIndex + 3));
+                    Temp = g_DPL_PrinterObject.PrinterVersion.Substring(EndIndex + 2);
                     ConfigFileWriter.Write(Encoding.ASCII.GetBytes(Temp), 0, Temp.Length);
                     ConfigFileWriter.Write(CRLF, 0, CRLF.Length);
                 }

@@ -41,12 +41,13 @@ namespace BellaNia.Tests
             Directory.CreateDirectory(folder);
             try
             {
-                string saved;
+                string saved, version;
                 using (var window = new MainWindow())
                 {
                     window.Query();
                     window.Form.g_DPL_PrinterObject.m_Passphrase = "my pass: phrase";
                     saved = window.Form.g_DPL_PrinterObject.BuildKcConfigurationCmd(false, false);
+                    version = window.Form.g_DPL_PrinterObject.PrinterVersion;
                     Call(window.Form, "SaveConfigurationToConfigFile", Path.Combine(folder, "a.cfg"), "Save As");
                     Assert.Equal("my pass: phrase", window.Form.g_DPL_PrinterObject.m_Passphrase);
                 }
@@ -64,6 +65,7 @@ namespace BellaNia.Tests
                     BRIBERIO_DPL_PrinterObject printer = window.Form.g_DPL_PrinterObject;
                     Assert.Equal("my pass: phrase", printer.m_Passphrase);
                     Assert.Equal(saved, printer.BuildKcConfigurationCmd(false, false));
+                    Assert.Equal(version, printer.PrinterVersion);
                     Assert.Equal("N/A", printer.PrinterKey);
                 }
             }
