@@ -74,7 +74,8 @@ namespace BellaNia.Tests
                 Directory.Delete(folder, true);
             }
         }
-            [Fact]
+
+        [Fact]
         public void ViewLogFileOpensTodaysLogInNotepad()
         {
             string bin = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
@@ -102,7 +103,8 @@ namespace BellaNia.Tests
                 Directory.Delete(bin, true);
             }
         }
-            /// <summary>Starts the program again, as Program.Main does, on the settings files left by the last run.</summary>
+
+        /// <summary>Starts the program again, as Program.Main does, on the settings files left by the last run.</summary>
         static BRIBERIO Restart()
         {
             var form = new BRIBERIO(null, null);
@@ -215,13 +217,15 @@ namespace BellaNia.Tests
                 Assert.Equal(new[] { "Update_Available_Connections_For_Printer", "RS232", "TCPIP" }, combo.Items.Cast<string>());
             }
         }
-            [Fact]
+
+        [Fact]
         public void QueryOverRs232FillsTheTreeAsOverTcpIp()
         {
             using (var window = new MainWindow(pty: true))
             {
                 window.Query();
                 string overTcp = window.Form.g_DPL_PrinterObject.BuildKcConfigurationCmd(false, false);
+                string[] treeOverTcp = window.Field<TreeView>("treeViewBRIBERIO").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name).ToArray();
                 window.Form.g_Selected_RS232_PortName = window.Printer.PtyPath;
                 Choose(window, "RS232");
                 window.Query();
@@ -229,9 +233,11 @@ namespace BellaNia.Tests
                 Assert.StartsWith("VER: I4212e", printer.PrinterVersion);
                 Assert.Equal("SN0000123", printer.GetPrinterSerialNumber());
                 Assert.Equal(overTcp, printer.BuildKcConfigurationCmd(false, false));
+                Assert.Equal(treeOverTcp, window.Field<TreeView>("treeViewBRIBERIO").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name));
             }
         }
-            [Fact]
+
+        [Fact]
         public void PageSendOverTcpIpIsInThePrinterAndTheNextQuery()
         {
             using (var window = new MainWindow())
