@@ -614,10 +614,10 @@ namespace BellaNia
                 case DO_Global.DO_PRINTER_MODEL.I_Class:             //"I-Class"
                     PrinterImages = BellaNia.Properties.Resources.I_Class_220x220;
                     break;
-                case DO_Global.DO_PRINTER_MODEL.RL4:
+                case DO_Global.DO_PRINTER_MODEL.DO_RL4:
                     PrinterImages = BellaNia.Properties.Resources.RL4_220x220;
                     break;
-                case DO_Global.DO_PRINTER_MODEL.RL3:
+                case DO_Global.DO_PRINTER_MODEL.DO_RL3:
                     PrinterImages = BellaNia.Properties.Resources.RL3_220x220;
                     break;
                 case DO_Global.DO_PRINTER_MODEL.PLT:

@@ -348,7 +348,7 @@ namespace BellaNia
         public void CreateListOfNodeNameForTreeView(ref List<string> NodeTreeNames)
         {
             DO_Global.DO_PRINTER_MODEL ePrinterModel = DO_Global.GetPrinterModelByVersionInfor(g_DPL_PrinterObject.PrinterVersion);
-            if (ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL3 || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_4 || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_BATTERY || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_2
+            if (ePrinterModel == DO_Global.DO_PRINTER_MODEL.DO_RL3 || ePrinterModel == DO_Global.DO_PRINTER_MODEL.DO_RL4 || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_BATTERY || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_2
                 || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_4U || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_MARK_II)
             {
                 NodeTreeNames.Add(BRIBERIO.BRIBERIO_TREEVIEW_SMART_BATTERY_NAME);
@@ -428,7 +428,7 @@ namespace BellaNia
                     }
                 }
             
-                else if (ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_4 || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL3 || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_BATTERY || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_MARK_II || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_2|| ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_4U)
+                else if (ePrinterModel == DO_Global.DO_PRINTER_MODEL.DO_RL4 || ePrinterModel == DO_Global.DO_PRINTER_MODEL.DO_RL3 || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_BATTERY || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_MARK_II || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_2|| ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_4U)
                 {
                     if (g_PrinterType == BRIBERIO_PRINTER_TYPES.WIFI_BLUETOOTH)
                     {
@@ -488,10 +488,10 @@ namespace BellaNia
                      break;
                 // The RL models get no primary interface list here; CustomizationForRL hides key
                 // "1" along with every other key not in its keep list.
-                case DO_Global.DO_PRINTER_MODEL.RL3:
+                case DO_Global.DO_PRINTER_MODEL.DO_RL3:
                 case DO_Global.DO_PRINTER_MODEL.RL_MARK_II:
                 case DO_Global.DO_PRINTER_MODEL.RL_BATTERY:
-                case DO_Global.DO_PRINTER_MODEL.RL_4:
+                case DO_Global.DO_PRINTER_MODEL.DO_RL4:
                 case DO_Global.DO_PRINTER_MODEL.RL_2:
                 case DO_Global.DO_PRINTER_MODEL.RL_4U:
                        CustomizationForRL();
@@ -603,8 +603,8 @@ namespace BellaNia
                     DO_Global.DO_PRINTER_MODEL ePrinterModel = DO_Global.GetPrinterModelByVersionInfor(g_DPL_PrinterObject.PrinterVersion);
                     switch (ePrinterModel)
                     {
-                        case DO_Global.DO_PRINTER_MODEL.RL_4:
-                        case DO_Global.DO_PRINTER_MODEL.RL3:
+                        case DO_Global.DO_PRINTER_MODEL.DO_RL4:
+                        case DO_Global.DO_PRINTER_MODEL.DO_RL3:
                         case DO_Global.DO_PRINTER_MODEL.RL_BATTERY:
                         case DO_Global.DO_PRINTER_MODEL.RL_2:
                         case DO_Global.DO_PRINTER_MODEL.RL_4U:

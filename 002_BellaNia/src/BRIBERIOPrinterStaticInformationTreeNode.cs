@@ -299,7 +299,7 @@ namespace BellaNia
                     imageKeyName = "SAV4_220x200";
                     break;
 
-                case ValleVo.DO_Global.DO_PRINTER_MODEL.RL3 :
+                case ValleVo.DO_Global.DO_PRINTER_MODEL.DO_RL3 :
                     imageKeyName = "RL3.ico"; 
                     break ;
 
