@@ -387,6 +387,9 @@ namespace BellaNia
             imageColumn.HeaderText = "Status";
             imageColumn.SortMode = DataGridViewColumnSortMode.Automatic;
             dataGridView.Columns.Add(imageColumn);
+            // Mono's image cell paints only images, so the icons reach it as bitmaps.
+            dataGridView.CellFormatting -= StatusIconCellFormatting;
+            dataGridView.CellFormatting += StatusIconCellFormatting;
             
             
             // Create and add "New Value" column to the DataGridView.
@@ -436,6 +439,16 @@ namespace BellaNia
             if ((dataGridView.Rows.Count > 0) && (bSort))
             {
                 dataGridView.Sort(dataGridView.Columns["Order-Column"], ListSortDirection.Ascending);
+            }
+        }
+
+        private static void StatusIconCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            System.Drawing.Icon icon = e.Value as System.Drawing.Icon;
+            if (icon != null)
+            {
+                e.Value = icon.ToBitmap();
+                e.FormattingApplied = true;
             }
         }
 
