@@ -8,9 +8,10 @@ namespace BellaNia
     /// <summary>
     /// Block 0 of a brace-protocol download, 68 bytes: image length, entry point and RAM start
     /// address (little-endian uint32), then image type (8), image version (24) and the boot
-    /// version the printer reported (24) as NUL-padded ASCII. An integrity-format file gives its
-    /// header values and uncompressed length (the loaders send it decoded); any other image gives
-    /// the header at its start (entry, RAM start, type at 8, version at 16) and the file length.
+    /// version the printer reported (24, text of its first braced reply) as NUL-padded ASCII. An
+    /// integrity-format file gives its header values and uncompressed length (the loaders send it
+    /// decoded); any other image gives the header at its start (entry, RAM start, type at 8,
+    /// version at 16) and the file length.
     /// </summary>
     public class BRIBERIO_Download_Header_Block
     {
@@ -22,7 +23,7 @@ namespace BellaNia
         public BRIBERIO_Download_Header_Block(string bootFileVersion, string fileName)
         {
             DO_BinFileContext BinContext = new DO_BinFileContext(fileName);
-            string BootVer = bootFileVersion.Trim('{', '}');
+            string BootVer = bootFileVersion.Split('}')[0].TrimStart('{');
 
             if (BinContext.isValidIntegrity10BinaryFile())
             {
