@@ -570,7 +570,7 @@ namespace BellaNia
                             // The version text comes between the wait reply and the
                             // acknowledgement. It must contain one of the four boot markers, or
                             // the method throws.
-                            responseStr = DLPCmds.ReadViaCurrentConnection(0x7d);
+                            responseStr = DLPCmds.ReadViaCurrentConnection((byte)0x7d);
 
                             if (responseStr.Length == 0)
                             {
@@ -627,7 +627,7 @@ namespace BellaNia
                         {
                             // Only this path pauses 100 ms before reading the version.
                             Thread.Sleep(100);
-                            responseStr = DLPCmds.ReadViaCurrentConnection(0x7d);
+                            responseStr = DLPCmds.ReadViaCurrentConnection((byte)0x7d);
 
                             if (responseStr.Length == 0)
                             {
