@@ -71,8 +71,7 @@ namespace BellaNia
             get { return ManualResetPrinterRequest; }
             set { ManualResetPrinterRequest = value; }
         }
-        // Images, not Icons: Mono's grid image cells paint only Images (ValueIsIcon false).
-        public Image g_SameIcon, g_DiffIcon;
+        public Icon g_SameIcon, g_DiffIcon;
         public string g_CommonDataPath = string.Empty;
         public readonly string BRIBERIO_APPS_EXE_FOLDER = "EXE";
         public readonly string BRIBERIO_APPS_CONFIG_SUB_FOLDER = @"Configuration";

@@ -377,11 +377,11 @@ namespace BellaNia
             dataGridView.Columns["Value-Column"].FillWeight = 100;
             
             // Create "Update Status" column of the DataGridView.
-            DataGridViewImageColumn imageColumn = new DataGridViewImageColumn(false);
-            // The cells hold the images g_SameIcon or g_DiffIcon (Mono paints no Icon values).
+            DataGridViewImageColumn imageColumn = new DataGridViewImageColumn(true);
+            // The cells hold icons, and each row is set to g_SameIcon or g_DiffIcon.
             imageColumn.Image = BellaNia.Properties.Resources.DO;
             imageColumn.Icon = BellaNia.Properties.Resources.Same;
-            imageColumn.ValuesAreIcons = false;
+            imageColumn.ValuesAreIcons = true;
             imageColumn.FillWeight = 40;
             imageColumn.Name = "Status-Column";
             imageColumn.HeaderText = "Status";

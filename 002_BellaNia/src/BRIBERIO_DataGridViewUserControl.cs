@@ -74,7 +74,7 @@ namespace BellaNia
                 attr.NewValue = view.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
 
                 DataGridViewImageCell cell = (DataGridViewImageCell)(view.Rows[e.RowIndex].Cells["Status-Column"]);
-                cell.ValueIsIcon = false;
+                cell.ValueIsIcon = true;
                 // Marks a difference by comparing against the printer's value. Editing back to the
                 // original value restores the same icon and clears Include.
                 cell.Value = (attr.NewValue == attr.Value) ? BRIBERIO.MainForm.g_SameIcon : BRIBERIO.MainForm.g_DiffIcon;

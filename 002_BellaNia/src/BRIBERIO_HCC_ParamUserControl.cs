@@ -102,7 +102,7 @@ namespace BellaNia
                     CommandAttribute attrib = dv.Rows[e.RowIndex].Tag as CommandAttribute;
                     attrib.NewValue = dv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
                     DataGridViewImageCell sendstat = (DataGridViewImageCell)dv.Rows[e.RowIndex].Cells["Status-Column"];
-                    sendstat.ValueIsIcon = false;
+                    sendstat.ValueIsIcon = true;
                     sendstat.Value = (attrib.NewValue == attrib.Value ? BRIBERIO.MainForm.g_SameIcon : BRIBERIO.MainForm.g_DiffIcon);
                     dv.Rows[e.RowIndex].Cells["Include-Column"].Value = (attrib.NewValue != attrib.Value);
                     attrib.Binclude = (attrib.NewValue != attrib.Value);

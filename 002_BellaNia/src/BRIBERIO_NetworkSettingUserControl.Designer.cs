@@ -263,7 +263,7 @@ namespace BellaNia
                 commandAttri.NewValue = dataGridView.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
 
                 DataGridViewImageCell iconCell = (DataGridViewImageCell)dataGridView.Rows[e.RowIndex].Cells["Status-Column"];
-                iconCell.ValueIsIcon = false;
+                iconCell.ValueIsIcon = true;
                 iconCell.Value = (commandAttri.NewValue == commandAttri.Value) ?
                     BRIBERIO.MainForm.g_SameIcon : BRIBERIO.MainForm.g_DiffIcon;
 

@@ -283,8 +283,8 @@ namespace BellaNia
 
             g_AttributesCauseResetPrinter = new StringBuilder();
 
-            g_SameIcon = global::BellaNia.Properties.Resources.Same.ToBitmap();
-            g_DiffIcon = global::BellaNia.Properties.Resources.Difference.ToBitmap();
+            g_SameIcon = global::BellaNia.Properties.Resources.Same;
+            g_DiffIcon = global::BellaNia.Properties.Resources.Difference;
 
 
 

@@ -284,7 +284,7 @@ namespace BellaNia
                 // Set the "Include" column
                 DataGridViewImageCell istatusImgCell =
                     (DataGridViewImageCell)dgv.Rows[e.RowIndex].Cells["Status-Column"];
-                istatusImgCell.ValueIsIcon = false;
+                istatusImgCell.ValueIsIcon = true;
                 // Include is set only when the new value differs from the printer's value.
                 // Choosing the original value again clears both the include flag and the check
                 // box.
