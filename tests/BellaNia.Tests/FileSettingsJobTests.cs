@@ -161,10 +161,12 @@ namespace BellaNia.Tests
                     tcp.Controls.Find("TCPIPPortTextBox", true)[0].Text = window.Printer.Port.ToString();
                     Call(tcp, "OKButton_Click", null, EventArgs.Empty);
                 });
+                var saved = new ValleVo.DO_TCPIP.DO_TCPIPContext();
+                saved.DeSerializeTCPIPConfiguration(Path.Combine(MainWindow.ConfigFolder, "DOCPTCPIPPortSettings.xml"));
+                Assert.Equal((uint)window.Printer.Port, saved.TCPIPPortNumber);
                 Assert.Contains("127.0.0.1:" + window.Printer.Port, StatusBar(window));
                 window.Query();
                 Assert.StartsWith("VER: I4212e", window.Form.g_DPL_PrinterObject.PrinterVersion);
-                Assert.Equal((uint)window.Printer.Port, Restart().g_BRIBERIO_TCPIPContextInformation.TCPIPPortNumber);
             }
         }
 
