@@ -219,6 +219,15 @@ namespace PrinterStandIn
 
         public void EraseConfig() { S.Restore(initial, t => true); Log("configuration erased"); }
 
+        /// <summary>A boot image's own header (at 0, Boot1 at 0x428): type at +8, version at +16 (24 bytes).</summary>
+        public bool TakeBoot(byte[] d, int at, string type)
+        {
+            if (d.Length < at + 40 || L1.GetString(d, at + 8, 6) != type) return false;
+            S.Flat("V" + type[5]).Val = L1.GetString(d, at + 16, 24).TrimEnd('\0');
+            Log(type + " " + S.Get("V" + type[5]) + " taken (" + d.Length + " bytes)");
+            return true;
+        }
+
         /// <summary>Firmware image checks (§3.1). Returns null when the image is good.</summary>
         public string TakeFirmware(byte[] d, int at)
         {
@@ -283,8 +292,8 @@ namespace PrinterStandIn
             return b;
         }
 
-        // 8 hex digits = the 4 bytes of a little-endian uint32
-        static uint U32(string s) { return BitConverter.ToUInt32(Hex(s), 0); }
+        // 8 hex digits, most significant first (as DO_String.ASCIIHexBytesToUInt32 reads them)
+        static uint U32(string s) { return Convert.ToUInt32(s, 16); }
 
         static string Str(string s, int at, int n) { return Printer.L1.GetString(Hex(s.Substring(at, n))).TrimEnd('\0'); }
 

@@ -462,17 +462,18 @@ namespace PrinterStandIn
             download = null;
             block = -1;
             string err = !crcOk ? "end frame CRC" : null;
+            bool boot = false;
             if (err == null)
             {
                 int at = 0;
                 while (at < Math.Min(d.Length, 1024) && !Firmware.IsSignature(d, at, d.Length)) at++;
                 if (Firmware.IsSignature(d, at, d.Length)) err = P.TakeFirmware(d, at);
-                else if (d.Length > 14 && Printer.L1.GetString(d, 8, 6) == "BOOT 2" || d.Length > 0x436 && Printer.L1.GetString(d, 0x430, 6) == "BOOT 1")
-                    Printer.Log("boot image taken (" + d.Length + " bytes)");
-                else err = "no firmware or boot image";
+                else if (!(boot = P.TakeBoot(d, 0, "BOOT 2") || P.TakeBoot(d, 0x428, "BOOT 1"))) err = "no firmware or boot image";
             }
             if (err != null) Printer.Log("download refused: " + err);
             Send(err == null ? "{DOK}" : "{ERR}");
+            // a new boot code starts with the restart the printer does by itself
+            if (boot) P.Reset("new boot code");
         }
 
         static string Show(string s)
