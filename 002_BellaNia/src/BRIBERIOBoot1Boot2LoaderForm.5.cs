@@ -668,6 +668,8 @@ namespace BellaNia
       // In auto-run the form closes itself once the worker is done.
       if (this.m_bAutoRun == true)
       {
+        // Mono closes no disabled form.
+        this.Enabled = true;
         this.Close();
       }
     }

@@ -155,6 +155,8 @@ namespace BellaNia
             // outcome.
             if (m_bAutoRun)
             {
+                // Mono closes no disabled form.
+                Enabled = true;
                 Close();
             }
         }
