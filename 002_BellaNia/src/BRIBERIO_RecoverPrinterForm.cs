@@ -32,7 +32,9 @@ namespace BellaNia.Forms
             {
                 return;
             }
-            if (!BRIBERIOBoot1Boot2LoaderForm.IsValidBoot1File(FileName))
+            // Accepted as the Boot1 loader accepts it: an image with its mark, or an integrity-format Boot1 file.
+            ValleVo.DO_BinFileContext BinFile = System.IO.File.Exists(FileName) ? new ValleVo.DO_BinFileContext(FileName) : null;
+            if (!BRIBERIOBoot1Boot2LoaderForm.IsValidBoot1File(FileName) && !(BinFile != null && BinFile.isValidIntegrity10BinaryFile() && BinFile.IsBoot1File()))
             {
                 MessageBox.Show("Select a valid Boot1 file.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -60,11 +60,12 @@ namespace PrinterStandIn
             new Module { Name = "G", Free = 8388608 },
             new Module { Name = "Y", Free = 4194304, Protected = true },
         };
-        public Dictionary<int, byte[]> Certificates = new Dictionary<int, byte[]>();
+        public SortedDictionary<int, byte[]> Certificates = new SortedDictionary<int, byte[]>();
         public List<string> Label, LastLabel = new List<string>();  // Label: the format being received (null outside <STX>L)
-        // boot code (serial only): 0 = application, 1 = Boot1, 2 = Boot2
+        // boot code (serial only): 0 = application, 1 = Boot1, 2 = Boot2, -1 = boot ROM ("dark")
         public int BootMode;
         public bool Armed, Beacon;
+        public byte[] Ram;              // image written in the dark stage, run by Boot1 until {X} copies it to flash
 
         public Printer(int port)
         {
@@ -166,6 +167,7 @@ namespace PrinterStandIn
             Boot = DateTime.Now;
             Paused = Doc = Armed = Beacon = false;
             BootMode = 0;
+            Ram = null;
             Log("reset (" + why + ")");
         }
 

@@ -111,7 +111,7 @@ namespace PrinterStandIn
             if (buf.Count == 0) return false;
             if (P.BootMode != 0)
             {
-                if (Serial) return Brace(fin);
+                if (Serial) return P.BootMode < 0 ? Rom() : Brace(fin);
                 Printer.Log("in boot code: TCP/IP input ignored");
                 buf.Clear();
                 return false;
@@ -393,7 +393,17 @@ namespace PrinterStandIn
             var b = buf.ToArray();
             int len = b.Length >= 4 ? b[2] | b[3] << 8 : -1;
             bool whole = len >= 0 && b.Length >= len + 7 && b[len + 6] == '}', cmd = b[2] == '}';
-            if (b[1] == 'E' && !cmd && b.Length >= 5 && b[4] == '}')
+            if (b[1] == 'I' && b[2] == 'P')
+            {
+                // {IPL:..} from Boot1 restarts the printer into its boot ROM
+                int ipl = Array.IndexOf(b, (byte)'}');
+                if (ipl < 0) return false;
+                Take(ipl + 1);
+                if (!P.Armed) { Send("{N}"); return true; }
+                P.Reset("{IPL}");
+                P.BootMode = -1;
+            }
+            else if (b[1] == 'E' && !cmd && b.Length >= 5 && b[4] == '}')
             {
                 End(Firmware.Crc16(b, 1, 1) == (b[2] | b[3] << 8));
                 Take(5);
@@ -427,7 +437,7 @@ namespace PrinterStandIn
                 case '@': case '#': case '$': status = "{ERASED " + c + "}"; download = null; break;
                 case 'E': P.EraseConfig(); break;
                 case '+': status = "{BACKUP DONE}"; break;
-                case 'X': status = "{COPIED}"; break;
+                case 'X': status = P.Ram != null && P.TakeBoot(P.Ram, 0x428, "BOOT 1") ? "{COPIED}" : "{NO IMAGE}"; break;
                 case 'G': P.BootMode = 2; P.Beacon = true; break;
                 case 'P': case ':': case '.': break;
                 case '=': P.BootMode = 1; w = a = ""; break;
@@ -439,6 +449,29 @@ namespace PrinterStandIn
             }
             Printer.Log("boot {" + c + "}");
             if (w + status + a != "") Send(w + status + a);
+        }
+
+        /// <summary>Boot ROM serial download (dark stage): 16-byte commands, big-endian fields; 56 78 78 56 = accepted.</summary>
+        bool Rom()
+        {
+            if (buf.Count < 16) return false;
+            var c = Take(16);
+            var ok = new byte[] { 0x56, 0x78, 0x78, 0x56 };
+            switch (c[0] << 8 | c[1])
+            {
+                case 0x0505:
+                    // after a written image, getStatus starts it: the downloaded Boot1 runs from RAM
+                    if (P.Ram != null) { P.BootMode = 1; Printer.Log("boot ROM: image started"); return true; }
+                    Out(ok);
+                    break;
+                case 0x0202: Out(ok.Concat(new byte[] { 0x12, 0x8A, 0x8A, 0x12 }).ToArray()); break;
+                case 0x0404:
+                    Out(ok);
+                    Phase(M.Exact, c[7] << 24 | c[8] << 16 | c[9] << 8 | c[10], d => { P.Ram = d; Printer.Log("boot ROM: " + d.Length + " bytes written"); });
+                    break;
+                default: Printer.Log("boot ROM: command " + c[0] + " ignored"); break;
+            }
+            return true;
         }
 
         // A first block 0 is the download header; a repeated number is a resend. Numbers wrap at 64.
