@@ -169,6 +169,7 @@ namespace BellaNia.Tests
                 using (var loader = new BRIBERIO_FirmwareLoaderForm(false))
                 {
                     loader.Show();
+                    Get<CheckBox>(loader, "DownloadFirmwareFileCheckBox").Checked = true;
                     Call(loader, "SendFirmwareLoaderFileButton_Click", null, EventArgs.Empty);
                     MainWindow.WaitFor(() => !window.Form.g_FirmwareDownload_Active);
                 }
