@@ -76,9 +76,9 @@ namespace BellaNia.Tests
             }
         }
 
+        /// <summary>A counter of the last query: R labels printed, G inches of media moved.</summary>
         static string Counter(MainWindow window, string key)
         {
-            window.Query();
             BRIBERIO_DPL_PrinterObject printer = window.Form.g_DPL_PrinterObject;
             return printer.GetValueFromDictionarybyKey(printer.m_DPL_KcQQQ_XX_Dictionary, key);
         }
@@ -90,6 +90,7 @@ namespace BellaNia.Tests
             using (var window = new MainWindow())
             {
                 window.Click("printConfigurationToolStripMenuItem_Click");
+                window.Query();
                 Assert.Equal("1", Counter(window, "R"));
             }
         }
@@ -101,6 +102,7 @@ namespace BellaNia.Tests
             using (var window = new MainWindow())
             {
                 window.Click("printFormFeedToolStripMenuItem_Click");
+                window.Query();
                 Assert.Equal("0", Counter(window, "R"));
                 Assert.Equal("4", Counter(window, "G"));
             }
@@ -113,6 +115,7 @@ namespace BellaNia.Tests
             using (var window = new MainWindow())
             {
                 window.Click("printATestLabelToolStripMenuItem_Click");
+                window.Query();
                 Assert.Equal("1", Counter(window, "R"));
             }
         }
@@ -205,13 +208,21 @@ namespace BellaNia.Tests
             }
         }
 
+        // Jobs 23 and 24: the dialogs take no empty serial number and no Bluetooth address but 12 hex digits.
         [Fact]
-        public void AnEmptySerialNumberIsRefused()
+        public void DialogsRefuseAnEmptySerialNumberAndAMalformedAddress()
         {
-            using (var dialog = new BRIBERIO_GetSerialNumberForm())
+            using (var serial = new BRIBERIO_GetSerialNumberForm())
+            using (var address = new BRIBERIO_SETBDAddressForm())
             {
-                dialog.SerialNumberStr = "  ";
-                Assert.False(Get<Button>(dialog, "OKButton").Enabled);
+                Button ok = Get<Button>(serial, "OKButton"), send = Get<Button>(address, "SendButton");
+                TextBox text = Get<TextBox>(address, "BDAddressTextBox");
+                serial.SerialNumberStr = "SN1";
+                text.Text = "0019B8123456";
+                Assert.True(ok.Enabled && send.Enabled);
+                serial.SerialNumberStr = "  ";
+                text.Text = "0019B812345G";
+                Assert.False(ok.Enabled || send.Enabled);
             }
         }
 
@@ -280,21 +291,23 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 28: the code goes out and the printer refuses it (its extended status counts refusals).
+        // Job 28: the key is read from the printer; the code goes out and the printer refuses it (its extended status counts refusals).
         [Fact]
         public void UnlockSendsTheCodeThePrinterRefuses()
         {
             using (var window = new MainWindow())
             {
+                string key = null;
                 OnDialogs(f =>
                 {
-                    Assert.Equal("{Printer Key: 7F3A-19C2-5D08}", Get<Label>(f, "PrinterKeyLabel").Text);
+                    key = Get<Label>(f, "PrinterKeyLabel").Text;
                     Get<TextBox>(f, "UnlockCodeTextBox").Text = "123456";
                     OnDialogs(OK);
                     Press(f, "SendButton_Click");
                     f.DialogResult = DialogResult.Cancel;
                 });
                 window.Click("unlockPrinterFeaturesToolStripMenuItem_Click");
+                Assert.Equal("{Printer Key: 7F3A-19C2-5D08}", key);
                 Assert.Contains("UNLOCK CODES REFUSED 1", Ask(window, "\x01" + "a"));
             }
         }
