@@ -348,7 +348,7 @@ namespace BellaNia
         public void CreateListOfNodeNameForTreeView(ref List<string> NodeTreeNames)
         {
             DO_Global.DO_PRINTER_MODEL ePrinterModel = DO_Global.GetPrinterModelByVersionInfor(g_DPL_PrinterObject.PrinterVersion);
-            if (ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL3 || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_4 || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_BATTERY || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_2
+            if (ePrinterModel == DO_Global.DO_PRINTER_MODEL.DO_RL3 || ePrinterModel == DO_Global.DO_PRINTER_MODEL.DO_RL4 || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_BATTERY || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_2
                 || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_4U || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_MARK_II)
             {
                 NodeTreeNames.Add(BRIBERIO.BRIBERIO_TREEVIEW_SMART_BATTERY_NAME);
@@ -391,7 +391,7 @@ namespace BellaNia
             }
             else if (
                 (ePrinterModel == DO_Global.DO_PRINTER_MODEL.VELOCITY || ePrinterModel == DO_Global.DO_PRINTER_MODEL.MP_NOVA || ePrinterModel == DO_Global.DO_PRINTER_MODEL.MP_COMPACT_4_U
-                    || ePrinterModel == DO_Global.DO_PRINTER_MODEL.NOVA_ICLASS_MARK_II || ePrinterModel == DO_Global.DO_PRINTER_MODEL.NOVA_4)
+                    || ePrinterModel == DO_Global.DO_PRINTER_MODEL.DO_I_CLASS_MARK_II || ePrinterModel == DO_Global.DO_PRINTER_MODEL.NOVA_4)
                 )
             {
                 NodeTreeNames.Add(BRIBERIO.BRIBERIO_TREEVIEW_GENERAL_NETWORK_NAME);
@@ -428,7 +428,7 @@ namespace BellaNia
                     }
                 }
             
-                else if (ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_4 || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL3 || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_BATTERY || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_MARK_II || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_2|| ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_4U)
+                else if (ePrinterModel == DO_Global.DO_PRINTER_MODEL.DO_RL4 || ePrinterModel == DO_Global.DO_PRINTER_MODEL.DO_RL3 || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_BATTERY || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_MARK_II || ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_2|| ePrinterModel == DO_Global.DO_PRINTER_MODEL.RL_4U)
                 {
                     if (g_PrinterType == BRIBERIO_PRINTER_TYPES.WIFI_BLUETOOTH)
                     {
@@ -476,7 +476,7 @@ namespace BellaNia
             switch (pm)
             {
                 case DO_Global.DO_PRINTER_MODEL.NOVA_4:
-                case DO_Global.DO_PRINTER_MODEL.NOVA_ICLASS_MARK_II:
+                case DO_Global.DO_PRINTER_MODEL.DO_I_CLASS_MARK_II:
                     g_DPL_PrinterObject.SetKeyvalueMap(g_DPL_PrinterObject.m_DPL_KcQQQ_ForSystemSettings_Dictionary, "ED", DO_DPL_CommandTypes.InputModeMPCompactAndNovaForUserEmulationStrs, DO_DPL_CommandTypes.InputModeMPCompactAndNovaForUserEmulationValues);
                     g_DPL_PrinterObject.SetKeyvalueMap(g_DPL_PrinterObject.m_DPL_KcQQQ_ForSystemSettings_Dictionary, "EM", DO_DPL_CommandTypes.InputModeMPCompactAndNovaStrs, DO_DPL_CommandTypes.InputModeMPCompactAndNovaValues);
                     g_DPL_PrinterObject.SetKeyvalueMap(g_DPL_PrinterObject.m_DPL_KcQQQ_ForNetwork_General_Dictionary, "1", DO_DPL_CommandTypes.PrimaryInterfaceForIClassMarkIIStrs, DO_DPL_CommandTypes.PrimaryInterfaceForIClassMarkIIValues);
@@ -488,10 +488,10 @@ namespace BellaNia
                      break;
                 // The RL models get no primary interface list here; CustomizationForRL hides key
                 // "1" along with every other key not in its keep list.
-                case DO_Global.DO_PRINTER_MODEL.RL3:
+                case DO_Global.DO_PRINTER_MODEL.DO_RL3:
                 case DO_Global.DO_PRINTER_MODEL.RL_MARK_II:
                 case DO_Global.DO_PRINTER_MODEL.RL_BATTERY:
-                case DO_Global.DO_PRINTER_MODEL.RL_4:
+                case DO_Global.DO_PRINTER_MODEL.DO_RL4:
                 case DO_Global.DO_PRINTER_MODEL.RL_2:
                 case DO_Global.DO_PRINTER_MODEL.RL_4U:
                        CustomizationForRL();
@@ -603,8 +603,8 @@ namespace BellaNia
                     DO_Global.DO_PRINTER_MODEL ePrinterModel = DO_Global.GetPrinterModelByVersionInfor(g_DPL_PrinterObject.PrinterVersion);
                     switch (ePrinterModel)
                     {
-                        case DO_Global.DO_PRINTER_MODEL.RL_4:
-                        case DO_Global.DO_PRINTER_MODEL.RL3:
+                        case DO_Global.DO_PRINTER_MODEL.DO_RL4:
+                        case DO_Global.DO_PRINTER_MODEL.DO_RL3:
                         case DO_Global.DO_PRINTER_MODEL.RL_BATTERY:
                         case DO_Global.DO_PRINTER_MODEL.RL_2:
                         case DO_Global.DO_PRINTER_MODEL.RL_4U:
@@ -624,7 +624,7 @@ namespace BellaNia
                             }
                             break;
                         case DO_Global.DO_PRINTER_MODEL.NOVA_4:
-                        case DO_Global.DO_PRINTER_MODEL.NOVA_ICLASS_MARK_II:
+                        case DO_Global.DO_PRINTER_MODEL.DO_I_CLASS_MARK_II:
                             g_DPL_PrinterObject.SetKeyvalueMap(g_DPL_PrinterObject.m_DPL_KcQQQ_ForWIFI_DO1_WIFI_Dictionary, "60", DO_DPL_CommandTypes.RadioPhysicalModeWith802dot11nStrs, DO_DPL_CommandTypes.RadioPhysicalModeWith802dot11nValues);
                             break;
                         default:

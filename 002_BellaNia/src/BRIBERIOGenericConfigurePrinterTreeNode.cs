@@ -387,11 +387,9 @@ namespace BellaNia
             imageColumn.HeaderText = "Status";
             imageColumn.SortMode = DataGridViewColumnSortMode.Automatic;
             dataGridView.Columns.Add(imageColumn);
-            // Mono's image cell paints only an Image, whatever ValuesAreIcons says.
-            if (Type.GetType("Mono.Runtime") != null)
-            {
-                dataGridView.CellFormatting += (s, e) => { if (e.Value is Icon) { e.Value = ((Icon)e.Value).ToBitmap(); e.FormattingApplied = true; } };
-            }
+            // Mono's image cell paints only images, so the icons reach it as bitmaps.
+            dataGridView.CellFormatting -= StatusIconCellFormatting;
+            dataGridView.CellFormatting += StatusIconCellFormatting;
             
             
             // Create and add "New Value" column to the DataGridView.
@@ -441,6 +439,16 @@ namespace BellaNia
             if ((dataGridView.Rows.Count > 0) && (bSort))
             {
                 dataGridView.Sort(dataGridView.Columns["Order-Column"], ListSortDirection.Ascending);
+            }
+        }
+
+        private static void StatusIconCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            System.Drawing.Icon icon = e.Value as System.Drawing.Icon;
+            if (icon != null)
+            {
+                e.Value = icon.ToBitmap();
+                e.FormattingApplied = true;
             }
         }
 
