@@ -298,6 +298,10 @@ namespace ValleVo
             {
                 return DO_PRINTER_MODEL.RP4;
             }
+            else if (VersionInfor.Contains("VER: RT412"))
+            {
+                return DO_PRINTER_MODEL.RT412;
+            }
 
 
 

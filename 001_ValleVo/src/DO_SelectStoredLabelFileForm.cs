@@ -142,11 +142,12 @@ namespace ValleVo
 
                 if (BuildARow != null)
                 {
-                    string[] rowInfo = BuildARow(context);
-                    int index = dataGridView.Rows.Add(rowInfo);
-                    // The row's Tag keeps the context, so the entry can be recovered from the grid
-                    // row.
-                    dataGridView.Rows[index].Tag = context;
+                    // The Tag is set before the row joins the grid, because the grid's CellValueChanged
+                    // handler reads it (Mono raises that event while a row is added).
+                    DataGridViewRow row = new DataGridViewRow();
+                    row.CreateCells(dataGridView, BuildARow(context));
+                    row.Tag = context;
+                    dataGridView.Rows.Add(row);
                 }
             }
         }

@@ -345,7 +345,7 @@ namespace BellaNia
 
                     List<string> keyList = new List<string>();
                     keyList.Add("MemoryModules");
-                    WorkerThread.ReportProgress(100, new BRIBERIOUserState(keyList)); // pass 100 as percent of progress to WorkerThread_ProgressChanged event, so that both unit navigation tree and memory module combo box in "Select Unit" tab will be updated.
+                    WorkerThread.ReportProgress(100, new BRIBERIOUserState(keyList, false)); // pass 100 as percent of progress to WorkerThread_ProgressChanged event, so that both unit navigation tree and memory module combo box in "Select Unit" tab will be updated.
                 }
             }
             else

@@ -53,7 +53,7 @@ namespace PrinterStandIn
         public TimeSpan ClockOffset;
         public DateTime Boot = DateTime.Now;
         public bool Paused, Doc;
-        public int Labels, Inches, LabelsRes, InchesRes, Moved, UnlockRefused;
+        public int Labels, Inches, LabelsRes, InchesRes, Moved, UnlockRefused, AutoUpdates;
         public List<Module> Modules = new List<Module>
         {
             new Module { Name = "D", Free = 1048576 },
@@ -66,8 +66,9 @@ namespace PrinterStandIn
         public int BootMode;
         public bool Armed, Beacon;
 
-        public Printer(int port)
+        public Printer(int port, string model)
         {
+            if (model != null) { Model = model; S.T("XX").Find("F").Val = model; }
             S.Set("NE.G", "11", port.ToString());
             S.Set("NE.EW", "9", port.ToString());
             initial = S.Snapshot();

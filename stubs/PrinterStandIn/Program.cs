@@ -1,6 +1,6 @@
 // Stand-in for the label printer that the program configures: serves one printer's state over
 // TCP/IP on 127.0.0.1 and, with --pty, over a pseudo-terminal that stands in for the serial port.
-// Usage: mono PrinterStandIn.exe [port] [--pty]
+// Usage: mono PrinterStandIn.exe [port] [--pty] [--model=NAME]
 using System;
 using System.Globalization;
 using System.Net;
@@ -19,10 +19,12 @@ namespace PrinterStandIn
             CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             int port = 9100;
             bool pty = false;
+            string model = null;
             foreach (var a in args)
                 if (a == "--pty") pty = true;
+                else if (a.StartsWith("--model=")) model = a.Substring(8);
                 else port = int.Parse(a);
-            var printer = new Printer(port);
+            var printer = new Printer(port, model);
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             if (pty) Pty.Start(printer);

@@ -148,7 +148,7 @@ namespace PrinterStandIn
             {
                 case 'A': Send(new string('N', 5) + (P.Paused ? "Y" : "N") + "NN\r"); break;
                 case 'a': Send(P.Report("EXTENDED STATUS", new[] { "PAUSED " + (P.Paused ? "Y" : "N"), "LABELS " + P.Labels, "INPUT MODE " + P.InputMode,
-                    "UPTIME " + (int)(DateTime.Now - P.Boot).TotalSeconds + " s", "UNLOCK CODES REFUSED " + P.UnlockRefused })); break;
+                    "UPTIME " + (int)(DateTime.Now - P.Boot).TotalSeconds + " s", "UNLOCK CODES REFUSED " + P.UnlockRefused, "AUTO UPDATE REQUESTS " + P.AutoUpdates })); break;
                 case 'y': Send(P.Report("ACCELEROMETER", new[] { "X 0", "Y 0", "Z 1000" })); break;
                 case 'B': P.Paused = !P.Paused; Printer.Log("pause " + P.Paused); break;
                 case 'C': P.Paused = false; Printer.Log("queue cleared"); break;
@@ -291,6 +291,7 @@ namespace PrinterStandIn
                 P.S.Flat("ZR").Val = c[4] == '2' ? "1" : "0";
                 Send("RADIO " + (c[4] == '2' ? "ON" : "OFF") + "\r\n");
             }
+            else if (c.StartsWith("KgUG1")) { P.AutoUpdates++; Printer.Log("auto update requested (" + P.S.T("CU").Find("2").Val + ")"); }
             else if (c.StartsWith("KgDC0") || c.StartsWith("KgDC1")) P.S.Set("CU", "30", c.Substring(4, 1));
             else if (c.StartsWith("KgRB1") || c.StartsWith("KgRB2"))
             {
@@ -335,8 +336,8 @@ namespace PrinterStandIn
             Phase(M.Exact, len, d =>
             {
                 ushort crc = Firmware.Crc16(d, 0, d.Length);
-                Printer.Log(string.Format("~SF CRC16 {0:X4}, header says {1}", crc, f[5]));
-                P.AddFile(f[1], f[3], 'Z', d);
+                if (crc.ToString("X4") == f[5]) P.AddFile(f[1], f[3], 'Z', d);
+                else Printer.Log(string.Format("~SF CRC16 {0:X4} != {1}: {2} refused", crc, f[5], f[3]));
             });
             if (len == 0) Finish();
         }

@@ -25,9 +25,9 @@ namespace BellaNia.Tests
             get { return Path.Combine(Application.CommonAppDataPath, "AppConfigs"); }
         }
 
-        public MainWindow(bool pty = false)
+        public MainWindow(bool pty = false, string model = null)
         {
-            Printer = new StandInHelper(pty);
+            Printer = new StandInHelper(pty, model);
             Directory.CreateDirectory(ConfigFolder);
             foreach (string file in Directory.GetFiles(ConfigFolder))
             {
@@ -35,7 +35,12 @@ namespace BellaNia.Tests
             }
             new DO_TCPIPContext { IPAddressStr = "127.0.0.1", TCPIPPortNumber = (uint)Printer.Port }
                 .SerializeTCPIPConfiguration(Path.Combine(ConfigFolder, "DOCPTCPIPPortSettings.xml"));
+            // As Application.Run does: worker events come back on this thread (xunit's context would run them on the pool).
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Form = new BRIBERIO(null, null);
+            // Other runs share the settings folder and may have rewritten the file before the window read it.
+            Form.g_BRIBERIO_TCPIPContextInformation.IPAddressStr = "127.0.0.1";
+            Form.g_BRIBERIO_TCPIPContextInformation.TCPIPPortNumber = (uint)Printer.Port;
             Form.Show();
         }
 

@@ -52,9 +52,17 @@ namespace ValleVo.DO_USB
 
 		public override Boolean Open()
 		{
-			if( m_hPrinter == IntPtr.Zero && !OpenPrinter( m_Context.PrinterNameStr , out m_hPrinter , IntPtr.Zero ) )
+			try
 			{
-				throw new DO_StatusException( "Failed to open printer " + m_Context.PrinterNameStr + " on " + m_Context.USBPortStr + "." );
+				if( m_hPrinter == IntPtr.Zero && !OpenPrinter( m_Context.PrinterNameStr , out m_hPrinter , IntPtr.Zero ) )
+				{
+					throw new DO_StatusException( "Failed to open printer " + m_Context.PrinterNameStr + " on " + m_Context.USBPortStr + "." );
+				}
+			}
+			catch( DllNotFoundException )
+			{
+				// Mono has no Windows print spooler, so no driver-installed printer can be reached.
+				throw new DO_StatusException( "Failed to open printer " + m_Context.PrinterNameStr + " on " + m_Context.USBPortStr + ": no Windows print spooler." );
 			}
 			return true;
 		}
