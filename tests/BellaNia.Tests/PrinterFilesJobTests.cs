@@ -250,6 +250,7 @@ namespace BellaNia.Tests
                 SendPage(w);
                 Assert.Contains("TEST.DLN, ", Listing(w));
                 Assert.Contains("TEST.DLN", Column(page.FileOnPrinterDataGridView, "File-Name-Column"));
+                Assert.NotNull(w.Form.treeViewBRIBERIO.Nodes[0].Nodes[BRIBERIO.BRIBERIO_TREEVIEW_FONTS_NAME]);
             }
         }
 
@@ -429,6 +430,50 @@ namespace BellaNia.Tests
                     Wait(demo, "PrinterDemoBackgroundWorker");
                 }
                 Assert.Contains("LABELS 4\r\n", Ask(w, "\u0001a"));
+            }
+        }
+
+        // Font dialog: a file that is not there is refused with the form's message and adds no row.
+        [Fact]
+        public void FontDialogRefusesAMissingFile()
+        {
+            using (var w = new MainWindow())
+            {
+                var page = Page<BRIBERIOFontImageUserControl>(w, BRIBERIO.BRIBERIO_TREEVIEW_FONTS_NAME);
+                Form box = null;
+                var dialog = Modal<BRIBERIO_SelectFontFileForm>(() => Click(page, "AddButton_Click"), dlg =>
+                {
+                    Get<TextBox>(dlg, "FontFileNameTB").Text = Path.Combine(dir, "none.ttf");
+                    Get<TextBox>(dlg, "FontIDTB").Text = "50";
+                    Get<TextBox>(dlg, "FontNameOnPrinterTB").Text = "NONE";
+                    box = Modal<Form>(() => Call(dlg, "AddButton_Click", Get<Button>(dlg, "AddButton"), EventArgs.Empty), match: f => f.GetType().Name == "MessageBoxForm");
+                    Get<Button>(dlg, "DoneButton").PerformClick();
+                });
+                dialog.Dispose();
+                Assert.Equal(BRIBERIO.GetTextFromResource("BRIBERIO_INVALID_INPUT_DATA_ON_FORM"), Get<string>(box, "msgbox_text"));
+                Assert.Equal(0, page.NewFileDataGridView.Rows.Count);
+            }
+        }
+
+        // Printer demo: a chosen file removed before printing is reported, the other one still prints.
+        [Fact]
+        public void PrinterDemoGoesOnPastAMissingFile()
+        {
+            File.WriteAllText(Path.Combine(dir, "a.dpl"), "\x02L\rD11\r1911000001000100A\rE\r", Latin1);
+            File.WriteAllText(Path.Combine(dir, "gone.dpl"), "", Latin1);
+            using (var w = new MainWindow())
+            {
+                w.Click("printerDemoToolStripMenuItem_Click");
+                using (var demo = Application.OpenForms.OfType<BRIBERIO_PrinterDemoForm>().Single())
+                {
+                    var options = Get<BRIBERIO_PrinterDemoUserControl>(demo, "BRIBERIOPrinterDemoUserControl");
+                    Call(options, "ShowFolder", dir, new System.Collections.Generic.List<string> { "a.dpl", "gone.dpl" });
+                    File.Delete(Path.Combine(dir, "gone.dpl"));
+                    demo.PrintButton_Click(null, EventArgs.Empty);
+                    Wait(demo, "PrinterDemoBackgroundWorker");
+                }
+                Assert.Contains("gone.dpl", Get<TextBox>(w.Form.g_BRIBERIOProgressForm, "StatusMessageTextBox").Text);
+                Assert.Contains("LABELS 1\r\n", Ask(w, "\u0001a"));
             }
         }
     }
