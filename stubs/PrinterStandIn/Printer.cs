@@ -55,7 +55,7 @@ namespace PrinterStandIn
         public TimeSpan ClockOffset;
         public DateTime Boot = DateTime.Now;
         public bool Paused, Doc;
-        public int Labels, Inches, LabelsRes, InchesRes, Moved, UnlockRefused;
+        public int Labels, Inches, LabelsRes, InchesRes, Moved, UnlockRefused, AutoUpdates;
         public List<Module> Modules = new List<Module>
         {
             new Module { Name = "D", Free = 1048576 },
@@ -69,8 +69,9 @@ namespace PrinterStandIn
         public bool Armed, Beacon;
         public byte[] Ram;              // image written in the dark stage, run by Boot1 until {X} copies it to flash
 
-        public Printer(int port)
+        public Printer(int port, string model)
         {
+            if (model != null) { Model = model; S.T("XX").Find("F").Val = model; }
             S.Set("NE.G", "11", port.ToString());
             S.Set("NE.EW", "9", port.ToString());
             initial = S.Snapshot();
