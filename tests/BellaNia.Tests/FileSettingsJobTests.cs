@@ -178,14 +178,16 @@ namespace BellaNia.Tests
                 WithDialog<BRIBERIO_ApplicationSettingOptionsForm>(window, "optionsToolStripMenuItem_Click", options =>
                 {
                     options.DataBlockSize = "2048";
-                    options.ControlCodeMode = "1";
+                    options.ControlCodeMode = "2";
                     Call(options, "OKButton_Click", null, EventArgs.Empty);
                 });
-                Assert.Contains("Control Code: " + ValleVo.DO_DPL_CommandTypes.ControlCodeStrs[1], StatusBar(window));
+                Assert.Contains("Control Code: " + ValleVo.DO_DPL_CommandTypes.ControlCodeStrs[2], StatusBar(window));
+                // The commands go out with the chosen STX and CR (^ ~ | of alternate-2).
+                Assert.Equal("~v|", ValleVo.DO_DPL_CommandTypes.STX_GetPrinter_Version_Command_Str);
                 window.Click("exitToolStripMenuItem_Click");
                 BRIBERIO again = Restart();
                 Assert.Equal("2048", again.AppsSettings.BlockDataSizeStr);
-                Assert.Equal(new[] { "1", "5E", "7E" }, new[] { again.AppsSettings.ControlCodeMode, again.AppsSettings.SOHValueStr, again.AppsSettings.STXValueStr });
+                Assert.Equal(new[] { "2", "5E", "7E" }, new[] { again.AppsSettings.ControlCodeMode, again.AppsSettings.SOHValueStr, again.AppsSettings.STXValueStr });
             }
         }
 

@@ -25,6 +25,32 @@ namespace BellaNia.Tests
             get { return Path.Combine(Application.CommonAppDataPath, "AppConfigs"); }
         }
 
+        /// <summary>
+        /// The user's own settings files (stubs/start and the program keep theirs in the same folder) are set
+        /// aside before the first window and put back when the test run ends.
+        /// </summary>
+        static MainWindow()
+        {
+            string aside = ConfigFolder + ".user";
+            if (Directory.Exists(ConfigFolder) && !Directory.Exists(aside))
+            {
+                Directory.Move(ConfigFolder, aside);
+            }
+            EventHandler restore = (sender, e) =>
+            {
+                if (Directory.Exists(aside))
+                {
+                    if (Directory.Exists(ConfigFolder))
+                    {
+                        Directory.Delete(ConfigFolder, true);
+                    }
+                    Directory.Move(aside, ConfigFolder);
+                }
+            };
+            AppDomain.CurrentDomain.DomainUnload += restore;
+            AppDomain.CurrentDomain.ProcessExit += restore;
+        }
+
         public MainWindow(bool pty = false, string model = null)
         {
             Printer = new StandInHelper(pty, model);
