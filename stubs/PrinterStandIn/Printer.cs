@@ -64,9 +64,9 @@ namespace PrinterStandIn
         };
         public SortedDictionary<int, byte[]> Certificates = new SortedDictionary<int, byte[]>();
         public List<string> Label, LastLabel = new List<string>();  // Label: the format being received (null outside <STX>L)
-        // boot code (serial only): 0 = application, 1 = Boot1, 2 = Boot2, -1 = boot ROM ("dark")
+        // boot code (serial only): 0 = application, 1 = Boot1, 2 = Boot2, 3 = M-Boot (managed flash), -1 = boot ROM ("dark")
         public int BootMode;
-        public bool Armed, Beacon;
+        public bool Armed, Beacon, Fuses;   // Fuses: blown by M-Boot's {.}
         public byte[] Ram;              // image written in the dark stage, run by Boot1 until {X} copies it to flash
 
         public Printer(int port, string model)
@@ -235,12 +235,19 @@ namespace PrinterStandIn
 
         public void EraseConfig() { S.Restore(initial, t => true); Log("configuration erased"); }
 
-        /// <summary>A boot image's own header (at 0, Boot1 at 0x428): type at +8, version at +16 (24 bytes).</summary>
-        public bool TakeBoot(byte[] d, int at, string type)
+        /// <summary>A boot image's own header (at 0, Boot1 at 0x428, M-Boot at 0x578): type at +8, version at +16 (24 bytes).</summary>
+        public static bool Marked(byte[] d, int at, string type)
         {
-            if (d.Length < at + 40 || L1.GetString(d, at + 8, 6) != type) return false;
-            S.Flat("V" + type[5]).Val = L1.GetString(d, at + 16, 24).TrimEnd('\0');
-            Log(type + " " + S.Get("V" + type[5]) + " taken (" + d.Length + " bytes)");
+            return d.Length >= at + 40 && L1.GetString(d, at + 8, type.Length) == type;
+        }
+
+        /// <summary>Keeps the image's version in key (default V1 or V2, from the type).</summary>
+        public bool TakeBoot(byte[] d, int at, string type, string key = null)
+        {
+            if (!Marked(d, at, type)) return false;
+            key = key ?? "V" + type[5];
+            S.Flat(key).Val = L1.GetString(d, at + 16, 24).TrimEnd('\0');
+            Log(type + " " + S.Get(key) + " taken (" + d.Length + " bytes)");
             return true;
         }
 

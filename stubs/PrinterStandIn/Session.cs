@@ -24,7 +24,7 @@ namespace PrinterStandIn
         Action<byte[]> done;
         DateTime last = DateTime.Now;
         MemoryStream download;          // boot-code block payloads
-        int block = -1;
+        int block = -1, first = -1;     // last block number taken; length of block 0 when the download began with it
 
         public Session(Printer p, bool serial, Action<byte[]> output) { P = p; Serial = serial; Out = output; }
 
@@ -111,7 +111,7 @@ namespace PrinterStandIn
             if (buf.Count == 0) return false;
             if (P.BootMode != 0)
             {
-                if (Serial) return P.BootMode < 0 ? Rom() : Brace(fin);
+                if (Serial) return P.BootMode < 0 ? Rom(fin) : Brace(fin);
                 Printer.Log("in boot code: TCP/IP input ignored");
                 buf.Clear();
                 return false;
@@ -423,6 +423,12 @@ namespace PrinterStandIn
             return true;
         }
 
+        /// <summary>The {V} reply: M-Boot (3) stands where Boot2 does, so its version is V2.</summary>
+        string BootVersion()
+        {
+            return "{" + (P.BootMode == 3 ? "M-BOOT" : "BOOT " + P.BootMode) + ":" + P.S.Get("V" + Math.Min(P.BootMode, 2)) + " " + P.FwDate + "}";
+        }
+
         void Boot(char c)
         {
             string status = null, w = "{W}", a = "{A}";
@@ -431,19 +437,40 @@ namespace PrinterStandIn
             if (prot) P.Armed = false;
             switch (c)
             {
-                case 'V': status = "{BOOT " + P.BootMode + ":" + P.S.Get("V" + P.BootMode) + " " + P.FwDate + "}"; break;
-                case 'N': status = "{" + P.S.Get("A" + P.BootMode).TrimStart('C') + "}"; break;
-                case 'S': status = "{SV:0,1;UV:0,1}"; break;
+                case 'V': status = BootVersion(); break;
+                case 'N': status = "{" + P.S.Get("A" + Math.Min(P.BootMode, 2)).TrimStart('C') + "}"; break;
+                // M-Boot also reports its partition, which the loader waits for (BRIBERIOBoot1Boot2LoaderForm.4.cs:323-342)
+                case 'S': status = "{SV:0,1;UV:0,1" + (P.BootMode == 3 ? ";P1:0,1;" : "") + "}"; break;
                 case '*': P.Armed = true; w = ""; break;
                 case '@': case '#': case '$': status = "{ERASED " + c + "}"; download = null; break;
                 case 'E': P.EraseConfig(); break;
                 case '+': status = "{BACKUP DONE}"; break;
-                case 'X': status = P.Ram != null && P.TakeBoot(P.Ram, 0x428, "BOOT 1") ? "{COPIED}" : "{NO IMAGE}"; break;
-                case 'G': P.BootMode = 2; P.Beacon = true; break;
-                case 'P': case ':': case '.': break;
+                case 'X':
+                    // M-Boot copies its image to flash with no status text (BRIBERIOCommonLoader.cs:889-935)
+                    if (P.BootMode == 3) a = P.Ram != null && P.TakeBoot(P.Ram, 0x578, "M-BOOT", "V2") ? "{A}" : "{N}";
+                    else status = P.Ram != null && P.TakeBoot(P.Ram, 0x428, "BOOT 1") ? "{COPIED}" : "{NO IMAGE}";
+                    break;
+                case 'G':
+                    // in M-Boot {G} asks whether the fuses are blown (BRIBERIOBoot1Boot2LoaderForm.4.cs:433-436)
+                    if (P.BootMode == 3) a = P.Fuses ? "{A}" : "{N}";
+                    else { P.BootMode = 2; P.Beacon = true; }
+                    break;
+                case '.': P.Fuses = true; break;
+                case 'P': case ':': break;
                 case '=': P.BootMode = 1; w = a = ""; break;
-                case 'R': P.Reset("{R}"); w = a = ""; break;
-                case 'Q': P.Reset("{Q}"); w = ""; break;
+                case 'R':
+                    // M-Boot restarts from flash into itself and waits for {Q} (BRIBERIOBoot1Boot2LoaderForm.4.cs:311-353)
+                    bool mboot = P.BootMode == 3;
+                    P.Reset("{R}");
+                    if (mboot) P.BootMode = 3;
+                    w = a = "";
+                    break;
+                case 'Q':
+                    // leaving M-Boot, the printer reports the version it runs (BRIBERIOBoot1Boot2LoaderForm.5.cs:484-505 waits for it)
+                    if (P.BootMode == 3) a += BootVersion();
+                    P.Reset("{Q}");
+                    w = "";
+                    break;
                 case 'D': P.Beacon = false; w = a = ""; break;
                 case 'C': P.Beacon = false; w = ""; break;
                 default: w = ""; a = "{N}"; break;
@@ -452,39 +479,54 @@ namespace PrinterStandIn
             if (w + status + a != "") Send(w + status + a);
         }
 
-        /// <summary>Boot ROM serial download (dark stage): 16-byte commands, big-endian fields; 56 78 78 56 = accepted.</summary>
-        bool Rom()
+        /// <summary>
+        /// Boot ROM serial download (dark stage): 16-byte commands, big-endian fields; 56 78 78 56 = accepted. Bytes
+        /// that make no whole command before a pause (the text of the stage probes) are dropped, so the next command is
+        /// read in step.
+        /// </summary>
+        bool Rom(bool fin)
         {
-            if (buf.Count < 16) return false;
+            if (buf.Count < 16)
+            {
+                if (fin && (DateTime.Now - last).TotalMilliseconds > 500) { Printer.Log("boot ROM: " + buf.Count + " bytes dropped"); buf.Clear(); }
+                return false;
+            }
             var c = Take(16);
             var ok = new byte[] { 0x56, 0x78, 0x78, 0x56 };
             switch (c[0] << 8 | c[1])
             {
                 case 0x0505:
-                    // after a written image, getStatus starts it: the downloaded Boot1 runs from RAM
-                    if (P.Ram != null) { P.BootMode = 1; Printer.Log("boot ROM: image started"); return true; }
+                    // after a written image, getStatus starts it: a Boot1 runs from RAM, an M-Boot (mark at 0x578) beacons
+                    if (P.Ram != null)
+                    {
+                        P.BootMode = Printer.Marked(P.Ram, 0x578, "M-BOOT") ? 3 : 1;
+                        P.Beacon = P.BootMode == 3;
+                        Printer.Log("boot ROM: image started");
+                        return true;
+                    }
                     Out(ok);
                     break;
                 case 0x0202: Out(ok.Concat(new byte[] { 0x12, 0x8A, 0x8A, 0x12 }).ToArray()); break;
                 case 0x0404:
                     Out(ok);
-                    Phase(M.Exact, c[7] << 24 | c[8] << 16 | c[9] << 8 | c[10], d => { P.Ram = d; Printer.Log("boot ROM: " + d.Length + " bytes written"); });
+                    // a write of no data is the end-of-image mark (BRIBERIOBoot1Boot2LoaderForm.5.cs:263-276): RAM keeps the image
+                    int n = c[7] << 24 | c[8] << 16 | c[9] << 8 | c[10];
+                    if (n > 0) Phase(M.Exact, n, d => { P.Ram = d; Printer.Log("boot ROM: " + d.Length + " bytes written"); });
                     break;
                 default: Printer.Log("boot ROM: command " + c[0] + " ignored"); break;
             }
             return true;
         }
 
-        // A first block 0 is the download header; a repeated number is a resend. Numbers wrap at 64.
+        // A repeated number is a resend. Numbers wrap at 64.
         void Block(byte[] f, int len)
         {
             int n = f[1];
             bool ok = Firmware.Crc16(f, 2, len + 2) == (f[len + 4] | f[len + 5] << 8);
             if (ok && n != block)
             {
-                bool header = download == null && n == 0;
-                if (download == null) download = new MemoryStream();
-                if (!header) download.Write(f, 4, len);
+                if (download == null) { download = new MemoryStream(); first = n == 0 ? len : -1; }
+                download.Write(f, 4, len);
                 block = n;
             }
             Send((ok ? "{A" : "{N") + n.ToString("X2") + "}");
@@ -493,6 +535,10 @@ namespace PrinterStandIn
         void End(bool crcOk)
         {
             var d = download == null ? new byte[0] : download.ToArray();
+            // Block 0 is the download header when it is one: 68 bytes that start with the length of the data after it
+            // (BRIBERIO_Download_Header_Block.cs). A firmware file that holds its own header goes out from block 0 on
+            // (BRIBERIO_FirmwareLoaderForm.cs:124, :994-1003).
+            if (first == 68 && d.Length >= 68 && BitConverter.ToUInt32(d, 0) == d.Length - 68) d = d.Skip(68).ToArray();
             download = null;
             block = -1;
             string err = !crcOk ? "end frame CRC" : null;
@@ -506,8 +552,13 @@ namespace PrinterStandIn
             }
             if (err != null) Printer.Log("download refused: " + err);
             Send(err == null ? "{DOK}" : "{ERR}");
-            // a new boot code starts with the restart the printer does by itself
+            // the printer restarts by itself into a new boot code, or into the new firmware, which reports its version as <STX>v does
             if (boot) P.Reset("new boot code");
+            else if (err == null)
+            {
+                P.Reset("new firmware");
+                Send(P.Version() + "\r\n");
+            }
         }
 
         static string Show(string s)
