@@ -178,6 +178,7 @@ namespace BellaNia
             MBootGroupBox.Visible = ManagedFlashRadioButton.Checked;
             if (MBootGroupBox.Visible)
             {
+                MBootGroupBox.Top = PrinterMemoryModelgroupBox.Bottom + 10;
                 GeneralGroupBox.Top = MBootGroupBox.Bottom + 10;
                 // Height is the sum of the visible group boxes plus a 10-pixel gap after each. For
                 // example, boxes of 60, 200 and 120 give 60+10+200+10+120+10 = 410.
