@@ -233,6 +233,8 @@ namespace BellaNia
             else
             {
                 string responsestr = "";
+                // Only the printer's reply decides the outcome, as in SendBlock.
+                succeeded = false;
                 msgstr = BRIBERIO.GetTextFromResource("BRIBERIO_READING_RESPONSE");
                 bgw.ReportProgress(0, new BRIBERIOUserState(BRIBERIO.MainForm.FormatSendingStatusMsg(msgstr)));
 
