@@ -210,7 +210,7 @@ namespace BellaNia
                 do
                 {
                     OutputStr = BRIBERIO.GetTextFromResource(DISPLAY_RESOURCE_STRINGS.BRIBERIO_WAIT_UNTIL_EXPIRATION);
-                    OutputStr = string.Format(OutputStr, dalay);
+                    OutputStr = string.Format(OutputStr, dalay / 1000);
                     bgw.ReportProgress(nPercentProgress, new BRIBERIOUserState(BRIBERIO.MainForm.FormatSendingStatusMsg(OutputStr)));
                     try
                     {
@@ -218,7 +218,7 @@ namespace BellaNia
                             dalay, bgw, e) == 0)
                         {
                             OutputStr = BRIBERIO.GetTextFromResource(DISPLAY_RESOURCE_STRINGS.BRIBERIO_PRINTER_NOT_ONLINE_AFTER_WAIT_TIME);
-                            OutputStr = string.Format(OutputStr, dalay);
+                            OutputStr = string.Format(OutputStr, dalay / 1000);
                             bgw.ReportProgress(nPercentProgress, new BRIBERIOUserState(BRIBERIO.MainForm.FormatSendingErrorStatusMsg(OutputStr)));
                             return;
                         }
