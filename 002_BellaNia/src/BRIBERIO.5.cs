@@ -889,8 +889,9 @@ namespace BellaNia
                 return;
             }
 
-            System.Collections.Specialized.StringCollection DropFilesStringCollection;
-            DropFilesStringCollection = DataObj.GetFileDropList();
+            // A file drop holds a string[] (Mono's X11 drop too, where GetFileDropList throws InvalidCastException).
+            System.Collections.Specialized.StringCollection DropFilesStringCollection = new System.Collections.Specialized.StringCollection();
+            DropFilesStringCollection.AddRange((string[])DataObj.GetData(DataFormats.FileDrop));
 
             // Zero or several files are rejected. Only a single dropped path is examined.
             if (DropFilesStringCollection.Count != 1)

@@ -179,7 +179,8 @@ namespace BellaNia
                    return "";
                  }
                  // Retrieve the files that are being dragged and dropped.
-                     filenames = data.GetFileDropList();
+                     // A file drop holds a string[]; Mono's GetFileDropList cannot read an X11 drop.
+                     filenames.AddRange((string[])data.GetData(DataFormats.FileDrop));
 
                  // Check that the number of files is one.
                  if (filenames.Count != 1)
@@ -232,7 +233,7 @@ namespace BellaNia
                     return filenames;
                 }
                 // Retrieve the files that are being dragged and dropped.
-                filenames = data.GetFileDropList();
+                filenames.AddRange((string[])data.GetData(DataFormats.FileDrop));
 
                  // Check that the number of files is one or more.
                 if (filenames.Count == 0)
