@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -65,6 +64,17 @@ namespace BellaNia.Tests
             return image;
         }
 
+        /// <summary>An M-Boot image: boot ROM header (entry in I-RAM, barker 0xB1, no DCD), its own header at 0x578 for architecture 1.0, platform R.</summary>
+        static byte[] MBootImage(string version)
+        {
+            var image = BootImage("M-BOOT", version, 4096, 0x578);
+            BitConverter.GetBytes(0x78003A10u).CopyTo(image, 0);
+            image[4] = 0xB1;
+            image[0x578 + 64] = 0x10;
+            image[0x578 + 65] = 2;
+            return image;
+        }
+
         static string TempFile(string name, byte[] data)
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
@@ -81,6 +91,12 @@ namespace BellaNia.Tests
         static T Get<T>(object target, string field)
         {
             return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        /// <summary>Drops one file on a control, the data held as an X11 drop holds it (string[] under FileDrop).</summary>
+        static void Drop(object form, string handler, object control, string file)
+        {
+            Call(form, handler, control, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
         }
 
         static void Use(MainWindow window, string method)
@@ -101,13 +117,39 @@ namespace BellaNia.Tests
             return window;
         }
 
-        /// <summary>Answers OK to each modal box (the confirmations) while it runs.</summary>
+        /// <summary>Answers OK to each message box (the confirmations and warnings) while it runs.</summary>
         static System.Windows.Forms.Timer AnsweringOk()
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList()) f.DialogResult = DialogResult.OK; };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                    f.DialogResult = DialogResult.OK;
+            };
             timer.Start();
             return timer;
+        }
+
+        /// <summary>Runs a menu item of the main window that opens T modally, acts in it as a user does, then closes it.</summary>
+        static void Dialog<T>(MainWindow window, string menu, Action<T> act) where T : Form
+        {
+            T dialog = null;
+            Exception error = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                try { act(dialog); }
+                catch (Exception ex) { error = ex; }
+                if (dialog.Visible) dialog.Close();
+            };
+            timer.Start();
+            window.Click(menu);
+            timer.Dispose();
+            if (error != null) throw new TargetInvocationException(error);
+            Assert.NotNull(dialog);
         }
 
         static string Log(MainWindow window)
@@ -135,44 +177,72 @@ namespace BellaNia.Tests
             }
         }
 
-        static void SendBoot2(MainWindow window, string file)
+        /// <summary>Tools > Download File > Boot Files...: choose in the dialog, press Send, wait for the loader.</summary>
+        static void SendBootFiles(MainWindow window, Action<BRIBERIOBoot1Boot2LoaderForm> choose)
         {
-            window.Form.AppsSettings.Boot2FileStr = file;
             window.Form.AppsSettings.BlockDataSizeStr = "256";
-            using (var loader = new BRIBERIOBoot1Boot2LoaderForm(false))
+            Dialog<BRIBERIOBoot1Boot2LoaderForm>(window, "Boot2ToolStripMenuItem_Click", loader =>
             {
-                loader.Show();
-                Get<CheckBox>(loader, "DownloadBoot2FileCheckBox").Checked = true;
-                Call(loader, "SendBoot2LoaderFileButton_Click", null, EventArgs.Empty);
+                choose(loader);
+                Get<Button>(loader, "SendBoot2LoaderFileButton").PerformClick();
                 MainWindow.WaitFor(() => !window.Form.g_Boot2Download_Active);
-            }
+            });
+        }
+
+        /// <summary>Firmware loader: the file typed in its box, then Send; waits for the loader.</summary>
+        static void SendFirmware(MainWindow window, BRIBERIO_FirmwareLoaderForm loader, string file)
+        {
+            Get<ComboBox>(loader, "FirmwareFileComboBox").Text = file;
+            Call(loader, "SendFirmwareLoaderFileButton_Click", null, EventArgs.Empty);
+            MainWindow.WaitFor(() => !window.Form.g_FirmwareDownload_Active, 120000);
         }
 
         [Fact]
-        public void Boot2FileGoesToThePrinterOverTheSerialLink()
+        public void BootFilesGoToThePrinterOverTheSerialLink()
         {
             using (var window = Window("RS232"))
             {
-                SendBoot2(window, TempFile("boot2.bin", BinFile("\x1B%-@HWFI", "BOOT 2", "02.20", BootImage("BOOT 2", "02.20", 600))));
-                Use(window, "TCPIP");
-                window.Query();
-                Assert.Equal("'02.20'", window.Form.g_DPL_PrinterObject.GetPrinterBoot2VersionStr());
+                string boot2 = TempFile("boot2.bin", BinFile("\x1B%-@HWFI", "BOOT 2", "02.20", BootImage("BOOT 2", "02.20", 600)));
+                SendBootFiles(window, loader =>
+                {
+                    Drop(loader, "Boot2FileComboBox_DragDrop", Get<ComboBox>(loader, "Boot2FileComboBox"), boot2);
+                    Get<CheckBox>(loader, "DownloadBoot2FileCheckBox").Checked = true;
+                });
+                Assert.Contains("V2'02.20'", Ask(window, "\x02KcQQQ\r"));
+
+                // Managed flash: the M-Boot box shows in the window, and the printer runs the image, then keeps it
+                string mboot = TempFile("mboot.bin", MBootImage("21.01"));
+                SendBootFiles(window, loader =>
+                {
+                    Get<RadioButton>(loader, "ManagedFlashRadioButton").Checked = true;
+                    var box = Get<GroupBox>(loader, "MBootGroupBox");
+                    Assert.True(box.Visible && box.Bottom <= loader.ClientSize.Height, "M-Boot box " + box.Top + "-" + box.Bottom + " in a window " + loader.ClientSize.Height + " high");
+                    Drop(loader, "MBootCombo_DragDrop", Get<ComboBox>(loader, "MBootCombo"), mboot);
+                    Get<CheckBox>(loader, "MBootCheckBox").Checked = true;
+                });
+                Assert.Contains("M-Boot file downloaded", Log(window));
+                Assert.Contains("V2'21.01'", Ask(window, "\x02KcQQQ\r"));
             }
         }
 
         [Fact]
-        public void FirmwareFileGoesToThePrinterOverTcpIp()
+        public void FirmwareFileGoesToThePrinterOverTheSerialLink()
         {
-            using (var window = Window("TCPIP"))
+            using (var window = Window("RS232"))
+            using (AnsweringOk())
             {
-                window.Form.AppsSettings.FirmwareFileStr = TempFile("fw.bin", BinFile("\x1B%-@DOFI", "App", "11.20_0002", new byte[4000]));
-                using (var loader = new BRIBERIO_FirmwareLoaderForm(false))
+                byte[] bad = BinFile("\x1B%-@HWFI", "App", "11.50_0005", new byte[4000]);
+                bad[bad.Length - 10] ^= 1;  // the printer refuses an image whose CRC is wrong
+                Dialog<BRIBERIO_FirmwareLoaderForm>(window, "firmwareToolStripMenuItem_Click", loader =>
                 {
-                    loader.Show();
                     Get<CheckBox>(loader, "DownloadFirmwareFileCheckBox").Checked = true;
-                    Call(loader, "SendFirmwareLoaderFileButton_Click", null, EventArgs.Empty);
-                    MainWindow.WaitFor(() => !window.Form.g_FirmwareDownload_Active);
-                }
+                    SendFirmware(window, loader, TempFile("bad.bin", bad));
+                    Assert.Contains("Failed to send firmware file", Log(window));
+                    Assert.DoesNotContain("File sent", Log(window));
+                    SendFirmware(window, loader, TempFile("fw.bin", BinFile("\x1B%-@HWFI", "App", "11.20_0002", new byte[4000])));
+                    Assert.Contains("Waiting up to 3 seconds...", Log(window));
+                });
+                Use(window, "TCPIP");
                 window.Query();
                 Assert.StartsWith("VER: I4212e, 11.20_0002", window.Form.g_DPL_PrinterObject.PrinterVersion);
             }
@@ -182,17 +252,18 @@ namespace BellaNia.Tests
         public void WifiCertificatesAreStoredInThePrinterPerId()
         {
             using (var window = Window("TCPIP"))
-            using (var loader = new BRIBERIO_WIFICertificatesLoader())
             {
-                loader.Show();
-                Get<TextBox>(loader, "CACertificateTextBox").Text = TempFile("ca.cer", new byte[] { 0x30, 0x82, 0x01, 0x0A, 0x02 });
-                Get<CheckBox>(loader, "CACertificateCheckBox").Checked = true;
-                Get<TextBox>(loader, "ClientPrivateKeyTextBox").Text = TempFile("client.pem", L1.GetBytes("-----BEGIN PRIVATE KEY-----\nMIIB\n-----END PRIVATE KEY-----\n"));
-                Get<CheckBox>(loader, "ClientPrivateKeyCheckBox").Checked = true;
-                Get<TextBox>(loader, "ClientPrivateKeyPasswordTextBox").Text = "key pass";
-                Get<CheckBox>(loader, "ClientPrivateKeyPasswordCheckBox").Checked = true;
-                Call(loader, "SendFileButton_Click", null, EventArgs.Empty);
-                MainWindow.WaitFor(() => !Get<BackgroundWorker>(loader, "WIFICertificateLoaderBackgroundWorker").IsBusy);
+                Dialog<BRIBERIO_WIFICertificatesLoader>(window, "WIFICertificatesToolStripMenuItem_Click", loader =>
+                {
+                    Get<TextBox>(loader, "CACertificateTextBox").Text = TempFile("ca.cer", new byte[] { 0x30, 0x82, 0x01, 0x0A, 0x02 });
+                    Get<CheckBox>(loader, "CACertificateCheckBox").Checked = true;
+                    Get<TextBox>(loader, "ClientPrivateKeyTextBox").Text = TempFile("client.pem", L1.GetBytes("-----BEGIN PRIVATE KEY-----\nMIIB\n-----END PRIVATE KEY-----\n"));
+                    Get<CheckBox>(loader, "ClientPrivateKeyCheckBox").Checked = true;
+                    Get<TextBox>(loader, "ClientPrivateKeyPasswordTextBox").Text = "key pass";
+                    Get<CheckBox>(loader, "ClientPrivateKeyPasswordCheckBox").Checked = true;
+                    Call(loader, "SendFileButton_Click", null, EventArgs.Empty);
+                    MainWindow.WaitFor(() => !Get<BackgroundWorker>(loader, "WIFICertificateLoaderBackgroundWorker").IsBusy);
+                });
                 Assert.Contains("CERTIFICATES 1,5,6", Ask(window, "\x02K8\r"));
             }
         }
@@ -201,15 +272,16 @@ namespace BellaNia.Tests
         public void FirmwareFileIsStreamedAsIsOverTcpIp()
         {
             using (var window = Window("TCPIP"))
+            using (AnsweringOk())
             {
+                window.Query();
                 window.Form.AppsSettings.FirmwareFileStr = TempFile("fw.bin", BinFile("\x1B%-@HWFI", "App", "11.30_0003", new byte[4000]));
-                using (var loader = new BRIBERIO_BinaryFilesLoader(new List<string>()) { PrinterFirmwareVersion = "VER: I4212e, 11.10_0001" })
+                Dialog<BRIBERIO_BinaryFilesLoader>(window, "UpdatePrinterViaCopyFileMethod_Click", loader =>
                 {
-                    loader.Show();
                     Get<CheckBox>(loader, "FirmwareFileCheckBox").Checked = true;
                     Call(loader, "SendFirmwareLoaderFileButton_Click", Get<Button>(loader, "SendFirmwareLoaderFileButton"), EventArgs.Empty);
                     MainWindow.WaitFor(() => !window.Form.g_FirmwareDownload_Active);
-                }
+                });
                 window.Query();
                 Assert.StartsWith("VER: I4212e, 11.30_0003", window.Form.g_DPL_PrinterObject.PrinterVersion);
             }
@@ -221,9 +293,7 @@ namespace BellaNia.Tests
             using (var window = Window("TCPIP"))
             using (AnsweringOk())
             {
-                var drop = new DataObject();
-                drop.SetFileDropList(new System.Collections.Specialized.StringCollection { TempFile("fw.bin", BinFile("\x1B%-@DOFI", "App", "11.40_0004", new byte[400])) });
-                Call(window.Form, "splitContainerForConfigureTree_Panel2_DragDrop", null, new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                Drop(window.Form, "splitContainerForConfigureTree_Panel2_DragDrop", null, TempFile("fw.bin", BinFile("\x1B%-@DOFI", "App", "11.40_0004", new byte[400])));
                 MainWindow.WaitFor(() => !Application.OpenForms.OfType<BRIBERIO_FirmwareLoaderForm>().Any());
                 window.Query();
                 Assert.StartsWith("VER: I4212e, 11.40_0004", window.Form.g_DPL_PrinterObject.PrinterVersion);
@@ -236,11 +306,22 @@ namespace BellaNia.Tests
             using (var window = Window("RS232"))
             using (AnsweringOk())
             {
-                window.Form.AppsSettings.Boot1FileStr = TempFile("boot1.bin", BinFile("\x1B%-@HWFI", "BOOT 1", "01.07", BootImage("BOOT 1", "01.07", 1280, 0x428)));
-                var recovery = new Forms.BRIBERIO_RecoverPrinterForm();
-                recovery.Show();
-                Call(recovery, "RecoverButton_Click", null, EventArgs.Empty);
-                MainWindow.WaitFor(() => !Application.OpenForms.OfType<BRIBERIOBoot1Boot2LoaderForm>().Any());
+                // The printer is stuck in its boot ROM: Boot1 was told to restart there.
+                using (var serial = new FileStream(window.Printer.PtyPath, FileMode.Open, FileAccess.Write))
+                {
+                    foreach (string command in new[] { "\x02KgRB1\r", "{*}", "{IPL:\xAAU}" })
+                    {
+                        serial.Write(L1.GetBytes(command), 0, command.Length);
+                        serial.Flush();
+                        Thread.Sleep(1000);
+                    }
+                }
+                Dialog<Forms.BRIBERIO_RecoverPrinterForm>(window, "recoverPrinterToolStripMenuItem_Click", recovery =>
+                {
+                    Get<TextBox>(recovery, "Boot1FileTextBox").Text = TempFile("boot1.bin", BinFile("\x1B%-@HWFI", "BOOT 1", "01.07", BootImage("BOOT 1", "01.07", 1280, 0x428)));
+                    Call(recovery, "RecoverButton_Click", null, EventArgs.Empty);
+                });
+                MainWindow.WaitFor(() => !Application.OpenForms.OfType<BRIBERIOBoot1Boot2LoaderForm>().Any(), 120000);
                 Use(window, "TCPIP");
                 window.Query();
                 Assert.Equal("'01.07'", window.Form.g_DPL_PrinterObject.GetPrinterBoot1VersionStr());
@@ -252,7 +333,12 @@ namespace BellaNia.Tests
         {
             using (var window = Window("RS232"))
             {
-                SendBoot2(window, TempFile("boot2.bin", BootImage("BOOT 3", "02.20", 600)));
+                string boot2 = TempFile("boot2.bin", BootImage("BOOT 3", "02.20", 600));
+                SendBootFiles(window, loader =>
+                {
+                    Get<ComboBox>(loader, "Boot2FileComboBox").Text = boot2;
+                    Get<CheckBox>(loader, "DownloadBoot2FileCheckBox").Checked = true;
+                });
                 Assert.Contains("Invalid Boot2 file.\nSelect a valid Boot2 file.", Log(window));
                 Assert.Contains("V2'02.10'", Ask(window, "\x02KcQQQ\r"));
             }
