@@ -557,10 +557,6 @@ namespace BellaNia
             {
                 string ErrorInfoStr;
 
-                // FileMode.Create truncates or creates the file before the version check. If that
-                // check throws, the file is left empty or partial.
-                ConfigFileWriter = new FileStream(FileName, FileMode.Create);
-
                 // Check if the printer's firmware is available
                 if (g_DPL_PrinterObject.PrinterVersion == null ||
                     g_DPL_PrinterObject.PrinterVersion.Length < 1)
@@ -568,6 +564,8 @@ namespace BellaNia
                     ErrorInfoStr = GetTextFromResource("BRIBERIO_MISSING_FIRMWARE_INFORMATION");
                     throw new DO_StatusException(FormatSendingErrorStatusMsg(ErrorInfoStr));
                 }
+
+                ConfigFileWriter = new FileStream(FileName, FileMode.Create);
 
                 string Temp;
                 // Parse the version information

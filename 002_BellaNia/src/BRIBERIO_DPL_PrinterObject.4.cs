@@ -914,6 +914,7 @@ namespace BellaNia
          m_Passkey = "";
          m_username = "";
          m_password = "";
+         PrinterDateTime = "";
       }
 
       /// <summary>

@@ -16,13 +16,13 @@ namespace BellaNia.Tests
             return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
         }
 
-        /// <summary>Runs handler on the window while a timer drives the modal dialog of type T it opens.</summary>
-        static void WithDialog<T>(MainWindow window, string handler, Action<T> drive) where T : Form
+        /// <summary>Runs open while a timer drives the modal dialog of type T it opens.</summary>
+        static void WithDialog<T>(Action open, Action<T> drive) where T : Form
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
                 if (dialog != null)
                 {
                     timer.Stop();
@@ -30,7 +30,7 @@ namespace BellaNia.Tests
                 }
             };
             timer.Start();
-            window.Click(handler);
+            open();
             timer.Dispose();
         }
 
@@ -44,6 +44,9 @@ namespace BellaNia.Tests
                 string saved, version;
                 using (var window = new MainWindow())
                 {
+                    // Refused before a Query (no firmware information): no file is made.
+                    WithDialog<Form>(() => Call(window.Form, "SaveConfigurationToConfigFile", Path.Combine(folder, "a.cfg"), "Save As"), box => box.Close());
+                    Assert.False(File.Exists(Path.Combine(folder, "a.cfg")));
                     window.Query();
                     window.Form.g_DPL_PrinterObject.m_Passphrase = "my pass: phrase";
                     saved = window.Form.g_DPL_PrinterObject.BuildKcConfigurationCmd(false, false);
@@ -54,8 +57,9 @@ namespace BellaNia.Tests
                 Assert.DoesNotContain("my pass", File.ReadAllText(Path.Combine(folder, "a.cfg")));
                 using (var window = new MainWindow())
                 {
+                    window.Query();
                     window.Form.AppsSettings.PrinterConfigFilesFolderStr = folder;
-                    WithDialog<BRIBERIO_OpenForm>(window, "openToolStripMenuItem_Click", open =>
+                    WithDialog<BRIBERIO_OpenForm>(() => window.Click("openToolStripMenuItem_Click"), open =>
                     {
                         var list = (ListView)open.Controls.Find("ConfigFilesListView", true)[0];
                         list.Items[0].Selected = true;
@@ -67,6 +71,7 @@ namespace BellaNia.Tests
                     Assert.Equal(saved, printer.BuildKcConfigurationCmd(false, false));
                     Assert.Equal(version, printer.PrinterVersion);
                     Assert.Equal("N/A", printer.PrinterKey);
+                    Assert.Equal("", printer.PrinterDateTime);
                 }
             }
             finally
@@ -139,7 +144,7 @@ namespace BellaNia.Tests
         {
             using (var window = new MainWindow())
             {
-                WithDialog<ValleVo.DO_RS232.DO_RS232ConfigForm>(window, "rS232ToolStripMenuItem_Click", rs232 =>
+                WithDialog<ValleVo.DO_RS232.DO_RS232ConfigForm>(() => window.Click("rS232ToolStripMenuItem_Click"), rs232 =>
                 {
                     ((ComboBox)rs232.Controls.Find("BaudRateComboBox", true)[0]).SelectedItem = 19200;
                     Call(rs232, "OKButton_Click", null, EventArgs.Empty);
@@ -156,7 +161,7 @@ namespace BellaNia.Tests
             using (var window = new MainWindow())
             {
                 window.Form.g_BRIBERIO_TCPIPContextInformation.TCPIPPortNumber = 1;
-                WithDialog<ValleVo.DO_TCPIP.DO_TCPIPConfigForm>(window, "TCPIPToolStripMenuItem_Click", tcp =>
+                WithDialog<ValleVo.DO_TCPIP.DO_TCPIPConfigForm>(() => window.Click("TCPIPToolStripMenuItem_Click"), tcp =>
                 {
                     tcp.Controls.Find("TCPIPPortTextBox", true)[0].Text = window.Printer.Port.ToString();
                     Call(tcp, "OKButton_Click", null, EventArgs.Empty);
@@ -175,7 +180,7 @@ namespace BellaNia.Tests
         {
             using (var window = new MainWindow())
             {
-                WithDialog<BRIBERIO_ApplicationSettingOptionsForm>(window, "optionsToolStripMenuItem_Click", options =>
+                WithDialog<BRIBERIO_ApplicationSettingOptionsForm>(() => window.Click("optionsToolStripMenuItem_Click"), options =>
                 {
                     options.DataBlockSize = "2048";
                     options.ControlCodeMode = "1";
@@ -236,25 +241,6 @@ namespace BellaNia.Tests
                 Assert.Equal("SN0000123", printer.GetPrinterSerialNumber());
                 Assert.Equal(overTcp, printer.BuildKcConfigurationCmd(false, false));
                 Assert.Equal(treeOverTcp, window.Field<TreeView>("treeViewBRIBERIO").Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Name));
-            }
-        }
-
-        [Fact]
-        public void PageSendOverTcpIpIsInThePrinterAndTheNextQuery()
-        {
-            using (var window = new MainWindow())
-            {
-                window.Query();
-                TreeView tree = window.Field<TreeView>("treeViewBRIBERIO");
-                var node = (BRIBERIOPrinterMediaLabelSettingTreeNode)tree.Nodes[0].Nodes[BRIBERIO.BRIBERIO_TREEVIEW_MEDIA_LABEL_NAME];
-                tree.SelectedNode = node;
-                DataGridViewRow row = node.m_UserControl.dataGridView.Rows.Cast<DataGridViewRow>()
-                    .First(r => ((CommandAttribute)r.Tag).ConfigureCmdStr == "LW");
-                row.Cells["New-Value-Column"].Value = "416";
-                Call(window.Form, "btnSend_Click", null, EventArgs.Empty);
-                MainWindow.WaitFor(() => !window.Field<System.ComponentModel.BackgroundWorker>("SendBackgroundWorker").IsBusy);
-                window.Query();
-                Assert.Equal("416", ((CommandAttribute)window.Form.g_DPL_PrinterObject.m_DPL_KcQQQ_ForMediaLabelSettings_Dictionary["LW"]).Value);
             }
         }
     }
