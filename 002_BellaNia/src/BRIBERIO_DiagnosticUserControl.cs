@@ -99,15 +99,6 @@ namespace BellaNia
             CounterNumberComboBox.Text = Param.CounterNumber.ToString();
             LogResultToFileCheckBox.Checked = Param.LogToFile;
             DiagnoseLogFileTextBox.Text = Param.DiagnoseLogFilename;
-
-            // The log is opened only on the first Init. Later calls keep writing to that first
-            // file, even if DiagnoseLogFilename has changed.
-            if (m_Log == null)
-            {
-                // create a new log file
-                m_Log = new ValleVo.DO_StatusLog(Param.DiagnoseLogFilename);
-                m_Log.Open();
-            }
         }
 
 
@@ -248,9 +239,15 @@ namespace BellaNia
                 ResultListBox.HorizontalExtent = MsgStr.Length * 8;
             }
 
-            // Log to file if we have a log
-            if (m_Log != null)
+            // Log to file if asked
+            if (LogResultToFileCheckBox.Checked)
             {
+                if (m_Log == null)
+                {
+                    // create a new log file
+                    m_Log = new ValleVo.DO_StatusLog(DiagnoseLogFileTextBox.Text);
+                    m_Log.Open();
+                }
                 m_Log.WriteAMessage(MsgStr);
             }
 

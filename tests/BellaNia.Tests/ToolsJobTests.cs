@@ -151,7 +151,7 @@ namespace BellaNia.Tests
             return Application.OpenForms.OfType<BRIBERIO_PrinterDiagnosticForm>().Last();
         }
 
-        // Job 21: a typed command repeated twice and a predefined one; replies in the list and the log file.
+        // Job 21: a typed command repeated twice and a predefined one; replies in the list, and in the log file once asked.
         [Fact]
         public void DiagnosticConsoleSendsRepeatsAndLogs()
         {
@@ -160,6 +160,8 @@ namespace BellaNia.Tests
                 BRIBERIO_PrinterDiagnosticForm form = OpenDiagnostic(window);
                 var console = Get<BRIBERIO_DiagnosticUserControl>(form, "BRIBERIODiagnosticUserControl");
                 var worker = Get<BackgroundWorker>(form, "PrinterDiagnosticBackgroundWorker");
+                string log = Get<TextBox>(console, "DiagnoseLogFileTextBox").Text;
+                Get<CheckBox>(console, "LogResultToFileCheckBox").Checked = false;
                 Get<ComboBox>(console, "CommandComboBox").Text = "<STX>Z";
                 Get<CheckBox>(console, "AppendSuffixCheckBox").Checked = true;
                 Get<CheckBox>(console, "RepeatCheckBox").Checked = true;
@@ -168,13 +170,14 @@ namespace BellaNia.Tests
                 WaitFor(worker);
                 Assert.Equal("2", Get<TextBox>(console, "RepeatedCounterTextBox").Text);
                 Assert.Contains("LABELS 2", Ask(window, "\x01" + "a"));
+                Assert.False(File.Exists(log));
 
                 Get<ComboBox>(console, "CommandComboBox").Text = "<STX>v: Get Firmware Version";
                 Get<CheckBox>(console, "RepeatCheckBox").Checked = false;
+                Get<CheckBox>(console, "LogResultToFileCheckBox").Checked = true;
                 Press(form, "SendButton_Click");
                 WaitFor(worker);
                 Assert.Contains(Get<ListBox>(console, "ResultListBox").Items.Cast<string>(), l => l.StartsWith("VER: I4212e"));
-                string log = Get<TextBox>(console, "DiagnoseLogFileTextBox").Text;
                 Press(form, "DoneButton_Click");
                 Assert.Contains("VER: I4212e", File.ReadAllText(log));
             }
