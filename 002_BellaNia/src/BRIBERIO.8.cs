@@ -572,7 +572,6 @@ namespace BellaNia
             GetDPLReport("WIFI", g_DPL_PrinterObject.m_DPL_KcQQQ_ForWIFI_DO1_DNS_Dictionary, ref Report);
             GetDPLReport("WIFI", g_DPL_PrinterObject.m_DPL_KcQQQ_ForWIFI_DO1_TCPIP_Dictionary, ref Report);
             GetDPLReport("WIFI", g_DPL_PrinterObject.m_DPL_KcQQQ_ForWIFI_DO1_WIFI_Dictionary, ref Report);
-            GetDPLReport("WIFI", g_DPL_PrinterObject.m_DPL_KcQQQ_ForWIFI_DO1_DNS_Dictionary, ref Report);
             GetDPLReport("Honeywell Cloud Connectivity", g_DPL_PrinterObject.m_DPL_KcQQQ_ForHCC_Dictionary, ref Report);
 
 

@@ -396,6 +396,9 @@ namespace BellaNia.Tests
                 w.Click("exportDPLObjectToolStripMenuItem_Click");
                 string[] lines = File.ReadAllLines(Path.Combine(MainWindow.ConfigFolder, "data.txt"));
                 Assert.Contains(lines, l => l.StartsWith("Media Label | "));
+                string[] wifi = lines.Where(l => l.StartsWith("WIFI | ")).ToArray();
+                Assert.NotEmpty(wifi);
+                Assert.Equal(wifi.Distinct(), wifi);
             }
         }
 
