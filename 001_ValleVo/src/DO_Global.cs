@@ -302,6 +302,10 @@ namespace ValleVo
             {
                 return DO_PRINTER_MODEL.RT412;
             }
+            else if (VersionInfor.Contains("VER: GUARDIAN"))
+            {
+                return DO_PRINTER_MODEL.GUARDIAN;
+            }
 
 
 

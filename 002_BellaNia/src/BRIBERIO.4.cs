@@ -58,9 +58,12 @@ namespace BellaNia
                 if (words.Length >= 2 && words[1].Length >= 5)
                 {
                     // Characters 3 and 4 of the version word give the top speed in IPS, e.g.
-                    // "ab208" gives 8 and selects the up-to-8 IPS lists. Odd values and values
-                    // outside 4 to 12 leave the current speed choices unchanged.
-                    switch (System.Convert.ToUInt16(words[1].Substring(3, 2).ToString()) )
+                    // "ab208" gives 8 and selects the up-to-8 IPS lists. Odd values, values
+                    // outside 4 to 12 and letters ("GUARDIAN" gives "RD") leave the current speed
+                    // choices unchanged.
+                    UInt16 speed;
+                    UInt16.TryParse(words[1].Substring(3, 2), out speed);
+                    switch (speed)
                     {
                         case 4:
                             SetPrinterSpeedOption(ValleVo.DO_DPL_CommandTypes.SpeedUpto4IPSStrs, ValleVo.DO_DPL_CommandTypes.SpeedUpto4IPSValues);

@@ -249,16 +249,20 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 25: the stand-in's calibration reply is reported as passed.
+        // Job 25: a Guardian printer with auto calibration enabled; the button shows and the stand-in's reply is reported as passed.
         [Fact]
         public void EmptyCalibrationReportsThePrinterResult()
         {
-            using (var window = new MainWindow())
+            using (var window = new MainWindow(model: "GUARDIAN"))
             {
+                Ask(window, "\x02KcACE;\r");
+                window.Query();
                 BRIBERIO_PrinterDiagnosticForm form = OpenDiagnostic(window);
+                Button button = Get<Button>(form, "EmptyCalibrationForAutoCalibrationModeButton");
+                Assert.True(button.Visible);
                 string shown = null;
                 OnDialogs(OK, f => { shown = Get<string>(f, "msgbox_text"); OK(f); });
-                Press(form, "EmptyCalibrationForAutoCalibrationModeButton_Click");
+                button.PerformClick();
                 Assert.Equal(BRIBERIO.GetTextFromResource("BRIBERIO_CALIBRATION_EMPTY_CALIBRATION_FOR_AUTO_MODE_PASSED"), shown);
             }
         }
