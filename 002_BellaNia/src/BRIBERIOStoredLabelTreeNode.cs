@@ -502,9 +502,15 @@ namespace BellaNia
                     {
                         foreach (DO_StoredFormatContext item in keyOfContextList)
                         {
-                            // The return value is not checked here; SendAStoredLabel always
-                            // returns true in any case.
-                            SendAStoredLabel(item, ref nPercentProgress, WorkerThread, e, DLPCmds);
+                            // The return value is not checked here.
+                            if (item.TypeStr == DO_Global.StoredLabelTypeStrs.ElementAt(1).ToString())
+                            {
+                                SendAnEZStoredFormat(item, ref nPercentProgress, WorkerThread, e, DLPCmds);
+                            }
+                            else
+                            {
+                                SendAStoredLabel(item, ref nPercentProgress, WorkerThread, e, DLPCmds);
+                            }
                             item.bSent = true;
                             if (WorkerThread.CancellationPending)
                             {

@@ -198,7 +198,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 39: a DPL label format and an EZ-Print format, whose CRC16 the printer checks.
+        // Job 39: a DPL label format and an EZ-Print format to protected module Y, whose CRC16 the printer checks.
         [Fact]
         public void StoredLabelsOfBothFormatsAreDownloadedAndListed()
         {
@@ -215,6 +215,7 @@ namespace BellaNia.Tests
                     Get<TextBox>(dlg, "StoredLabelNameOnPrinterTB").Text = "HELLO";
                     Click(dlg, "AddButton_Click");
                     Get<ComboBox>(dlg, "StoredLabelTypeComboBox").Text = "EZ-Print";
+                    Get<ComboBox>(dlg, "MemoryModulesCB").Text = "Y";
                     Get<TextBox>(dlg, "StoredLabelFileNameTB").Text = ez;
                     Get<TextBox>(dlg, "VerTB").Text = "1.00";
                     Get<TextBox>(dlg, "N5TB").Text = "FORMA";
@@ -227,7 +228,7 @@ namespace BellaNia.Tests
                 SendPage(w);
                 string listing = Listing(w);
                 Assert.Contains("HELLO, ", listing);
-                Assert.Contains("FORMA, " + (42 + 11) + ", Z\r", listing);
+                Assert.Contains("MODULE: Y\rFORMA, " + (42 + 11) + ", Z\r", listing);
                 Assert.Equal(new object[] { "FORMA", "HELLO" }, Column(page.FileOnPrinterDataGridView, "Image-Name-Column").OrderBy(n => n));
             }
         }
