@@ -1,4 +1,5 @@
-// Stand-in printer: the state of one printer and the replies computed from it (PROTOCOL.md §2, §3, §5).
+// Stand-in printer: the state of one printer and the replies computed from it, in the shapes the program reads
+// (BRIBERIO.4.cs queries, BRIBERIO_DPL_PrinterObject.4.cs parses, BRIBERIO_FirmwareLoaderForm.cs and BRIBERIOCommonLoader.cs load).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -25,8 +26,9 @@ namespace PrinterStandIn
     class Printer
     {
         /// <summary>
-        /// Commands whose bytes PROTOCOL.md marks "(not in tree)": one entry each, the same bytes as
-        /// DO_DPL_CommandTypes (and BRIBERIO_SetDefaultSettingForm for the defaults). Each is matched as a line prefix.
+        /// Commands matched as a line prefix: one entry each, the same bytes as DO_DPL_CommandTypes (and
+        /// BRIBERIO_SetDefaultSettingForm for the defaults). The menu-language header is the stand-in's own:
+        /// BRIBERIOMenuLanguageFileTreeNode.cs sends the .DLN file as it is, so the name comes from inside it.
         /// </summary>
         public static readonly Dictionary<string, string> Cmd = new Dictionary<string, string>
         {
@@ -35,7 +37,7 @@ namespace PrinterStandIn
             { "DownloadSequence", "\x02KcWC" }, // + id D4 + length D6 + 8 zeros + payload hex + CRC32 X8 + ";"
             { "EmptyCalibration", "\x02KgEC" },
             { "SetDefaults", "\x02KF" },      // + 1 firmware defaults, 2 saved default (Kd), 3 = 2 and sensor calibration cleared
-            { "MenuLanguage", "\u0002dX" },       // + file name + CR, then the .DLN body until the line goes quiet
+            { "MenuLanguage", "\u0002dX" },       // + file name + CR, then the .DLN text body up to the next command's SOH, STX or ESC
             { "DocEnable", "DOC ENABLE" },
             { "DocExit", "DOC EXIT" },
             { "DocQuerySN", "DOC GET SERIAL" },
@@ -244,7 +246,7 @@ namespace PrinterStandIn
             return true;
         }
 
-        /// <summary>Firmware image checks (§3.1). Returns null when the image is good.</summary>
+        /// <summary>Firmware image checks (the header of DO_BinFileContext.cs). Returns null when the image is good.</summary>
         public string TakeFirmware(byte[] d, int at)
         {
             var h = Firmware.Parse(d, at);

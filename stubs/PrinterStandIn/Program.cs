@@ -105,7 +105,7 @@ namespace PrinterStandIn
                         Thread.Sleep(80);
                     }
                     session.Feed(buf, 0, false);
-                    // the boot code announces itself until {D} or {C} (§3.2 beacon)
+                    // the boot code announces itself until {D} or {C} (the beacon BRIBERIO_FirmwareLoaderForm.cs waits for)
                     if (printer.Beacon && printer.BootMode != 0 && (DateTime.Now - beacon).TotalSeconds >= 1)
                     {
                         beacon = DateTime.Now;

@@ -20,6 +20,7 @@ namespace PrinterStandIn
         M mode = M.Cmd;
         int need;                       // Exact: bytes still wanted
         MemoryStream data;
+        Func<byte[], int, bool, int> size; // Idle: the data's end from its format (-1 more needed, -2 none known)
         Firmware fw;                    // header of the firmware stream being received
         Action<byte[]> done;
         DateTime last = DateTime.Now;
@@ -81,11 +82,16 @@ namespace PrinterStandIn
                 case M.Idle:
                     if (buf.Count > 0) { var c = Take(buf.Count); data.Write(c, 0, c.Length); return true; }
                     var d = data.GetBuffer();
-                    int len = (int)data.Length, bmp = len >= 6 && d[0] == 'B' && d[1] == 'M' ? BitConverter.ToInt32(d, 2) : 0;
-                    if (bmp > 0 && bmp <= len)
+                    int len = (int)data.Length, at = size(d, len, eof);
+                    if (at >= 0)
                     {
-                        buf.InsertRange(0, d.Skip(bmp).Take(len - bmp));
-                        data.SetLength(bmp);
+                        buf.InsertRange(0, d.Skip(at).Take(len - at));
+                        data.SetLength(at);
+                    }
+                    else if (at == -1)
+                    {
+                        if (eof) { mode = M.Cmd; Printer.Log("download cut short"); }
+                        return false;
                     }
                     else if (fin && len > 0)
                     {
@@ -181,6 +187,7 @@ namespace PrinterStandIn
                     string id = s.Substring(3, d - 3);
                     Take(d + 1);
                     Phase(M.Idle, 0, f => P.AddFile("", "S" + id, 'S', f));
+                    size = PclFont;
                     return true;
                 }
             }
@@ -211,6 +218,7 @@ namespace PrinterStandIn
             {
                 string name = l.Substring(cmd["MenuLanguage"].Length);
                 Phase(M.Idle, 0, f => P.AddFile("", name.EndsWith(".DLN") ? name : name + ".DLN", 'X', f));
+                size = (d, len, eof) => { int i = Array.FindIndex(d, 0, len, b => b == SOH || b == STX || b == ESC); return i >= 0 ? i : eof ? len : -1; };
                 return;
             }
             if (l.StartsWith(cmd["DocEnable"])) { P.Doc = true; Send("OK\r\n"); return; }
@@ -318,13 +326,69 @@ namespace PrinterStandIn
             if (size == 0) Finish();
         }
 
-        // <STX>I<m>[A]<type><label> CRLF, then the image with no length
+        // <STX>I<m>[A]<type><label> CRLF, then the image with no length: a BMP or PCX ends where its header says
         void Image(string c)
         {
             if (c.Length < 3) return;
             int t = c[2] == 'A' && c.Length > 3 && c[3] == 'F' ? 3 : 2;
             string mod = c.Substring(1, 1), name = c.Substring(t + 1);
             Phase(M.Idle, 0, f => P.AddFile(mod, name, 'G', f));
+            size = c[t] == 'P' ? (Func<byte[], int, bool, int>)Pcx : Bmp;
+        }
+
+        // BMP: the file size at bytes 2-5; other images end at a pause
+        static int Bmp(byte[] d, int len, bool eof)
+        {
+            if (len >= 2 && (d[0] != 'B' || d[1] != 'M')) return -2;
+            if (len < 6) return eof ? -2 : -1;
+            int n = BitConverter.ToInt32(d, 2);
+            return n <= 0 ? -2 : n <= len ? n : -1;
+        }
+
+        // PCX: a 128-byte header, then run-length coded lines until planes x bytes per line x
+        // (Ymax - Ymin + 1) bytes are decoded; version 5 at 8 bits and 1 plane may add 0x0C and a
+        // 768-byte palette
+        static int Pcx(byte[] d, int len, bool eof)
+        {
+            if (len > 0 && d[0] != 0x0A) return -2;
+            if (len < 128) return -1;
+            long total = (long)d[65] * (d[66] | d[67] << 8) * ((d[10] | d[11] << 8) - (d[6] | d[7] << 8) + 1);
+            int at = 128;
+            for (long n = 0; n < total; n++)
+            {
+                if (at >= len) return -1;
+                byte b = d[at++];
+                if (d[2] == 1 && (b & 0xC0) == 0xC0)
+                {
+                    if (at++ >= len) return -1;
+                    n += (b & 0x3F) - 1;
+                }
+            }
+            if (d[1] == 5 && d[3] == 8 && d[65] == 1)
+            {
+                if (at >= len) return eof ? at : -1;
+                if (d[at] == 0x0C) return at + 769 <= len ? at + 769 : -1;
+            }
+            return at;
+        }
+
+        // PCL soft font after <ESC>*c<id>D: escape sequences (<ESC>)s<n>W header, <ESC>*c<code>E,
+        // <ESC>(s<n>W character), each W followed by its n bytes; the font ends at the first byte
+        // that starts no such sequence
+        static int PclFont(byte[] d, int len, bool eof)
+        {
+            int at = 0;
+            while (true)
+            {
+                if (at >= len) return at == len && eof ? at : -1;
+                if (d[at] != ESC || at + 1 < len && (d[at + 1] < '!' || d[at + 1] > '/')) return at == 0 ? -2 : at;
+                // <ESC>, parameter and group characters, then value and letter pairs; an upper-case letter ends it
+                int i = at + 3, n = 0;
+                for (; i < len && !(d[i] >= '@' && d[i] <= '^'); i++)
+                    n = d[i] >= '0' && d[i] <= '9' ? n * 10 + d[i] - '0' : d[i] >= '`' ? 0 : n;
+                if (i >= len) return -1;
+                at = i + 1 + (d[i] == 'W' ? n : 0);
+            }
         }
 
         // <STX>~SF:<m>:Z:<name>:<len>:<crc16 X4>; CR, then len bytes (42-byte header + file)
@@ -386,7 +450,7 @@ namespace PrinterStandIn
             Printer.Log("certificate " + id + " stored (" + len + " bytes)");
         }
 
-        /// <summary>Boot-code brace protocol (§3.2): commands {x}, block frames and the end frame.</summary>
+        /// <summary>Boot-code brace protocol (BRIBERIOCommonLoader.cs): commands {x}, block frames and the end frame.</summary>
         bool Brace(bool fin)
         {
             if (buf[0] != '{') { buf.RemoveAt(0); return true; }

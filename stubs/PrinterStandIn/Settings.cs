@@ -1,4 +1,4 @@
-// Stand-in printer: the KcQQQ settings table (PROTOCOL.md §2.3/§2.4, keys from KcQQQ_keys.tsv).
+// Stand-in printer: the KcQQQ settings table (keys and groups as BRIBERIO_DPL_PrinterObject.3.cs declares them).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -99,7 +99,7 @@ namespace PrinterStandIn
             return string.Concat(t.Items.Select(i => i.Key + sep + V(i) + (sep == "" ? ";" : ":")));
         }
 
-        /// <summary>The KcQQQ reply line (without its CR) in the §2.3 grammar.</summary>
+        /// <summary>The KcQQQ reply line (without its CR) as ParseConfigurationInformation (BRIBERIO_DPL_PrinterObject.4.cs) reads it.</summary>
         public string Query()
         {
             var sb = new StringBuilder("Kc");
@@ -114,7 +114,7 @@ namespace PrinterStandIn
             return sb.Append("]];").ToString();
         }
 
-        /// <summary>Applies the body of a <c>&lt;STX&gt;Kc…</c> set command (flat items and groups, §2.4).</summary>
+        /// <summary>Applies the body of a <c>&lt;STX&gt;Kc…</c> set command (flat items and groups, as BRIBERIOGenericConfigurePrinterTreeNode.cs builds it).</summary>
         public void Apply(string s, Action<string> log)
         {
             int i = 0;

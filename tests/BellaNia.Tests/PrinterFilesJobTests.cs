@@ -151,11 +151,12 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 37
+        // Job 37: a TrueType font and a PCL bitmap font (a header and one character, each with its length).
         [Fact]
         public void FontPickedInItsDialogIsDownloadedAndListed()
         {
             string file = TempFile("tiny.ttf", Latin1.GetBytes("\0\x01\0\0tiny font"));
+            string pcl = TempFile("tiny.sfp", Latin1.GetBytes("\x1B)s4WDESC\x1B*c65E\x1B(s2WAB"));
             using (var w = new MainWindow())
             {
                 w.Query();
@@ -167,19 +168,28 @@ namespace BellaNia.Tests
                     Get<TextBox>(dlg, "FontNameOnPrinterTB").Text = "TINY";
                     Get<ComboBox>(dlg, "MemoryModulesCB").Text = "D";
                     Click(dlg, "AddButton_Click");
+                    Get<ComboBox>(dlg, "FontTypeComboBox").Text = "Bitmap (PCL)";
+                    Get<TextBox>(dlg, "FontFileNameTB").Text = pcl;
+                    Get<TextBox>(dlg, "FontIDTB").Text = "51";
+                    Click(dlg, "AddButton_Click");
                 });
                 Check(page.NewFileDataGridView, 0);
+                Check(page.NewFileDataGridView, 1);
                 SendPage(w);
-                Assert.Contains("MODULE: D\r50TINY, 13, F\r", Listing(w));
+                string listing = Listing(w);
+                Assert.Contains("MODULE: D\r50TINY, 13, F\r", listing);
+                Assert.Contains("S51, 22, S\r", listing);
                 Assert.Contains("50TINY", Column(page.FileOnPrinterDataGridView, "FontName-Column"));
             }
         }
 
-        // Job 38
+        // Job 38: a PCX image (a 16x2 run-length coded picture) to protected module Y.
         [Fact]
         public void ImagePickedInItsDialogIsDownloadedAndListed()
         {
-            string file = TempFile("logo.bmp", Bmp());
+            var pcx = new byte[130];
+            pcx[0] = 10; pcx[1] = 5; pcx[2] = 1; pcx[3] = 1; pcx[8] = 15; pcx[10] = 1; pcx[65] = 1; pcx[66] = 2; pcx[128] = 0xC4; pcx[129] = 0xFF;
+            string file = TempFile("logo.pcx", pcx);
             using (var w = new MainWindow())
             {
                 w.Query();
@@ -188,12 +198,13 @@ namespace BellaNia.Tests
                 {
                     Get<TextBox>(dlg, "ImageFileNameTB").Text = file;
                     Get<TextBox>(dlg, "ImageNameOnPrinterTB").Text = "LOGO";
-                    Get<ComboBox>(dlg, "MemoryModulesCB").Text = "D";
+                    Get<ComboBox>(dlg, "ImageTypeComboBox").Text = "PCX";
+                    Get<ComboBox>(dlg, "MemoryModulesCB").Text = "Y";
                     Click(dlg, "AddButton_Click");
                 });
                 Check(page.NewFileDataGridView, 0);
                 SendPage(w);
-                Assert.Contains("LOGO, " + new FileInfo(file).Length + ", G\r", Listing(w));
+                Assert.Contains("MODULE: Y\rLOGO, 130, G\r", Listing(w));
                 Assert.Contains("LOGO", Column(page.FileOnPrinterDataGridView, "Image-Name-Column"));
             }
         }
