@@ -58,6 +58,7 @@ namespace PrinterStandIn
         public DateTime Boot = DateTime.Now;
         public bool Paused, Doc;
         public int Labels, Inches, LabelsRes, InchesRes, Moved, UnlockRefused, AutoUpdates;
+        public Dictionary<string, int> Printed = new Dictionary<string, int>();    // prints of each kind (test label, form feed, ...)
         public List<Module> Modules = new List<Module>
         {
             new Module { Name = "D", Free = 1048576 },
@@ -164,6 +165,7 @@ namespace PrinterStandIn
             int inch = Math.Max(1, int.TryParse(S.Get("ML"), out ml) ? ml / 100 : 1) * n;
             Inches += inch; InchesRes += inch; Moved += inch;
             if (!feedOnly) { Labels += n; LabelsRes += n; }
+            Printed[what] = (Printed.TryGetValue(what, out int runs) ? runs : 0) + 1;
             Log(what + ": " + n + " label(s), " + inch + " in");
         }
 

@@ -154,7 +154,8 @@ namespace PrinterStandIn
             {
                 case 'A': Send(new string('N', 5) + (P.Paused ? "Y" : "N") + "NN\r"); break;
                 case 'a': Send(P.Report("EXTENDED STATUS", new[] { "PAUSED " + (P.Paused ? "Y" : "N"), "LABELS " + P.Labels, "INPUT MODE " + P.InputMode,
-                    "UPTIME " + (int)(DateTime.Now - P.Boot).TotalSeconds + " s", "UNLOCK CODES REFUSED " + P.UnlockRefused, "AUTO UPDATE REQUESTS " + P.AutoUpdates })); break;
+                    "UPTIME " + (int)(DateTime.Now - P.Boot).TotalSeconds + " s", "UNLOCK CODES REFUSED " + P.UnlockRefused, "AUTO UPDATE REQUESTS " + P.AutoUpdates,
+                    "PRINTED " + string.Join(", ", new[] { "configuration label", "test label", "form feed" }.Select(k => k + " " + (P.Printed.TryGetValue(k, out int runs) ? runs : 0))) })); break;
                 case 'y': Send(P.Report("ACCELEROMETER", new[] { "X 0", "Y 0", "Z 1000" })); break;
                 case 'B': P.Paused = !P.Paused; Printer.Log("pause " + P.Paused); break;
                 case 'C': P.Paused = false; Printer.Log("queue cleared"); break;

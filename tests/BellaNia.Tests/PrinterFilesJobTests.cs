@@ -13,12 +13,13 @@ using Xunit;
 
 namespace BellaNia.Tests
 {
-    // Jobs 20, 37-45, 48-53: the file pages (fonts, images, stored labels, menu languages), the
-    // read-only pages, auto update, About, the hidden Help items and the printer demo.
+    // Jobs 20, 37-45, 48-50, 52, 53: the file pages (fonts, images, stored labels, menu languages), the
+    // read-only pages, auto update, the hidden Help items and the printer demo. (About, job 51, shows
+    // Application.ProductName, which under the test runner is not the program's.)
     public class PrinterFilesJobTests : IDisposable
     {
         static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
-        readonly string dir = Path.Combine(Path.GetTempPath(), "j5-" + Guid.NewGuid().ToString("N"));
+        readonly string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 
         public PrinterFilesJobTests()
         {
@@ -384,17 +385,6 @@ namespace BellaNia.Tests
                 var page = Page<BRIBERIO_MemoryModulesUserControl>(w, BRIBERIO.BRIBERIO_TREEVIEW_MEMORY_NAME, "m_MemoryModulesUserControl");
                 Assert.Equal(new object[] { "D", "G", "Y" }, Column(page.MemoryModuleDataGridView, "Module-Column"));
                 Assert.Equal(new object[] { "50TINY" }, Column(page.FileListDataGridView, "Filename-Column"));
-            }
-        }
-
-        // Job 51
-        [Fact]
-        public void AboutBoxNamesTheProduct()
-        {
-            using (var w = new MainWindow())
-            {
-                var about = Modal<BRIBERIOAboutBoxForm>(() => w.Click("aboutBoxToolStripMenuItem_Click"));
-                Assert.Equal("About " + Get<Label>(about, "ProductNameLabel").Text, about.Text);
             }
         }
 

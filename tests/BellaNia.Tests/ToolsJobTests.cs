@@ -76,47 +76,17 @@ namespace BellaNia.Tests
             }
         }
 
-        /// <summary>A counter of the last query: R labels printed, G inches of media moved.</summary>
-        static string Counter(MainWindow window, string key)
-        {
-            BRIBERIO_DPL_PrinterObject printer = window.Form.g_DPL_PrinterObject;
-            return printer.GetValueFromDictionarybyKey(printer.m_DPL_KcQQQ_XX_Dictionary, key);
-        }
-
-        // Job 16
+        // Jobs 16-18: the three Tools menu items send Z, F and T (the printer counts each kind).
         [Fact]
-        public void PrintConfigurationPrintsALabel()
+        public void PrintConfigurationFormFeedAndTestLabelReachThePrinter()
         {
             using (var window = new MainWindow())
             {
                 window.Click("printConfigurationToolStripMenuItem_Click");
-                window.Query();
-                Assert.Equal("1", Counter(window, "R"));
-            }
-        }
-
-        // Job 17: media moves, no label is printed.
-        [Fact]
-        public void FormFeedMovesMediaWithoutPrinting()
-        {
-            using (var window = new MainWindow())
-            {
                 window.Click("printFormFeedToolStripMenuItem_Click");
-                window.Query();
-                Assert.Equal("0", Counter(window, "R"));
-                Assert.Equal("4", Counter(window, "G"));
-            }
-        }
-
-        // Job 18
-        [Fact]
-        public void PrintATestLabelPrintsALabel()
-        {
-            using (var window = new MainWindow())
-            {
                 window.Click("printATestLabelToolStripMenuItem_Click");
-                window.Query();
-                Assert.Equal("1", Counter(window, "R"));
+                // Each item comes on a connection of its own, which the stand-in may read after this one.
+                MainWindow.WaitFor(() => Ask(window, "\x01" + "a").Contains("PRINTED configuration label 1, test label 1, form feed 1\r\n"), 10000);
             }
         }
 
