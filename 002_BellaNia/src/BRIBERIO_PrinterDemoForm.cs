@@ -640,7 +640,7 @@ namespace BellaNia
 
             Cursor.Current = Cursors.WaitCursor;
 
-            string cmd = DO_DPL_CommandTypes.STX_STR + "KcHDN;" + "\0xD" +
+            string cmd = DO_DPL_CommandTypes.STX_STR + "KcHDN;" + "\r" +
                            DO_DPL_CommandTypes.STX_EnterHexDumpMode_Command_Str;
 
             // Only a send failure is reported as an error. A successful send shows the success

@@ -56,7 +56,7 @@ namespace PrinterStandIn
         static readonly string[] Modes = { "DPL", "ZPL", "CPCL", "ALVEZO", "PLI", "PLE", "LABELPOINT", "EXPCL" };
         public TimeSpan ClockOffset;
         public DateTime Boot = DateTime.Now;
-        public bool Paused, Doc;
+        public bool Paused, Doc, HexDump;    // HexDump: after <STX>P with HD=N, input is printed as hex, not run (until power-off)
         public int Labels, Inches, LabelsRes, InchesRes, Moved, UnlockRefused, AutoUpdates;
         public Dictionary<string, int> Printed = new Dictionary<string, int>();    // prints of each kind (test label, form feed, ...)
         public List<Module> Modules = new List<Module>

@@ -131,10 +131,18 @@ namespace PrinterStandIn
                 Soh((char)Take(2)[1]);
                 return true;
             }
+            if (P.HexDump)
+            {
+                int soh = buf.IndexOf(SOH);
+                Printer.Log("hex dump: " + BitConverter.ToString(Take(soh < 0 ? buf.Count : soh)));
+                return true;
+            }
             if (b0 == ESC) return Esc(fin);
+            // a Kc command runs to its CR or LF (a control code before it is part of its parameters)
+            bool kc = buf.Count > 2 && b0 == STX && buf[1] == 'K' && buf[2] == 'c';
             int e = -1;
             for (int i = 0; i < buf.Count && e < 0; i++)
-                if (buf[i] == CR || buf[i] == LF || i > 0 && (buf[i] == SOH || buf[i] == STX || buf[i] == ESC)) e = i;
+                if (buf[i] == CR || buf[i] == LF || i > 0 && !kc && (buf[i] == SOH || buf[i] == STX || buf[i] == ESC)) e = i;
             if (e < 0) { if (!fin) return false; e = buf.Count; }
             string line = Printer.L1.GetString(buf.GetRange(0, e).ToArray());
             bool binary = line.StartsWith("\x02i") || line.StartsWith("\x02~");
@@ -154,7 +162,7 @@ namespace PrinterStandIn
             {
                 case 'A': Send(new string('N', 5) + (P.Paused ? "Y" : "N") + "NN\r"); break;
                 case 'a': Send(P.Report("EXTENDED STATUS", new[] { "PAUSED " + (P.Paused ? "Y" : "N"), "LABELS " + P.Labels, "INPUT MODE " + P.InputMode,
-                    "UPTIME " + (int)(DateTime.Now - P.Boot).TotalSeconds + " s", "UNLOCK CODES REFUSED " + P.UnlockRefused, "AUTO UPDATE REQUESTS " + P.AutoUpdates,
+                    "UPTIME " + (int)(DateTime.Now - P.Boot).TotalSeconds + " s", "UNLOCK CODES REFUSED " + P.UnlockRefused, "AUTO UPDATE REQUESTS " + P.AutoUpdates, "HEX DUMP " + (P.HexDump ? "Y" : "N"),
                     "PRINTED " + string.Join(", ", new[] { "configuration label", "test label", "form feed" }.Select(k => k + " " + (P.Printed.TryGetValue(k, out int runs) ? runs : 0))) })); break;
                 case 'y': Send(P.Report("ACCELEROMETER", new[] { "X 0", "Y 0", "Z 1000" })); break;
                 case 'B': P.Paused = !P.Paused; Printer.Log("pause " + P.Paused); break;
@@ -257,6 +265,7 @@ namespace PrinterStandIn
                 case 'F': P.Print(1, true, "form feed"); return;
                 case 'T': P.Print(1, false, "test label"); return;
                 case 'Z': P.Print(1, false, "configuration label"); return;
+                case 'P': P.HexDump = P.S.Get("HD") == "N"; Printer.Log(P.HexDump ? "hex dump mode" : "hex dump refused: HD is not N"); return;
                 case 'G': if (P.LastLabel.Count > 0) P.Print(1, false, "label with updated fields"); return;
                 case 'L': P.Label = new List<string>(); return;
                 case 'U': Printer.Log("field update " + Show(c)); return;

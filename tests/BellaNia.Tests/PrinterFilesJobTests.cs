@@ -415,7 +415,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 20: two label files, printed twice in shuffled order.
+        // Job 20: two label files, printed twice in shuffled order; then Enter HexDump Mode, answered Yes.
         [Fact]
         public void PrinterDemoPrintsTheChosenFilesRepeatedly()
         {
@@ -433,8 +433,16 @@ namespace BellaNia.Tests
                     Get<CheckBox>(options, "ShufflePrintingCheckBox").Checked = true;
                     demo.PrintButton_Click(null, EventArgs.Empty);
                     Wait(demo, "PrinterDemoBackgroundWorker");
+                    using (var yes = new Timer { Interval = 100 })
+                    {
+                        yes.Tick += (s, e) => Application.OpenForms.OfType<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+                        yes.Start();
+                        Click(demo, "EnterHexDumpModeButton_Click");
+                    }
                 }
-                Assert.Contains("LABELS 4\r\n", Ask(w, "\u0001a"));
+                string status = Ask(w, "\u0001a");
+                Assert.Contains("LABELS 4\r\n", status);
+                Assert.Contains("HEX DUMP Y\r\n", status);
             }
         }
 
