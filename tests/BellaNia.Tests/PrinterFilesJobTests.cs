@@ -13,12 +13,13 @@ using Xunit;
 
 namespace BellaNia.Tests
 {
-    // Jobs 20, 37-45, 48-53: the file pages (fonts, images, stored labels, menu languages), the
-    // read-only pages, auto update, About, the hidden Help items and the printer demo.
+    // Jobs 20, 37-45, 48-50, 52, 53: the file pages (fonts, images, stored labels, menu languages), the
+    // read-only pages, auto update, the hidden Help items and the printer demo. (About, job 51, shows
+    // Application.ProductName, which under the test runner is not the program's.)
     public class PrinterFilesJobTests : IDisposable
     {
         static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
-        readonly string dir = Path.Combine(Path.GetTempPath(), "j5-" + Guid.NewGuid().ToString("N"));
+        readonly string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 
         public PrinterFilesJobTests()
         {
@@ -151,11 +152,12 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 37
+        // Job 37: a TrueType font and a PCL bitmap font (a header and one character, each with its length).
         [Fact]
         public void FontPickedInItsDialogIsDownloadedAndListed()
         {
             string file = TempFile("tiny.ttf", Latin1.GetBytes("\0\x01\0\0tiny font"));
+            string pcl = TempFile("tiny.sfp", Latin1.GetBytes("\x1B)s4WDESC\x1B*c65E\x1B(s2WAB"));
             using (var w = new MainWindow())
             {
                 w.Query();
@@ -167,19 +169,28 @@ namespace BellaNia.Tests
                     Get<TextBox>(dlg, "FontNameOnPrinterTB").Text = "TINY";
                     Get<ComboBox>(dlg, "MemoryModulesCB").Text = "D";
                     Click(dlg, "AddButton_Click");
+                    Get<ComboBox>(dlg, "FontTypeComboBox").Text = "Bitmap (PCL)";
+                    Get<TextBox>(dlg, "FontFileNameTB").Text = pcl;
+                    Get<TextBox>(dlg, "FontIDTB").Text = "51";
+                    Click(dlg, "AddButton_Click");
                 });
                 Check(page.NewFileDataGridView, 0);
+                Check(page.NewFileDataGridView, 1);
                 SendPage(w);
-                Assert.Contains("MODULE: D\r50TINY, 13, F\r", Listing(w));
+                string listing = Listing(w);
+                Assert.Contains("MODULE: D\r50TINY, 13, F\r", listing);
+                Assert.Contains("S51, 22, S\r", listing);
                 Assert.Contains("50TINY", Column(page.FileOnPrinterDataGridView, "FontName-Column"));
             }
         }
 
-        // Job 38
+        // Job 38: a PCX image (a 16x2 run-length coded picture) to protected module Y.
         [Fact]
         public void ImagePickedInItsDialogIsDownloadedAndListed()
         {
-            string file = TempFile("logo.bmp", Bmp());
+            var pcx = new byte[130];
+            pcx[0] = 10; pcx[1] = 5; pcx[2] = 1; pcx[3] = 1; pcx[8] = 15; pcx[10] = 1; pcx[65] = 1; pcx[66] = 2; pcx[128] = 0xC4; pcx[129] = 0xFF;
+            string file = TempFile("logo.pcx", pcx);
             using (var w = new MainWindow())
             {
                 w.Query();
@@ -188,17 +199,18 @@ namespace BellaNia.Tests
                 {
                     Get<TextBox>(dlg, "ImageFileNameTB").Text = file;
                     Get<TextBox>(dlg, "ImageNameOnPrinterTB").Text = "LOGO";
-                    Get<ComboBox>(dlg, "MemoryModulesCB").Text = "D";
+                    Get<ComboBox>(dlg, "ImageTypeComboBox").Text = "PCX";
+                    Get<ComboBox>(dlg, "MemoryModulesCB").Text = "Y";
                     Click(dlg, "AddButton_Click");
                 });
                 Check(page.NewFileDataGridView, 0);
                 SendPage(w);
-                Assert.Contains("LOGO, " + new FileInfo(file).Length + ", G\r", Listing(w));
+                Assert.Contains("MODULE: Y\rLOGO, 130, G\r", Listing(w));
                 Assert.Contains("LOGO", Column(page.FileOnPrinterDataGridView, "Image-Name-Column"));
             }
         }
 
-        // Job 39: a DPL label format and an EZ-Print format, whose CRC16 the printer checks.
+        // Job 39: a DPL label format and an EZ-Print format to protected module Y, whose CRC16 the printer checks.
         [Fact]
         public void StoredLabelsOfBothFormatsAreDownloadedAndListed()
         {
@@ -215,6 +227,7 @@ namespace BellaNia.Tests
                     Get<TextBox>(dlg, "StoredLabelNameOnPrinterTB").Text = "HELLO";
                     Click(dlg, "AddButton_Click");
                     Get<ComboBox>(dlg, "StoredLabelTypeComboBox").Text = "EZ-Print";
+                    Get<ComboBox>(dlg, "MemoryModulesCB").Text = "Y";
                     Get<TextBox>(dlg, "StoredLabelFileNameTB").Text = ez;
                     Get<TextBox>(dlg, "VerTB").Text = "1.00";
                     Get<TextBox>(dlg, "N5TB").Text = "FORMA";
@@ -227,7 +240,7 @@ namespace BellaNia.Tests
                 SendPage(w);
                 string listing = Listing(w);
                 Assert.Contains("HELLO, ", listing);
-                Assert.Contains("FORMA, " + (42 + 11) + ", Z\r", listing);
+                Assert.Contains("MODULE: Y\rFORMA, " + (42 + 11) + ", Z\r", listing);
                 Assert.Equal(new object[] { "FORMA", "HELLO" }, Column(page.FileOnPrinterDataGridView, "Image-Name-Column").OrderBy(n => n));
             }
         }
@@ -375,17 +388,6 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 51
-        [Fact]
-        public void AboutBoxNamesTheProduct()
-        {
-            using (var w = new MainWindow())
-            {
-                var about = Modal<BRIBERIOAboutBoxForm>(() => w.Click("aboutBoxToolStripMenuItem_Click"));
-                Assert.Equal("About " + Get<Label>(about, "ProductNameLabel").Text, about.Text);
-            }
-        }
-
         // Job 52
         [Fact]
         public void ExportDplObjectWritesDataTxt()
@@ -396,6 +398,9 @@ namespace BellaNia.Tests
                 w.Click("exportDPLObjectToolStripMenuItem_Click");
                 string[] lines = File.ReadAllLines(Path.Combine(MainWindow.ConfigFolder, "data.txt"));
                 Assert.Contains(lines, l => l.StartsWith("Media Label | "));
+                string[] wifi = lines.Where(l => l.StartsWith("WIFI | ")).ToArray();
+                Assert.NotEmpty(wifi);
+                Assert.Equal(wifi.Distinct(), wifi);
             }
         }
 
@@ -410,7 +415,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 20: two label files, printed twice in shuffled order.
+        // Job 20: two label files, printed twice in shuffled order; then Enter HexDump Mode, answered Yes.
         [Fact]
         public void PrinterDemoPrintsTheChosenFilesRepeatedly()
         {
@@ -428,8 +433,16 @@ namespace BellaNia.Tests
                     Get<CheckBox>(options, "ShufflePrintingCheckBox").Checked = true;
                     demo.PrintButton_Click(null, EventArgs.Empty);
                     Wait(demo, "PrinterDemoBackgroundWorker");
+                    using (var yes = new Timer { Interval = 100 })
+                    {
+                        yes.Tick += (s, e) => Application.OpenForms.OfType<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+                        yes.Start();
+                        Click(demo, "EnterHexDumpModeButton_Click");
+                    }
                 }
-                Assert.Contains("LABELS 4\r\n", Ask(w, "\u0001a"));
+                string status = Ask(w, "\u0001a");
+                Assert.Contains("LABELS 4\r\n", status);
+                Assert.Contains("HEX DUMP Y\r\n", status);
             }
         }
 

@@ -76,47 +76,17 @@ namespace BellaNia.Tests
             }
         }
 
-        /// <summary>A counter of the last query: R labels printed, G inches of media moved.</summary>
-        static string Counter(MainWindow window, string key)
-        {
-            BRIBERIO_DPL_PrinterObject printer = window.Form.g_DPL_PrinterObject;
-            return printer.GetValueFromDictionarybyKey(printer.m_DPL_KcQQQ_XX_Dictionary, key);
-        }
-
-        // Job 16
+        // Jobs 16-18: the three Tools menu items send Z, F and T (the printer counts each kind).
         [Fact]
-        public void PrintConfigurationPrintsALabel()
+        public void PrintConfigurationFormFeedAndTestLabelReachThePrinter()
         {
             using (var window = new MainWindow())
             {
                 window.Click("printConfigurationToolStripMenuItem_Click");
-                window.Query();
-                Assert.Equal("1", Counter(window, "R"));
-            }
-        }
-
-        // Job 17: media moves, no label is printed.
-        [Fact]
-        public void FormFeedMovesMediaWithoutPrinting()
-        {
-            using (var window = new MainWindow())
-            {
                 window.Click("printFormFeedToolStripMenuItem_Click");
-                window.Query();
-                Assert.Equal("0", Counter(window, "R"));
-                Assert.Equal("4", Counter(window, "G"));
-            }
-        }
-
-        // Job 18
-        [Fact]
-        public void PrintATestLabelPrintsALabel()
-        {
-            using (var window = new MainWindow())
-            {
                 window.Click("printATestLabelToolStripMenuItem_Click");
-                window.Query();
-                Assert.Equal("1", Counter(window, "R"));
+                // Each item comes on a connection of its own, which the stand-in may read after this one.
+                MainWindow.WaitFor(() => Ask(window, "\x01" + "a").Contains("PRINTED configuration label 1, test label 1, form feed 1\r\n"), 10000);
             }
         }
 
@@ -151,7 +121,7 @@ namespace BellaNia.Tests
             return Application.OpenForms.OfType<BRIBERIO_PrinterDiagnosticForm>().Last();
         }
 
-        // Job 21: a typed command repeated twice and a predefined one; replies in the list and the log file.
+        // Job 21: a typed command repeated twice and a predefined one; replies in the list, and in the log file once asked.
         [Fact]
         public void DiagnosticConsoleSendsRepeatsAndLogs()
         {
@@ -160,6 +130,8 @@ namespace BellaNia.Tests
                 BRIBERIO_PrinterDiagnosticForm form = OpenDiagnostic(window);
                 var console = Get<BRIBERIO_DiagnosticUserControl>(form, "BRIBERIODiagnosticUserControl");
                 var worker = Get<BackgroundWorker>(form, "PrinterDiagnosticBackgroundWorker");
+                string log = Get<TextBox>(console, "DiagnoseLogFileTextBox").Text;
+                Get<CheckBox>(console, "LogResultToFileCheckBox").Checked = false;
                 Get<ComboBox>(console, "CommandComboBox").Text = "<STX>Z";
                 Get<CheckBox>(console, "AppendSuffixCheckBox").Checked = true;
                 Get<CheckBox>(console, "RepeatCheckBox").Checked = true;
@@ -168,13 +140,14 @@ namespace BellaNia.Tests
                 WaitFor(worker);
                 Assert.Equal("2", Get<TextBox>(console, "RepeatedCounterTextBox").Text);
                 Assert.Contains("LABELS 2", Ask(window, "\x01" + "a"));
+                Assert.False(File.Exists(log));
 
                 Get<ComboBox>(console, "CommandComboBox").Text = "<STX>v: Get Firmware Version";
                 Get<CheckBox>(console, "RepeatCheckBox").Checked = false;
+                Get<CheckBox>(console, "LogResultToFileCheckBox").Checked = true;
                 Press(form, "SendButton_Click");
                 WaitFor(worker);
                 Assert.Contains(Get<ListBox>(console, "ResultListBox").Items.Cast<string>(), l => l.StartsWith("VER: I4212e"));
-                string log = Get<TextBox>(console, "DiagnoseLogFileTextBox").Text;
                 Press(form, "DoneButton_Click");
                 Assert.Contains("VER: I4212e", File.ReadAllText(log));
             }
@@ -246,16 +219,20 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 25: the stand-in's calibration reply is reported as passed.
+        // Job 25: a Guardian printer with auto calibration enabled; the button shows and the stand-in's reply is reported as passed.
         [Fact]
         public void EmptyCalibrationReportsThePrinterResult()
         {
-            using (var window = new MainWindow())
+            using (var window = new MainWindow(model: "GUARDIAN"))
             {
+                Ask(window, "\x02KcACE;\r");
+                window.Query();
                 BRIBERIO_PrinterDiagnosticForm form = OpenDiagnostic(window);
+                Button button = Get<Button>(form, "EmptyCalibrationForAutoCalibrationModeButton");
+                Assert.True(button.Visible);
                 string shown = null;
                 OnDialogs(OK, f => { shown = Get<string>(f, "msgbox_text"); OK(f); });
-                Press(form, "EmptyCalibrationForAutoCalibrationModeButton_Click");
+                button.PerformClick();
                 Assert.Equal(BRIBERIO.GetTextFromResource("BRIBERIO_CALIBRATION_EMPTY_CALIBRATION_FOR_AUTO_MODE_PASSED"), shown);
             }
         }
