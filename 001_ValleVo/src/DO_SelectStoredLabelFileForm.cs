@@ -194,7 +194,9 @@ namespace ValleVo
             if (!dataObject.ContainsFileDropList())
                 return;
 
-            StringCollection fileDropList = dataObject.GetFileDropList();
+            // A file drop holds a string[]; Mono's GetFileDropList cannot read an X11 drop.
+            StringCollection fileDropList = new StringCollection();
+            fileDropList.AddRange((string[])dataObject.GetData(DataFormats.FileDrop));
             if (fileDropList == null) return;
             // Exactly one dropped file is accepted; the user is told when there are more.
             if (fileDropList.Count != 1)

@@ -223,7 +223,9 @@ namespace BellaNia.Tests
                 Modal<DO_SelectStoredLabelFileForm>(() => Click(page, "AddButton_Click"), dlg =>
                 {
                     Get<ComboBox>(dlg, "MemoryModulesCB").Text = "D";
-                    Get<TextBox>(dlg, "StoredLabelFileNameTB").Text = dpl;
+                    // Dropped on the file box as an X11 drop hands it (string[] under FileDrop).
+                    Call(dlg, "StoredLabelFileNameTB_DragDrop", Get<TextBox>(dlg, "StoredLabelFileNameTB"),
+                         new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { dpl }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
                     Get<TextBox>(dlg, "StoredLabelNameOnPrinterTB").Text = "HELLO";
                     Click(dlg, "AddButton_Click");
                     Get<ComboBox>(dlg, "StoredLabelTypeComboBox").Text = "EZ-Print";
@@ -385,6 +387,20 @@ namespace BellaNia.Tests
                 var page = Page<BRIBERIO_MemoryModulesUserControl>(w, BRIBERIO.BRIBERIO_TREEVIEW_MEMORY_NAME, "m_MemoryModulesUserControl");
                 Assert.Equal(new object[] { "D", "G", "Y" }, Column(page.MemoryModuleDataGridView, "Module-Column"));
                 Assert.Equal(new object[] { "50TINY" }, Column(page.FileListDataGridView, "Filename-Column"));
+            }
+        }
+
+        // Job 51: Help > About shows the product name and version of the program's assembly.
+        [Fact]
+        public void AboutBoxShowsTheProductNameAndVersion()
+        {
+            using (var w = new MainWindow())
+            {
+                var about = Modal<BRIBERIOAboutBoxForm>(() => w.Click("aboutBoxToolStripMenuItem_Click"));
+                Assembly program = typeof(BRIBERIO).Assembly;
+                Assert.Equal(program.GetCustomAttribute<AssemblyProductAttribute>().Product, Get<Label>(about, "ProductNameLabel").Text);
+                Assert.Equal("Version " + program.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion,
+                             Get<Label>(about, "VersionLabel").Text);
             }
         }
 
