@@ -36,7 +36,6 @@ namespace BellaNia
                 // The grid reuses one editing control for every cell of the column, so items from
                 // the previously edited cell must be cleared first.
                 ctrl.Items.Clear();
-                ctrl.Text = (string) this.Value;
 
                 BRIBERIODataGridViewCBCellAttributes cellAttributes = this.Tag as BRIBERIODataGridViewCBCellAttributes;
 
@@ -47,7 +46,7 @@ namespace BellaNia
                     // shows the value.
                     if (cellAttributes.Choices == null)
                     {
-                        strs = new String[] { ctrl.Text };
+                        strs = new String[] { (string) this.Value };
                     }
                     else
                     {
@@ -58,6 +57,9 @@ namespace BellaNia
                     ctrl.DropDownStyle = cellAttributes.CbStyle;
                     ctrl.Enabled = !cellAttributes.BReadOnly;
                 }
+                // Set after the style: while the control is still a drop-down list (as made, or from
+                // the previous cell), Mono's combo box keeps no text that is not among its items.
+                ctrl.Text = (string) this.Value;
 
                 // A value is selected only on an exact item match; otherwise the text set above
                 // stays.
@@ -70,6 +72,24 @@ namespace BellaNia
             catch (Exception)
             {  
             }
+        }
+
+        // Mono's grid takes the edited text into the cell before it validates the editing control, and
+        // never validates it when the keys were typed with the focus on the grid: the control's check
+        // runs here, before the text is taken; a refused text is not taken and the edit stays open.
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+            System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+        {
+            BRIBERIODataGridViewComboBoxEditingControl ctrl = this.DataGridView.EditingControl as BRIBERIODataGridViewComboBoxEditingControl;
+            if (Type.GetType("Mono.Runtime") != null && ctrl != null)
+            {
+                if (!ctrl.ValidateText())
+                {
+                    throw new FormatException();
+                }
+                formattedValue = ctrl.EditingControlFormattedValue;
+            }
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
 
         public override Type EditType
@@ -215,6 +235,14 @@ namespace BellaNia
             EditingControlDataGridView.NotifyCurrentCellDirty(true);
             base.OnSelectedIndexChanged(eventargs);
         }
+        /// <summary>Runs the check below as validation does; false when it refuses the text.</summary>
+        internal bool ValidateText()
+        {
+            System.ComponentModel.CancelEventArgs e = new System.ComponentModel.CancelEventArgs();
+            OnValidating(e);
+            return !e.Cancel;
+        }
+
         protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
         {
             // Only rows tagged with a CommandAttribute are checked; for other rows base validation

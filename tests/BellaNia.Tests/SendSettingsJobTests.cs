@@ -163,22 +163,32 @@ namespace BellaNia.Tests
             }
         }
 
-        // The settings grids under Mono: the status icon reaches its image cell as an image, and the
-        // New Value editor is the combo box with the setting's choices.
+        // The settings grids under Mono: the status icon reaches its image cell as an image; the New
+        // Value editor is the combo box with the setting's choices, shows a value that is none of them,
+        // and refuses a text that is not a number (a message, the printer's value back, nothing taken).
         [Fact]
         public void SettingsGridShowsStatusImagesAndTheChoiceEditor()
         {
+            bool refused = false;
             using (var window = new MainWindow())
+            using (new Answerer(f => { refused = true; f.DialogResult = DialogResult.OK; }))
             {
+                Direct(window, "\x02KcML777;\r\n");
                 window.Query();
-                DataGridView grid = Page<BRIBERIO_DataGridViewUserControl>(window, "RS232").dataGridView;
-                DataGridViewRow row = Row(grid, "SPAB");
+                DataGridView grid = Page<BRIBERIO_DataGridViewUserControl>(window, "MediaLabelSettings").dataGridView;
+                DataGridViewRow row = Row(grid, "ML");
                 Assert.IsAssignableFrom<System.Drawing.Image>(row.Cells["Status-Column"].FormattedValue);
                 grid.CurrentCell = row.Cells["New-Value-Column"];
                 Assert.True(grid.BeginEdit(true));
                 var editor = Assert.IsType<BRIBERIODataGridViewComboBoxEditingControl>(grid.EditingControl);
-                Assert.Equal(DO_DPL_CommandTypes.RS232_BaudRateStrs, editor.Items.Cast<string>());
-                Assert.Equal("9600", editor.Text);
+                Assert.Equal(((CommandAttribute)row.Tag).Choices, editor.Items.Cast<string>());
+                Assert.Equal("777", editor.Text);
+                editor.Text = "12x";
+                Assert.False(grid.EndEdit());
+                Assert.True(refused);
+                Assert.Equal("777", editor.Text);
+                Assert.Equal("777", row.Cells["New-Value-Column"].Value);
+                Assert.False(((CommandAttribute)row.Tag).Binclude);
             }
         }
 
