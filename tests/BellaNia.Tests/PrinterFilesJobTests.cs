@@ -315,7 +315,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 45
+        // Job 45, from the Auto Update page and from the Cloud Connectivity (HCC) page, which sets CA item 10
         [Fact]
         public void AutoUpdateRequestReachesThePrinter()
         {
@@ -327,6 +327,10 @@ namespace BellaNia.Tests
                 Click(page, "SendAutoUpdateRequestButton_Click");
                 Wait(page, "BackGroundWorkerThread");
                 Assert.Contains("AUTO UPDATE REQUESTS 1\r\n", Ask(w, "\u0001a"));
+                var hcc = Page<BRIBERIO_HCC_ParamUserControl>(w, BRIBERIO.BRIBERIO_TREEVIEW_HCC_NAME);
+                Click(hcc, "HCCAutoUpdateRequestButton_Click");
+                Wait(hcc, "HCCBackgroundWorker");
+                Assert.Contains(":10,1:", Ask(w, "\u0002KcQQQ\r\n"));
             }
         }
 
