@@ -139,6 +139,32 @@ namespace BellaNia.Tests
             }
         }
 
+        // Job 12 on the RS232 page over the RS232 link: the PC port follows the printer to parity Even
+        // and 7 data bits, the serial settings file keeps them, and the next query runs on them.
+        [Fact]
+        public void SendOfTheRs232PageOverRs232MovesThePcPortAlong()
+        {
+            using (var window = new MainWindow(pty: true))
+            using (new Answerer(f => f.DialogResult = DialogResult.OK))
+            {
+                window.Form.g_Selected_RS232_PortName = window.Printer.PtyPath;
+                window.Field<ToolStripComboBox>("toolStripComboBoxCommunicationMethod").SelectedItem = "RS232";
+                window.Query();
+                DataGridView grid = Page<BRIBERIO_DataGridViewUserControl>(window, "RS232").dataGridView;
+                SetNewValue(grid, "SPAp", "Even");
+                SetNewValue(grid, "SPAD", "7");
+                Send(window);
+                Assert.Contains(";SPApE;SPAD7;", KcQQQ(window));
+                var saved = new System.IO.Ports.SerialPort();
+                ValleVo.DO_RS232.DO_SerializeSerialPort.LoadSerialConfiguration(saved, window.Form.BRIBERIO_SERIAL_PORT_CONFIG_FULL_FILENAME);
+                Assert.Equal(System.IO.Ports.Parity.Even, saved.Parity);
+                Assert.Equal(7, saved.DataBits);
+                window.Query();
+                grid = Page<BRIBERIO_DataGridViewUserControl>(window, "RS232").dataGridView;
+                Assert.Equal("Even", ((CommandAttribute)Row(grid, "SPAp").Tag).Value);
+            }
+        }
+
         // Job 12 on the WIFI page (its own send path): a WPA/WPA2-PSK pass phrase.
         [Fact]
         public void SendOfTheWifiPageSetsThePassPhrase()
