@@ -48,13 +48,6 @@ namespace BellaNia.Tests
             target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { null, EventArgs.Empty });
         }
 
-        static void WaitForWorker(Form form, string worker)
-        {
-            BackgroundWorker w = (BackgroundWorker)form.GetType().GetField(worker, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-            MainWindow.WaitFor(() => !w.IsBusy);
-            Application.DoEvents();
-        }
-
         /// <summary>Sends cmd straight to the stand-in; with a reply end, reads the reply up to it.</summary>
         static string Direct(MainWindow window, string cmd, char end = '\0')
         {
@@ -105,18 +98,39 @@ namespace BellaNia.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Opens a Tools menu dialog through its menu handler; set() fills it in, its Set button is
+        /// pressed (Yes to the question) and the dialog is closed when its worker has ended.
+        /// </summary>
+        static void ToolsDialog(MainWindow window, string handler, string worker, Action<Form> set)
+        {
+            using (new Answerer(f =>
+            {
+                FieldInfo field = f.GetType().GetField(worker, BindingFlags.Instance | BindingFlags.NonPublic);
+                if (field == null)
+                {
+                    f.DialogResult = DialogResult.Yes;
+                    return;
+                }
+                set(f);
+                ((BackgroundWorker)field.GetValue(f)).RunWorkerCompleted += (s, e) => f.DialogResult = DialogResult.Cancel;
+                // Pressed after this tick: Mono's timer does not tick again while its handler runs.
+                f.BeginInvoke((Action)Find<Button>(f, "SetButton").PerformClick);
+            }))
+            {
+                window.Click(handler);
+            }
+        }
+
         [Fact]
         public void SetNewValuesSendsTheCheckedNewValues()
         {
             using (var window = new MainWindow())
-            using (new Answerer(f => f.DialogResult = DialogResult.Yes))
             {
                 window.Query();
                 SetNewValue(Page<BRIBERIO_DataGridViewUserControl>(window, "MediaLabelSettings").dataGridView, "ML", "600");
-                var form = new BRIBERIO_SetCurrentSettingsForm();
-                Find<ComboBox>(form, "SetCurrentSettingOptionComboBox").SelectedIndex = 3;
-                Call(form, "SetButton_Click");
-                WaitForWorker(form, "SetCurrentSettingBackgroundWorker");
+                ToolsDialog(window, "sendCurrentSettingsToolStripMenuItem_Click", "SetCurrentSettingBackgroundWorker",
+                    f => Find<ComboBox>(f, "SetCurrentSettingOptionComboBox").SelectedIndex = 3);
                 Assert.Contains(";ML600;", KcQQQ(window));
             }
         }
@@ -222,13 +236,10 @@ namespace BellaNia.Tests
         public void SetDefaultSettingsRestoresTheFirmwareDefaults()
         {
             using (var window = new MainWindow())
-            using (new Answerer(f => f.DialogResult = DialogResult.Yes))
             {
                 window.Query();
                 Direct(window, "\x02KcML600;\r\n");
-                var form = new BRIBERIO_SetDefaultSettingForm();
-                Call(form, "SetButton_Click");
-                WaitForWorker(form, "SetDefaultSettingBackgroundWorker");
+                ToolsDialog(window, "setDefaultSettingsToolStripMenuItem_Click", "SetDefaultSettingBackgroundWorker", f => { });
                 Assert.Contains(";ML400;", KcQQQ(window));
             }
         }
@@ -237,12 +248,9 @@ namespace BellaNia.Tests
         public void SetInputModeSwitchesThePrinterToZpl()
         {
             using (var window = new MainWindow())
-            using (new Answerer(f => f.DialogResult = DialogResult.Yes))
             {
-                var form = new BRIBERIO_SetInputMode();
-                Find<ComboBox>(form, "InputModeComboBox").SelectedItem = "ZPL";
-                Call(form, "SetButton_Click");
-                WaitForWorker(form, "SetInputBackgroundWorker");
+                ToolsDialog(window, "setInputModeToolStripMenuItem_Click", "SetInputBackgroundWorker",
+                    f => Find<ComboBox>(f, "InputModeComboBox").SelectedItem = "ZPL");
                 Assert.Contains(";EM1;", KcQQQ(window));
             }
         }
