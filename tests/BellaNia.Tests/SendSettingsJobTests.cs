@@ -48,13 +48,6 @@ namespace BellaNia.Tests
             target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { null, EventArgs.Empty });
         }
 
-        static void WaitForWorker(Form form, string worker)
-        {
-            BackgroundWorker w = (BackgroundWorker)form.GetType().GetField(worker, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-            MainWindow.WaitFor(() => !w.IsBusy);
-            Application.DoEvents();
-        }
-
         /// <summary>Sends cmd straight to the stand-in; with a reply end, reads the reply up to it.</summary>
         static string Direct(MainWindow window, string cmd, char end = '\0')
         {
@@ -105,18 +98,39 @@ namespace BellaNia.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Opens a Tools menu dialog through its menu handler; set() fills it in, its Set button is
+        /// pressed (Yes to the question) and the dialog is closed when its worker has ended.
+        /// </summary>
+        static void ToolsDialog(MainWindow window, string handler, string worker, Action<Form> set)
+        {
+            using (new Answerer(f =>
+            {
+                FieldInfo field = f.GetType().GetField(worker, BindingFlags.Instance | BindingFlags.NonPublic);
+                if (field == null)
+                {
+                    f.DialogResult = DialogResult.Yes;
+                    return;
+                }
+                set(f);
+                ((BackgroundWorker)field.GetValue(f)).RunWorkerCompleted += (s, e) => f.DialogResult = DialogResult.Cancel;
+                // Pressed after this tick: Mono's timer does not tick again while its handler runs.
+                f.BeginInvoke((Action)Find<Button>(f, "SetButton").PerformClick);
+            }))
+            {
+                window.Click(handler);
+            }
+        }
+
         [Fact]
         public void SetNewValuesSendsTheCheckedNewValues()
         {
             using (var window = new MainWindow())
-            using (new Answerer(f => f.DialogResult = DialogResult.Yes))
             {
                 window.Query();
                 SetNewValue(Page<BRIBERIO_DataGridViewUserControl>(window, "MediaLabelSettings").dataGridView, "ML", "600");
-                var form = new BRIBERIO_SetCurrentSettingsForm();
-                Find<ComboBox>(form, "SetCurrentSettingOptionComboBox").SelectedIndex = 3;
-                Call(form, "SetButton_Click");
-                WaitForWorker(form, "SetCurrentSettingBackgroundWorker");
+                ToolsDialog(window, "sendCurrentSettingsToolStripMenuItem_Click", "SetCurrentSettingBackgroundWorker",
+                    f => Find<ComboBox>(f, "SetCurrentSettingOptionComboBox").SelectedIndex = 3);
                 Assert.Contains(";ML600;", KcQQQ(window));
             }
         }
@@ -136,6 +150,32 @@ namespace BellaNia.Tests
                 window.Query();
                 grid = Page<BRIBERIO_SensorCalibrationUserControl>(window, "SensorCalibration").dataGridView;
                 Assert.Equal("120", ((CommandAttribute)Row(grid, "PV").Tag).Value);
+            }
+        }
+
+        // Job 12 on the RS232 page over the RS232 link: the PC port follows the printer to parity Even
+        // and 7 data bits, the serial settings file keeps them, and the next query runs on them.
+        [Fact]
+        public void SendOfTheRs232PageOverRs232MovesThePcPortAlong()
+        {
+            using (var window = new MainWindow(pty: true))
+            using (new Answerer(f => f.DialogResult = DialogResult.OK))
+            {
+                window.Form.g_Selected_RS232_PortName = window.Printer.PtyPath;
+                window.Field<ToolStripComboBox>("toolStripComboBoxCommunicationMethod").SelectedItem = "RS232";
+                window.Query();
+                DataGridView grid = Page<BRIBERIO_DataGridViewUserControl>(window, "RS232").dataGridView;
+                SetNewValue(grid, "SPAp", "Even");
+                SetNewValue(grid, "SPAD", "7");
+                Send(window);
+                Assert.Contains(";SPApE;SPAD7;", KcQQQ(window));
+                var saved = new System.IO.Ports.SerialPort();
+                ValleVo.DO_RS232.DO_SerializeSerialPort.LoadSerialConfiguration(saved, window.Form.BRIBERIO_SERIAL_PORT_CONFIG_FULL_FILENAME);
+                Assert.Equal(System.IO.Ports.Parity.Even, saved.Parity);
+                Assert.Equal(7, saved.DataBits);
+                window.Query();
+                grid = Page<BRIBERIO_DataGridViewUserControl>(window, "RS232").dataGridView;
+                Assert.Equal("Even", ((CommandAttribute)Row(grid, "SPAp").Tag).Value);
             }
         }
 
@@ -163,22 +203,32 @@ namespace BellaNia.Tests
             }
         }
 
-        // The settings grids under Mono: the status icon reaches its image cell as an image, and the
-        // New Value editor is the combo box with the setting's choices.
+        // The settings grids under Mono: the status icon reaches its image cell as an image; the New
+        // Value editor is the combo box with the setting's choices, shows a value that is none of them,
+        // and refuses a text that is not a number (a message, the printer's value back, nothing taken).
         [Fact]
         public void SettingsGridShowsStatusImagesAndTheChoiceEditor()
         {
+            bool refused = false;
             using (var window = new MainWindow())
+            using (new Answerer(f => { refused = true; f.DialogResult = DialogResult.OK; }))
             {
+                Direct(window, "\x02KcML777;\r\n");
                 window.Query();
-                DataGridView grid = Page<BRIBERIO_DataGridViewUserControl>(window, "RS232").dataGridView;
-                DataGridViewRow row = Row(grid, "SPAB");
+                DataGridView grid = Page<BRIBERIO_DataGridViewUserControl>(window, "MediaLabelSettings").dataGridView;
+                DataGridViewRow row = Row(grid, "ML");
                 Assert.IsAssignableFrom<System.Drawing.Image>(row.Cells["Status-Column"].FormattedValue);
                 grid.CurrentCell = row.Cells["New-Value-Column"];
                 Assert.True(grid.BeginEdit(true));
                 var editor = Assert.IsType<BRIBERIODataGridViewComboBoxEditingControl>(grid.EditingControl);
-                Assert.Equal(DO_DPL_CommandTypes.RS232_BaudRateStrs, editor.Items.Cast<string>());
-                Assert.Equal("9600", editor.Text);
+                Assert.Equal(((CommandAttribute)row.Tag).Choices, editor.Items.Cast<string>());
+                Assert.Equal("777", editor.Text);
+                editor.Text = "12x";
+                Assert.False(grid.EndEdit());
+                Assert.True(refused);
+                Assert.Equal("777", editor.Text);
+                Assert.Equal("777", row.Cells["New-Value-Column"].Value);
+                Assert.False(((CommandAttribute)row.Tag).Binclude);
             }
         }
 
@@ -186,13 +236,10 @@ namespace BellaNia.Tests
         public void SetDefaultSettingsRestoresTheFirmwareDefaults()
         {
             using (var window = new MainWindow())
-            using (new Answerer(f => f.DialogResult = DialogResult.Yes))
             {
                 window.Query();
                 Direct(window, "\x02KcML600;\r\n");
-                var form = new BRIBERIO_SetDefaultSettingForm();
-                Call(form, "SetButton_Click");
-                WaitForWorker(form, "SetDefaultSettingBackgroundWorker");
+                ToolsDialog(window, "setDefaultSettingsToolStripMenuItem_Click", "SetDefaultSettingBackgroundWorker", f => { });
                 Assert.Contains(";ML400;", KcQQQ(window));
             }
         }
@@ -201,12 +248,9 @@ namespace BellaNia.Tests
         public void SetInputModeSwitchesThePrinterToZpl()
         {
             using (var window = new MainWindow())
-            using (new Answerer(f => f.DialogResult = DialogResult.Yes))
             {
-                var form = new BRIBERIO_SetInputMode();
-                Find<ComboBox>(form, "InputModeComboBox").SelectedItem = "ZPL";
-                Call(form, "SetButton_Click");
-                WaitForWorker(form, "SetInputBackgroundWorker");
+                ToolsDialog(window, "setInputModeToolStripMenuItem_Click", "SetInputBackgroundWorker",
+                    f => Find<ComboBox>(f, "InputModeComboBox").SelectedItem = "ZPL");
                 Assert.Contains(";EM1;", KcQQQ(window));
             }
         }
