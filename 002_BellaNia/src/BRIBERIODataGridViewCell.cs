@@ -153,6 +153,8 @@ namespace BellaNia
             if (value is String)
             {
                 this.Text = (String)value;
+                // The grid sets the value last as the edit opens; it stays selected, so typing replaces it.
+                this.SelectAll();
             }
           }
         }

@@ -48,6 +48,16 @@ namespace BellaNia.Tests
             target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, new object[] { null, EventArgs.Empty });
         }
 
+        /// <summary>Types into a control as the keyboard does: a WM_CHAR message for each character.</summary>
+        static void Type(Control control, string text)
+        {
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (char c in text)
+            {
+                wndProc.Invoke(control, new object[] { Message.Create(control.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+            }
+        }
+
         /// <summary>Sends cmd straight to the stand-in; with a reply end, reads the reply up to it.</summary>
         static string Direct(MainWindow window, string cmd, char end = '\0')
         {
@@ -205,7 +215,8 @@ namespace BellaNia.Tests
 
         // The settings grids under Mono: the status icon reaches its image cell as an image; the New
         // Value editor is the combo box with the setting's choices, shows a value that is none of them,
-        // and refuses a text that is not a number (a message, the printer's value back, nothing taken).
+        // opens with it selected so that typing replaces it, and refuses a text that is not a number
+        // (a message, the printer's value back, nothing taken).
         [Fact]
         public void SettingsGridShowsStatusImagesAndTheChoiceEditor()
         {
@@ -223,7 +234,8 @@ namespace BellaNia.Tests
                 var editor = Assert.IsType<BRIBERIODataGridViewComboBoxEditingControl>(grid.EditingControl);
                 Assert.Equal(((CommandAttribute)row.Tag).Choices, editor.Items.Cast<string>());
                 Assert.Equal("777", editor.Text);
-                editor.Text = "12x";
+                Type(editor, "12x");
+                Assert.Equal("12x", editor.Text);
                 Assert.False(grid.EndEdit());
                 Assert.True(refused);
                 Assert.Equal("777", editor.Text);
