@@ -480,7 +480,7 @@ namespace BellaNia
         }
 
         // The loop waits twice for the printer to send data, each time for up to the configured
-        // reset delay in seconds.
+        // reset delay in milliseconds; the messages give it in seconds.
         int nCount = 2;
         // Convert.ToInt32 throws if the setting is not a whole number.
         int nWaitTimeSec = Convert.ToInt32(BRIBERIO.MainForm.AppsSettings.PrinterResetDelayStr);
@@ -488,13 +488,13 @@ namespace BellaNia
         do
         {
           statusMsg = BRIBERIO.GetTextFromResource("BRIBERIO_WAIT_UNTIL_EXPIRATION"); 
-          statusMsg = string.Format(statusMsg, nWaitTimeSec);
+          statusMsg = string.Format(statusMsg, nWaitTimeSec / 1000);
           BootFileLoaderBackgroundWorker.ReportProgress(perc, new BRIBERIOUserState(BRIBERIO.MainForm.FormatSendingStatusMsg(statusMsg)));
           
           if (WorkerThreadHelper.WaitForDataOnCurrentConnection(DLPCmds, nWaitTimeSec, BootFileLoaderBackgroundWorker, e)==0)
           {
             statusMsg = BRIBERIO.GetTextFromResource("BRIBERIO_PRINTER_NOT_ONLINE_AFTER_WAIT_TIME");
-            statusMsg = string.Format(statusMsg, nWaitTimeSec);
+            statusMsg = string.Format(statusMsg, nWaitTimeSec / 1000);
             BootFileLoaderBackgroundWorker.ReportProgress(perc, new BRIBERIOUserState(BRIBERIO.MainForm.FormatSendingErrorStatusMsg(statusMsg)));
             // If the printer stays silent, the method returns with an error status and no
             // exception, and no Boot1 or Boot2 stage is run.

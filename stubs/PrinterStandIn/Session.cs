@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 
 namespace PrinterStandIn
 {
@@ -109,6 +110,7 @@ namespace PrinterStandIn
                         var all = data.ToArray();
                         string err = P.TakeFirmware(all, 0);
                         if (err != null) Printer.Log("firmware refused: " + err);
+                        else Restart();
                         if (fw != null && all.Length > fw.Total) buf.InsertRange(0, all.Skip((int)fw.Total));
                         return buf.Count > 0;
                     }
@@ -626,13 +628,21 @@ namespace PrinterStandIn
             }
             if (err != null) Printer.Log("download refused: " + err);
             Send(err == null ? "{DOK}" : "{ERR}");
-            // the printer restarts by itself into a new boot code, or into the new firmware, which reports its version as <STX>v does
+            // the printer restarts by itself into a new boot code, or into the new firmware
             if (boot) P.Reset("new boot code");
-            else if (err == null)
-            {
-                P.Reset("new firmware");
-                Send(P.Version() + "\r\n");
-            }
+            else if (err == null) Restart();
+        }
+
+        /// <summary>
+        /// After new firmware the printer answers the loader's two waits (BRIBERIO_FirmwareLoaderForm.cs:204-234): it
+        /// reports the image taken as it restarts, and about 1.5 s later, up again on the new firmware, its version as
+        /// &lt;STX&gt;v does (the loader reads all it has between the waits).
+        /// </summary>
+        void Restart()
+        {
+            P.Reset("new firmware");
+            Send("FIRMWARE " + P.Fw + " TAKEN, RESTARTING\r\n");
+            new Thread(() => { Thread.Sleep(1500); lock (P) Send(P.Version() + "\r\n"); }) { IsBackground = true }.Start();
         }
 
         static string Show(string s)

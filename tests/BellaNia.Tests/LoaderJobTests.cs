@@ -221,6 +221,7 @@ namespace BellaNia.Tests
                     Get<CheckBox>(loader, "MBootCheckBox").Checked = true;
                 });
                 Assert.Contains("M-Boot file downloaded", Log(window));
+                Assert.DoesNotContain("Waiting up to 3000 seconds", Log(window));
                 Assert.Contains("V2'21.01'", Ask(window, "\x02KcQQQ\r"));
             }
         }
@@ -241,6 +242,7 @@ namespace BellaNia.Tests
                     Assert.DoesNotContain("File sent", Log(window));
                     SendFirmware(window, loader, TempFile("fw.bin", BinFile("\x1B%-@HWFI", "App", "11.20_0002", new byte[4000])));
                     Assert.Contains("Waiting up to 3 seconds...", Log(window));
+                    Assert.Contains("Firmware file downloaded", Log(window));
                 });
                 Use(window, "TCPIP");
                 window.Query();
@@ -295,6 +297,7 @@ namespace BellaNia.Tests
             {
                 Drop(window.Form, "splitContainerForConfigureTree_Panel2_DragDrop", null, TempFile("fw.bin", BinFile("\x1B%-@DOFI", "App", "11.40_0004", new byte[400])));
                 MainWindow.WaitFor(() => !Application.OpenForms.OfType<BRIBERIO_FirmwareLoaderForm>().Any());
+                Assert.Contains("Firmware file downloaded", Log(window));
                 window.Query();
                 Assert.StartsWith("VER: I4212e, 11.40_0004", window.Form.g_DPL_PrinterObject.PrinterVersion);
             }

@@ -87,6 +87,12 @@ namespace ValleVo.DO_TCPIP
             }
         }
 
+        // Bytes received and not yet read; the loaders poll it while the printer restarts.
+        public override int BytesToRead()
+        {
+            return (m_tcp != null && m_tcp.Connected) ? m_tcp.Available : 0;
+        }
+
         public override bool Open()
         {
             bool ret = false;
