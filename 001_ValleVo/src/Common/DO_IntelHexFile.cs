@@ -44,6 +44,10 @@ namespace ValleVo.Common
                     if (line.Length < 11)
                         throw new DO_StatusException(IntelHexFileName + ": Invalid Intel Hex File format - invalid length for the Line Header.");
 
+                    //Only data records carry image bytes
+                    if (line.Substring(7, 2) != "00")
+                        continue;
+
                     line = line.Substring(9);
                     char[] ch = line.ToCharArray();
                     if (ch.Length > 2)
