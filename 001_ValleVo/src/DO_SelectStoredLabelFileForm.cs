@@ -170,7 +170,8 @@ namespace ValleVo
         {
             string strValue = (sender as TextBox).Text;
             string errMessage = string.Empty;
-            if (strValue.Length == 0)
+            // The EZ-Print type turns this box off; its name then comes from the EZ fields.
+            if (strValue.Length == 0 && (sender as TextBox).Enabled)
             {
                 errMessage = DO_Global.GetTextFromResource("BRIBERIO_STORED_LABEL_NAME_INVALID");
                 e.Cancel = true;
