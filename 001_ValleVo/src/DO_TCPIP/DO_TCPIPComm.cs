@@ -190,9 +190,8 @@ namespace ValleVo.DO_TCPIP
                 // TimeoutException is swallowed, so the caller gets the bytes read so far.
                 delayTime = m_nws.ReadTimeout / 10;
                 elapsed = delayTime;
-                // length is decremented on every pass, including idle polls. It therefore bounds
-                // loop iterations, not only the bytes stored.
-                for (; length-- > 0; )
+                // length bounds the bytes stored; idle polls do not count against it.
+                for (; nReadLength < length; )
                 {
                     if (elapsed > m_nws.ReadTimeout)
                     {
@@ -244,7 +243,7 @@ namespace ValleVo.DO_TCPIP
             {
                 delayTime = m_nws.ReadTimeout / 10;
                 elapsed = delayTime;
-                for (; length-- > 0; )
+                for (; nReadLength < length; )
                 {
                     if (elapsed > m_nws.ReadTimeout)
                     {
@@ -302,7 +301,7 @@ namespace ValleVo.DO_TCPIP
             {
                 delayTime = m_nws.ReadTimeout / 10;
                 elapsed = delayTime;
-                for (; length-- > 0; )
+                for (; nReadLength < length; )
                 {
                     if (elapsed > m_nws.ReadTimeout)
                     {
@@ -345,7 +344,7 @@ namespace ValleVo.DO_TCPIP
             {
                 delayTime = m_nws.ReadTimeout / 10;
                 elapsed = delayTime;
-                for (; length-- > 0; )
+                for (; nReadLength < length; )
                 {
                     if (elapsed > m_nws.ReadTimeout)
                     {
