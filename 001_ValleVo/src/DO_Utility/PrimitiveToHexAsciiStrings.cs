@@ -508,8 +508,8 @@ namespace ValleVo.DO_Utility
 		public static String PrimitiveToHexAsciiString( float ThePrimitive ) 
 		{						
 			// The X specifier is only for integral types. .NET throws FormatException when it is
-			// used on float.
-			return String.Format( "{0,4:X04}" , ThePrimitive );								
+			// used on float, so the float's bits are formatted as an int.
+			return PrimitiveToHexAsciiString( BitConverter.ToInt32( BitConverter.GetBytes( ThePrimitive ) , 0 ) );								
 		}
 		
 		/*****************************************************************/		
@@ -517,8 +517,8 @@ namespace ValleVo.DO_Utility
 		public static String PrimitiveToHexAsciiString( double ThePrimitive ) 
 		{						
 			// The X specifier is only for integral types. .NET throws FormatException when it is
-			// used on double.
-			return String.Format( "{0,8:X08}" , ThePrimitive );														
+			// used on double, so the double's bits are formatted as a long.
+			return PrimitiveToHexAsciiString( BitConverter.DoubleToInt64Bits( ThePrimitive ) );														
 		}		
 		#endregion		
 	}
