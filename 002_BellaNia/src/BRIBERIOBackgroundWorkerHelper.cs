@@ -235,7 +235,7 @@ namespace BellaNia
                     dtn.populateData(BRIBERIO.MainForm.g_DPL_PrinterObject);
                 }
 
-                if (dtn.Name != "PrinterRootNode")
+                if ((dtn == null) || (dtn.Name != "PrinterRootNode"))
                 {
                     // Refresh Root Information as well
                     BRIBERIOGenericConfigurePrinterTreeNode Roottn = (BRIBERIOGenericConfigurePrinterTreeNode)BRIBERIO.MainForm.treeViewBRIBERIO.Nodes[0];
@@ -780,9 +780,9 @@ namespace BellaNia
             }
             catch (DO_StatusException ex)
             {
-                // The error is reported, but e.Cancel is left as the failing step set it; user
-                // aborts set it before throwing.
+                // The error is reported and e.Cancel is set so the progress form stays open.
                 StatusStr = ex.StatusStr;
+                e.Cancel = true;
                 bgw.ReportProgress(nPercentProgress, new BRIBERIOUserState(BRIBERIO.MainForm.FormatSendingErrorStatusMsg(StatusStr)));
             }
             finally
