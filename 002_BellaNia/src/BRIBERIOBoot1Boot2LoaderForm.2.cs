@@ -607,9 +607,9 @@ namespace BellaNia
                     strMessage = string.Format(strMessage, nNumberRecordsRead, totalbytesread, filesize);
                     bgw.ReportProgress(nPercentProgress, new BRIBERIOUserState(BRIBERIO.MainForm.FormatSendingStatusMsg(strMessage)));
 
-                    // A read shorter than BlockSize is taken as the last block. This is the only
-                    // place the transfer sets bResult to true.
-                    if (nNumberRecordsRead != nMaxPacketSize)
+                    // A read shorter than BlockSize, or one that reaches the file size, is taken
+                    // as the last block. This is the only place the transfer sets bResult to true.
+                    if (nNumberRecordsRead != nMaxPacketSize || totalbytesread >= filesize)
                     {
                         strMessage = BRIBERIO.GetTextFromResource("BRIBERIO_READ_AND_SENT_COMPLETED");
                         strMessage = string.Format(strMessage, totalbytesread, filesize);
