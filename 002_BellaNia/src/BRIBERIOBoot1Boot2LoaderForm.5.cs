@@ -189,7 +189,11 @@ namespace BellaNia
           nBytesSentPerDataBlock = (UInt32)((long)nBytesToWritePerFragment - nBytesSeekPos);
 
         Array.ConstrainedCopy(data, nBytesSeekPos, dataBlock, 0, (int)nBytesSentPerDataBlock);
-        DLPCmds.SendCmdViaCurrentConnection(dataBlock, (int)nBytesSentPerDataBlock);
+        if (!DLPCmds.SendCmdViaCurrentConnection(dataBlock, (int)nBytesSentPerDataBlock))
+        {
+          MsgToDisplay = BRIBERIO.GetTextFromResource("BRIBERIO_BOOTZERO_WRITE_FILE_CMD_FAILED");
+          throw new ValleVo.DO_StatusException(MsgToDisplay);
+        }
         nBytesSeekPos += (int)nBytesSentPerDataBlock;
 
         // A block shorter than 1024 bytes is the last one, so the loop ends before the percent
@@ -368,12 +372,12 @@ namespace BellaNia
           MsgToDisplay = BRIBERIO.GetTextFromResource("BRIBERIO_MBOOT_READ_TEST_VALUE_FR_ADDR_ON_DDR2");
           MsgToDisplay = string.Format(MsgToDisplay, nReadData, nDDR2TestAddr);
           bgw.ReportProgress(nPercentProgress, new BRIBERIOUserState(BRIBERIO.MainForm.FormatSendingStatusMsg(MsgToDisplay)));
-          // A mismatch is reported as a status line. The return value follows the write and read
-          // calls.
+          // A mismatch is reported as a status line and makes the test return false.
           if (nValueToWrite != nReadData)
           {
             MsgToDisplay = BRIBERIO.GetTextFromResource("BRIBERIO_MBOOT_TEST_DDR2_MEMORY_NO_MATCH");
             bgw.ReportProgress(nPercentProgress, new BRIBERIOUserState(BRIBERIO.MainForm.FormatSendingStatusMsg(MsgToDisplay)));
+            bSuccess = false;
           }
           else
           {
