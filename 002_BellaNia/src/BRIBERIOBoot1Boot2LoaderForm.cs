@@ -57,8 +57,8 @@ public partial class BRIBERIOBoot1Boot2LoaderForm : System.Windows.Forms.Form
 									        ref int nPercentProgress,
 									        bool bNeedToPutPrinterIntoDarkMode )
 	{
-		// Only FileNotFoundException and IOException are caught and reported here; after either,
-		// the method returns the current bResult. Any other exception leaves the method once the
+		// Only FileNotFoundException and IOException are caught and reported here; after the first
+		// the method returns the current bResult, after the second it returns false. Any other exception leaves the method once the
 		// finally block has restored the port's baud rate and handshake.
 		string statusMsg = BRIBERIO.GetTextFromResource("BRIBERIO_SEPARATOR_LINE");
 		bool bResult = false;
@@ -649,6 +649,7 @@ public partial class BRIBERIOBoot1Boot2LoaderForm : System.Windows.Forms.Form
 		}
 		catch (System.IO.IOException ioException)
 		{
+			bResult = false;
 			theMsg = ioException.Message;
 			bgw.ReportProgress( nPercentProgress, new BRIBERIOUserState( BRIBERIO.MainForm.FormatSendingErrorStatusMsg(theMsg)));							
 		}
