@@ -1763,7 +1763,7 @@ namespace BellaNia
             return PrinterStage;
         }
         /// <summary>
-        /// Reads {N} and requires a braced token: a version of one or two digits, a dot and one
+        /// Reads {N} and requires, anywhere inside the braces, a version of one or two digits, a dot and one
         /// digit, then a platform letter A to X, then four digits. Example: "{12.3B4567}" gives ver
         /// "12.3" and platform "B". Any failure goes through AbortForInvalidDownloadScenario, which
         /// throws, so the method only returns when the firmware matches.
@@ -1775,7 +1775,7 @@ namespace BellaNia
             //
             // retrieve architecture version and platform id from {BOOT-M 4.0LA1208 08/06/12} or {{BOOT-M C1.0L0000 08/06/12}
             // 
-            string MatchPattern = @"\{(?<ver>\d{1,2}\.\d)(?<platform>[A-X])\d{4}\}";
+            string MatchPattern = @"\{[^}]*?(?<ver>\d{1,2}\.\d)(?<platform>[A-X])\d{4}[^}]*\}";
             // An empty reply fails the match and is aborted as an incompatible file.
             Match result = Regex.Match(BootCodeVersionStr, MatchPattern);
 
