@@ -57,6 +57,13 @@ namespace BellaNia
                     ctrl.DropDownStyle = cellAttributes.CbStyle;
                     ctrl.Enabled = !cellAttributes.BReadOnly;
                 }
+                else
+                {
+                    ctrl.DropDownStyle = ComboBoxStyle.DropDownList;
+                    ctrl.Enabled = true;
+                    ctrl.Items.Add(this.Value as string ?? String.Empty);
+                    ctrl.SelectedIndex = 0;
+                }
                 // Set after the style: while the control is still a drop-down list (as made, or from
                 // the previous cell), Mono's combo box keeps no text that is not among its items.
                 ctrl.Text = (string) this.Value;
@@ -249,7 +256,7 @@ namespace BellaNia
         {
             // Only rows tagged with a CommandAttribute are checked; for other rows base validation
             // is skipped too.
-            if (this.dataGridView.CurrentRow.Tag.GetType() != typeof(CommandAttribute))
+            if (this.dataGridView.CurrentRow.Tag == null || this.dataGridView.CurrentRow.Tag.GetType() != typeof(CommandAttribute))
             {
                 return;
             }
