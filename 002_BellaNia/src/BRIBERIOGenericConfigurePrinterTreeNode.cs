@@ -358,8 +358,8 @@ namespace BellaNia
             // Clear all rows and columns, and resize the column widths to
             // fit the new data. Also enable column headers if necessary.
             dataGridView.ReadOnly = false;
-            dataGridView.AutoResizeColumns(
-                DataGridViewAutoSizeColumnsMode.Fill);
+            dataGridView.AutoSizeColumnsMode =
+                DataGridViewAutoSizeColumnsMode.Fill;
             dataGridView.ColumnHeadersVisible = true;
 
             DataGridViewCheckBoxColumn checkboxcolumn = CreateDataGridViewCheckBoxColumn("Include-Column", "Include", false);
