@@ -122,7 +122,7 @@ namespace BellaNia
 
         private void UpdateDataFromActiveWirelessInterface(BRIBERIO_DPL_PrinterObject DBP_printer)
         {
-            String ActiveWireless = DBP_printer.GetLegacyDesktopPrinterWIFIType();
+            String ActiveWireless = DBP_printer.GetLegacyDesktopPrinterWIFIType() ?? "N/A";
 
             if (ActiveWireless.CompareTo(DO_DPL_CommandTypes.WIFITypeForLegacyDesktopStrs[1]) == 0)
             {
@@ -171,7 +171,7 @@ namespace BellaNia
             Counter += "G[]".Length;
 
             // The adapter type comes from the global printer object, not from a parameter.
-            string WirelessType = BRIBERIO.MainForm.g_DPL_PrinterObject.GetLegacyDesktopPrinterWIFIType();
+            string WirelessType = BRIBERIO.MainForm.g_DPL_PrinterObject.GetLegacyDesktopPrinterWIFIType() ?? "N/A";
             string SubGroupCode = "";
 
             if (WirelessType.CompareTo(DO_DPL_CommandTypes.WIFITypeForLegacyDesktopStrs[1]) == 0)
