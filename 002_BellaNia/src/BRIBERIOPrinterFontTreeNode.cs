@@ -195,8 +195,9 @@ namespace BellaNia
                         if (Item.Length > 0)
                         {
                             strs = Item.Split(new char[] { ',' });
+                            if (strs.Count() < 3) continue;
                             BRIBERIOFileAttribute nfa = new BRIBERIOFileAttribute(ca.Name, strs[0].Trim(), strs[1].Trim(), strs[2].Trim());
-                            if (nfa.FileType == "S")
+                            if (nfa.FileType == "S" && nfa.FileName.Length >= 3)
                             {
                                 sID = nfa.FileName.Substring(0, 3);
                              
@@ -364,23 +365,38 @@ namespace BellaNia
                 foreach (string ModuleName in ProtectedModuleList.Keys)
                 {
                     // "0" unlocks the module for the upload; the call with "1" after the loop
-                    // locks it again.
+                    // locks it again, also when a send throws or the user cancels.
                     m_UserControl.MemoryModuleProtect(ModuleName, "0", ref nPercentProgress, WorkerThread, DLPCmds);
-                    ProtectedRowList = ProtectedModuleList[ModuleName] as List<BRIBERIOFontContext>;
-                    if (ProtectedRowList.Count > 0)
+                    try
                     {
-                        foreach (BRIBERIOFontContext fc2 in ProtectedRowList)
+                        ProtectedRowList = ProtectedModuleList[ModuleName] as List<BRIBERIOFontContext>;
+                        if (ProtectedRowList.Count > 0)
                         {
-                            fc2.bSent = SendAFont(fc2, ref nPercentProgress, WorkerThread, e, DLPCmds);
-                            if (WorkerThread.CancellationPending)
+                            foreach (BRIBERIOFontContext fc2 in ProtectedRowList)
                             {
-                                e.Cancel = true;
-                                throw new DO_StatusException(BRIBERIO.GetTextFromResource("BRIBERIO_QUERY_ABORT_BY_USER"));
+                                fc2.bSent = SendAFont(fc2, ref nPercentProgress, WorkerThread, e, DLPCmds);
+                                if (!fc2.bSent)
+                                {
+                                    bSent = false;
+                                    break;
+                                }
+                                if (WorkerThread.CancellationPending)
+                                {
+                                    e.Cancel = true;
+                                    throw new DO_StatusException(BRIBERIO.GetTextFromResource("BRIBERIO_QUERY_ABORT_BY_USER"));
+                                }
+                                bSent = true;
                             }
-                            bSent = true;
                         }
                     }
-                    m_UserControl.MemoryModuleProtect(ModuleName, "1", ref nPercentProgress, WorkerThread, DLPCmds);
+                    finally
+                    {
+                        m_UserControl.MemoryModuleProtect(ModuleName, "1", ref nPercentProgress, WorkerThread, DLPCmds);
+                    }
+                    if (!bSent)
+                    {
+                        break;
+                    }
                 }
 
             }
