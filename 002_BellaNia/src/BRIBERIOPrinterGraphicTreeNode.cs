@@ -165,6 +165,7 @@ namespace BellaNia
                         if (Item.Length > 0)
                         {
                             strs = Item.Split(new char[] { ',' });
+                            if (strs.Count() < 3) continue;
                             BRIBERIOFileAttribute nfa = new BRIBERIOFileAttribute(ca.Name, strs[0].Trim(), strs[1].Trim(), strs[2].Trim());
                             if (nfa.FileType == "G")
                             {
@@ -333,22 +334,36 @@ namespace BellaNia
                 {
                     // "0" unlocks the module; the call with "1" after its images locks it again.
                     m_UserControl.MemoryModuleProtect(ModuleName, "0", ref nPercentProgress, WorkerThread, DLPCmds);
-                    ProtectedRowList = ProtectedModuleList[ModuleName] as List<BRIBERIOImageContext>;
-                    if (ProtectedRowList.Count > 0)
+                    try
                     {
-                        foreach (BRIBERIOImageContext ic2 in ProtectedRowList)
+                        ProtectedRowList = ProtectedModuleList[ModuleName] as List<BRIBERIOImageContext>;
+                        if (ProtectedRowList.Count > 0)
                         {
-                            SendAnImage(ic2, ref nPercentProgress, WorkerThread, e, DLPCmds);
-                            ic2.bSent = true;
-                            if (WorkerThread.CancellationPending)
+                            foreach (BRIBERIOImageContext ic2 in ProtectedRowList)
                             {
-                                e.Cancel = true;
-                                throw new DO_StatusException(BRIBERIO.GetTextFromResource("BRIBERIO_QUERY_ABORT_BY_USER"));
+                                ic2.bSent = SendAnImage(ic2, ref nPercentProgress, WorkerThread, e, DLPCmds);
+                                if (!ic2.bSent)
+                                {
+                                    bSent = false;
+                                    break;
+                                }
+                                if (WorkerThread.CancellationPending)
+                                {
+                                    e.Cancel = true;
+                                    throw new DO_StatusException(BRIBERIO.GetTextFromResource("BRIBERIO_QUERY_ABORT_BY_USER"));
+                                }
+                                bSent = true;
                             }
-                            bSent = true;
                         }
                     }
-                    m_UserControl.MemoryModuleProtect(ModuleName, "1", ref nPercentProgress, WorkerThread, DLPCmds);
+                    finally
+                    {
+                        m_UserControl.MemoryModuleProtect(ModuleName, "1", ref nPercentProgress, WorkerThread, DLPCmds);
+                    }
+                    if (!bSent)
+                    {
+                        break;
+                    }
                 }
 
             }
