@@ -120,7 +120,7 @@ namespace BellaNia
 			string text = (sender as TextBox).Text;
 			string errorString = "";
 
-			if (text.Length == 0)
+			if (text.Length == 0 && (sender as TextBox).Enabled)
 			{
 				errorString = BRIBERIO.GetTextFromResource("BRIBERIO_STORED_LABEL_NAME_INVALID");
 				e.Cancel = true;
