@@ -575,7 +575,7 @@ namespace BellaNia
         private bool SendBinaryFileToPrinter(string BinFilename,BRIBERIOBinaryFileLoaderParam Param, DO_DPL DPLCmd, BackgroundWorker bgw, DoWorkEventArgs e, ref int nPercentProgress)
         {
             // Returns false only when a cancel request is seen between blocks. Ending at end of
-            // file or after a failed send both return true. The caller checks
+            // file returns true, and a failed send throws DO_StatusException. The caller checks
             // bgw.CancellationPending itself rather than this value.
             bool bCanceled = true;
             string Status;
@@ -603,7 +603,8 @@ namespace BellaNia
             {
                 if (!DPLCmd.SendCmdViaCurrentConnection(BinFullBytes, BytesToRead) || BytesToRead == 0)
                 {
-                    break;
+                    filestream.Close();
+                    throw new DO_StatusException(BRIBERIO.GetTextFromResource("BRIBERIO_QUERY_GENERAL_FAILED"));
                 }
                 TotalReceivedBytesInBytes += BytesToRead;
 
@@ -734,7 +735,8 @@ namespace BellaNia
                 }
 
                 Status = BRIBERIO.GetTextFromResource("BRIBERIO_PRINTER_BACK_ONLINE");
-                bgw.ReportProgress(nPercentProgress, new BRIBERIOUserState(BRIBERIO.MainForm.FormatSendingStatusMsg(Status)));
+                if (PosThreshold >= 0)
+                    bgw.ReportProgress(nPercentProgress, new BRIBERIOUserState(BRIBERIO.MainForm.FormatSendingStatusMsg(Status)));
             }
             catch (DO_StatusException ex)
             {
@@ -743,7 +745,7 @@ namespace BellaNia
                 bgw.ReportProgress(nPercentProgress, new BRIBERIOUserState(BRIBERIO.MainForm.FormatSendingErrorStatusMsg(ex.StatusStr)));
             }
             
-            if (PosThreshold == 0)
+            if (PosThreshold < 0)
             {
                 e.Cancel = true;
                 throw new DO_StatusException(BRIBERIO.GetTextFromResource("BRIBERIO_PRINTER_IS_NOT_ONLINE"));
@@ -1088,8 +1090,14 @@ namespace BellaNia
             }
  
             //Deal with input parameters.
-            int nBlockSize = Convert.ToInt32(BlockSizeComboBox.Text);
-            int nDelayTime = Convert.ToInt32(DelayTimeComboBox.Text);
+            int nBlockSize;
+            int nDelayTime;
+            if (!int.TryParse(BlockSizeComboBox.Text, out nBlockSize) || !int.TryParse(DelayTimeComboBox.Text, out nDelayTime))
+            {
+                Status = BRIBERIO.GetTextFromResource("BRIBERIO_INVALID_INPUT_DATA_ON_FORM");
+                MessageBox.Show(Status, ((sender as Button).Text).ToString(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             Status = BRIBERIO.GetTextFromResource("BRIBERIO_BINARY_FILE_LOADER_VIA_COPY_FILE");
 
             BRIBERIO.MainForm.toolStripStatusLabelBRIBERIO.Text = Status;
