@@ -251,9 +251,9 @@ namespace BellaNia
                                                     ComboBoxStyle.DropDownList, false, true, DO_DPL_CommandTypes.EncryptedFileAlgorithmValues);
                 this.m_DPL_KcQQQ_ForSystemXYSettings_Dictionary.Add("16", tmpCmdAttr);
 
-                // There are 122 slots indexed by value + 20, because an array index cannot be
+                // There are 121 slots indexed by value + 20, because an array index cannot be
                 // negative. -20 lands at index 0, 0 at index 20 and 100 at index 120.
-                string[] internStrs5 = new string[122];
+                string[] internStrs5 = new string[121];
                 for (int k = -20; k <= 100; k++)
                 {
                     internStrs5[k + 20] = k.ToString();
@@ -373,9 +373,9 @@ namespace BellaNia
                 this.m_DPL_KcQQQ_ForSystemSettings_Dictionary.Add("EC", tmpCmdAttr);
 
                 // The values start at 103, which is 203 - 100, stored at index value - 103. The
-                // loop bound 303 is exclusive, so the values written run from 103 to 302.
+                // loop bound 303 is inclusive, so the values written run from 103 to 303.
                 string[] internStrs9 = new string[201];
-                for (int k = 103; k < 303; k++)
+                for (int k = 103; k <= 303; k++)
                 {
                     internStrs9[k - 103] = k.ToString();
                 }
