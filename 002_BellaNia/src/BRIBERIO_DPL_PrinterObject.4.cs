@@ -111,11 +111,11 @@ namespace BellaNia
       public string AddEscapeCharsAndSingleQuotesToString(string value)
       {
          System.Text.StringBuilder sb = new System.Text.StringBuilder();
-         string specialCharset = @"\'[];";
+         string specialCharset = @"\'[];:";
          string newValue = value;
 
          // If there are no characters, then return an empty single quote set.
-         if(value.Length < 3)
+         if(value.Length == 0)
          {
             return "''";
          }
@@ -127,7 +127,7 @@ namespace BellaNia
          }
 
          // Check to see if there is a trailing single quote and remove it.
-         if(newValue[newValue.Length - 1] == '\'')
+         if(newValue.Length > 0 && newValue[newValue.Length - 1] == '\'')
          {
             newValue = newValue.Substring(0, newValue.Length - 1);
          }
@@ -395,7 +395,7 @@ namespace BellaNia
             itemName = cmdEntry as string;
             foreach (string item in cmdArray)
             {
-               if (item.StartsWith(itemName))
+               if (item.StartsWith(itemName + ","))
                {
                   // get rid of the leading DPL item name string.
                   cmdAttr.Value = item.Substring(itemName.Length + 1, item.Length - (itemName.Length + 1));
@@ -468,6 +468,10 @@ namespace BellaNia
          string neGroupStr = DataStr.Substring(pos1, pos2 - pos1 + 2);// +2 is used to include the closeTag "];" in the str
 
          int posWIFI = neGroupStr.IndexOf("WIFI[");
+         if (posWIFI == -1)
+         {
+            return;
+         }
 
          string WIFIStr = neGroupStr.Substring(posWIFI);
 
@@ -713,7 +717,7 @@ namespace BellaNia
             cmdAttr.BDisplay = false;
             foreach (string item in cmdArray)
             {
-               if (item.StartsWith(cmdEntry))
+               if (item.StartsWith(cmdEntry + ","))
                {
                   itemArray = item.Split(new char[]{','}) ;
 
@@ -899,6 +903,10 @@ namespace BellaNia
          CleanDictionary(m_DPL_KcQQQ_ForAvaEnabler_Dictionary);
          CleanDictionary(m_DPL_KcQQQ_ForNetwork_General_Dictionary);
          CleanDictionary(m_DPL_KcQQQ_ForWired_Ethernet_Dictionary);
+         CleanDictionary(m_DPL_KcQQQ_ForNetwork_WIFI_General_Dictionary);
+         CleanDictionary(m_DPL_KcQQQ_ForNetwork_WIFI_DPAC1_Dictionary);
+         CleanDictionary(m_DPL_KcQQQ_ForNetwork_WIFI_DPAC2_Dictionary);
+         CleanDictionary(m_DPL_KcQQQ_ForNetwork_WIFI_SILEX_Dictionary);
          CleanDictionary(m_DPL_KcQQQ_ForWIFI_DO1_DNS_Dictionary);
          CleanDictionary(m_DPL_KcQQQ_ForWIFI_DO1_TCPIP_Dictionary);
          CleanDictionary(m_DPL_KcQQQ_ForWIFI_DO1_WIFI_Dictionary);
