@@ -721,7 +721,8 @@ namespace BellaNia
                 }
                 else if (LineStr.Contains(ModuleSizeStr) || LineStr.Contains(ModuleSizeStr1))
                 {
-                    RemainSizeStr = LineStr.Substring(ModuleSizeStr.Length, LineStr.Length - ModuleSizeStr.Length);
+                    Index = LineStr.IndexOf(ModuleSizeStr1, StringComparison.OrdinalIgnoreCase) + ModuleSizeStr1.Length;
+                    RemainSizeStr = LineStr.Substring(Index).Trim().TrimStart(':');
 
                     bool IsProtectedModule = IsProtectedMemoryModule(ModuleStr);
                     bDefaultModule = IsDefaultMemoryModule(ModuleStr);
