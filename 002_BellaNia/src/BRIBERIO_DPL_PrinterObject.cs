@@ -214,6 +214,7 @@ namespace BellaNia
             m_DPL_KcQQQ_XX_Dictionary.Add("6", CA);
             CA = new CommandAttribute("KcQQQ", "7", "External Power Connected", DO_DPL_CommandTypes.OneOrZeroStrs,
                 System.Windows.Forms.ComboBoxStyle.DropDownList, true, false, DO_DPL_CommandTypes.OneOrZeroValues);
+            m_DPL_KcQQQ_XX_Dictionary.Add("7", CA);
             CA = new CommandAttribute("KcQQQ", "8", "Dots Per Inch (dpi)", null, System.Windows.Forms.ComboBoxStyle.DropDown, true, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
             m_DPL_KcQQQ_XX_Dictionary.Add("8", CA);
             CA = new CommandAttribute("KcQQQ", "9", "Print Head Width (dots)", null, System.Windows.Forms.ComboBoxStyle.DropDown, true, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
