@@ -37,13 +37,16 @@ namespace BellaNia
         {
             CommandAttribute attr;
 
-            // Read-only rows are never touched, and every editable row must carry a
-            // CommandAttribute in its Tag.
+            // Read-only rows and rows without a CommandAttribute in their Tag are never touched.
             foreach (DataGridViewRow row in this.dataGridView.Rows)
             {
                 if (!row.ReadOnly)
                 {
                     attr = row.Tag as CommandAttribute;
+                    if (attr == null)
+                    {
+                        continue;
+                    }
                     attr.Binclude = this.SelectAllCheckBox.Checked;
                     row.Cells["Include-Column"].Value = attr.Binclude;
                 }
@@ -59,7 +62,10 @@ namespace BellaNia
                 e.RowIndex != -1 && !view.Rows[e.RowIndex].ReadOnly)
             {
                 CommandAttribute attr = view.Rows[e.RowIndex].Tag as CommandAttribute;
-                attr.Binclude = !attr.Binclude;
+                if (attr != null)
+                {
+                    attr.Binclude = !attr.Binclude;
+                }
             }
         }
 
