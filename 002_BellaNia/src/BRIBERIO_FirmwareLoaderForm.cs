@@ -487,12 +487,13 @@ namespace BellaNia
             System.IO.FileStream RDFile = System.IO.File.OpenRead(Param.FirmwareFileName);
             string strBlock = BRIBERIO.GetTextFromResource(DISPLAY_RESOURCE_STRINGS.BRIBERIO_BINARY_FILE_LOADER_SENDING_PROGRESS);
             // Each read sends at most BlockSize bytes as plain data, and the last chunk may be
-            // shorter. Only a cancel makes the result false.
+            // shorter. A cancel or a failed send makes the result false.
             while ((nByteToSent = RDFile.Read(SendBuffer, 0, SendBuffer.Length)) > 0)
             {
                 /* Send content of the file out to the printer block by block */
                 if (!DLPCmds.SendCmdViaCurrentConnection(SendBuffer, nByteToSent))
                 {
+                    bSendTransactionDone = false;
                     break;
                 } /* End test sending return value */
 
@@ -1114,9 +1115,10 @@ namespace BellaNia
                         StatusMessage = BRIBERIO.GetTextFromResource(DISPLAY_RESOURCE_STRINGS.BRIBERIO_FILE_SENT_PROGRESS);
                         StatusMessage = string.Format(StatusMessage, DataUsed, TotalByteSent, LenToSend);
                         bgw.ReportProgress(nPercentProgress, new BRIBERIOUserState(BRIBERIO.MainForm.FormatSendingStatusMsg(StatusMessage)));
-                        // A block shorter than BlockSize is taken as the end of the file. Only
-                        // then is the transaction marked done and the loop left.
-                        if (DataUsed != BlockSize) /* Complete reading and sending file contents */
+                        // A block shorter than BlockSize, or one that reaches the expected length,
+                        // is taken as the end of the file. Only then is the transaction marked
+                        // done and the loop left.
+                        if ((DataUsed != BlockSize) || (TotalByteSent >= LenToSend)) /* Complete reading and sending file contents */
                         {
                             StatusMessage = BRIBERIO.GetTextFromResource(DISPLAY_RESOURCE_STRINGS.BRIBERIO_READ_AND_SENT_COMPLETED);
                             StatusMessage = string.Format(StatusMessage, TotalByteSent, LenToSend);
@@ -1146,7 +1148,7 @@ namespace BellaNia
 
                 if (bSendTransactionDone && !bgw.CancellationPending)
                 {
-                    // The END command goes out only after the last short block was accepted and no
+                    // The END command goes out only after the last block was accepted and no
                     // cancel is pending. Its result becomes the method's result.
                     bSendTransactionDone = LoaderHelper.SendEndCmd(DelayTime, DLPCmds, bgw);
                     if (bSendTransactionDone)
