@@ -506,9 +506,9 @@ namespace BellaNia
                     //otherwise, you need select  treeViewMainMenu.Nodes[0].Nodes[selected_tree_node.Name] to
                     //get tree node.
                     //
-                    if (selected_tree_node.Name == BRIBERIO_TREEVIEW_ROOT_NODE_NAME)
+                    if (selected_tree_node != null && selected_tree_node.Name == BRIBERIO_TREEVIEW_ROOT_NODE_NAME)
                         treeViewBRIBERIO.SelectedNode = this.treeViewBRIBERIO.Nodes[BRIBERIO_TREEVIEW_ROOT_NODE_NAME];
-                    else
+                    else if (selected_tree_node != null)
                         treeViewBRIBERIO.SelectedNode = this.treeViewBRIBERIO.Nodes[0].Nodes[selected_tree_node.Name];
 
                     //
