@@ -22,6 +22,15 @@ namespace BellaNia
         {
             // The fields are filled only on OK. Cancel closes through its own DialogResult, which
             // leaves FlashFileName empty and the flag false.
+            if (string.IsNullOrEmpty(ConfigFilenameTextBox.Text) || ConfigFilenameTextBox.Text == "<Enter-a-Filename>")
+            {
+                // Keep the dialog open until a filename has been typed.
+                this.DialogResult = System.Windows.Forms.DialogResult.None;
+                ConfigFilenameTextBox.Focus();
+                ConfigFilenameTextBox.SelectAll();
+                return;
+            }
+
             FlashFileName = ConfigFilenameTextBox.Text;
             SetFileAsFactoryDefaultSettings = SetFileAsFactoryDefaultCheckBox.Checked;
 
