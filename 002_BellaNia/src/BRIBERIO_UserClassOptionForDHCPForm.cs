@@ -111,16 +111,30 @@ namespace BellaNia
 
 		private void OKButton_Click(object sender, System.EventArgs e)
 		{
-			// Convert.ToByte throws for text that is not a base-10 number in 0-255. This covers a
-			// total length above 255 from many instances.
+			// Convert.ToByte throws for text that is not a base-10 number in 0-255, such as a
+			// total length above 255 from many instances; the user is told and the dialog stays.
 			if (UserClassDataInstanceListView.Items.Count > 0)
 			{
 				// Populate DHCP option data
 				// Option code
-				char optionCode = Convert.ToChar(Convert.ToByte(CodeTextBox.Text, 10));
+				char optionCode;
 
 				// User Class Data length
-				char dataLength = Convert.ToChar(Convert.ToByte(DataLengthTextBox.Text, 10));
+				char dataLength;
+				try
+				{
+					optionCode = Convert.ToChar(Convert.ToByte(CodeTextBox.Text, 10));
+					dataLength = Convert.ToChar(Convert.ToByte(DataLengthTextBox.Text, 10));
+				}
+				catch (Exception ex)
+				{
+					if (!(ex is FormatException || ex is OverflowException || ex is ArgumentException))
+					{
+						throw;
+					}
+					MessageBox.Show(@"The code must be a number from 0 to 255, and the total length of all User Class Data instances must not exceed 255 bytes.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					return;
+				}
 
 				// User Class Data
 				StringBuilder dataInstancesSB = new StringBuilder();
