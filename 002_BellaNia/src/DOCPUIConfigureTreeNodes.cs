@@ -137,7 +137,7 @@ namespace BellaNia
             DataGridView dataGridView = m_MemoryModulesUserControl.MemoryModuleDataGridView;
             dataGridView.Columns.Clear();
             dataGridView.ReadOnly = false;
-            dataGridView.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.Fill);
+            dataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             dataGridView.ColumnHeadersVisible = true; 
 
             DataGridViewCheckBoxColumn checkBoxColumn = CreateDataGridViewCheckBoxColumn("Include-Column", "Include", false);
@@ -158,7 +158,7 @@ namespace BellaNia
             dataGridViewFileList.Columns.Clear();
             dataGridViewFileList.ReadOnly = false;
 
-            dataGridViewFileList.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.Fill);
+            dataGridViewFileList.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             dataGridViewFileList.ColumnHeadersVisible = true; 
 
             DataGridViewCheckBoxColumn checkBoxColumn_FileList = CreateDataGridViewCheckBoxColumn("Include-Column", "Include", false);
