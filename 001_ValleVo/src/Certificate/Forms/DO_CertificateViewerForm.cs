@@ -94,6 +94,10 @@ namespace ValleVo.Certificate.Forms
             {
                 MessageBox.Show("Error: A file in the directory could not be accessed.", Application.ProductName);
             }
+            catch (System.UnauthorizedAccessException)
+            {
+                MessageBox.Show("Error: Permission to read the file was denied.", Application.ProductName);
+            }
         }
 
         /// <summary>
