@@ -514,7 +514,8 @@ namespace PrinterStandIn
             switch (c)
             {
                 case 'V': status = BootVersion(); break;
-                case 'N': status = "{" + P.S.Get("A" + Math.Min(P.BootMode, 2)).TrimStart('C') + "}"; break;
+                // the architecture as the boot code names itself, e.g. {BOOT C1.0R0001} (BRIBERIOCommonLoader.cs DetectPrinterArchitecture)
+                case 'N': status = "{" + (P.BootMode == 3 ? "M-BOOT " : "BOOT ") + P.S.Get("A" + Math.Min(P.BootMode, 2)) + "}"; break;
                 // M-Boot also reports its partition, which the loader waits for (BRIBERIOBoot1Boot2LoaderForm.4.cs:323-342)
                 case 'S': status = "{SV:0,1;UV:0,1" + (P.BootMode == 3 ? ";P1:0,1;" : "") + "}"; break;
                 case '*': P.Armed = true; w = ""; break;

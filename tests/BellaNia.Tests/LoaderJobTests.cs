@@ -210,6 +210,16 @@ namespace BellaNia.Tests
                 });
                 Assert.Contains("V2'02.20'", Ask(window, "\x02KcQQQ\r"));
 
+                // an image that fills its last block (2 x 256 bytes) is whole too
+                string boot2Full = TempFile("boot2.bin", BinFile("\x1B%-@HWFI", "BOOT 2", "02.30", BootImage("BOOT 2", "02.30", 512)));
+                SendBootFiles(window, loader =>
+                {
+                    Drop(loader, "Boot2FileComboBox_DragDrop", Get<ComboBox>(loader, "Boot2FileComboBox"), boot2Full);
+                    Get<CheckBox>(loader, "DownloadBoot2FileCheckBox").Checked = true;
+                });
+                Assert.Contains("Read and sent completed: 512 of 512 bytes.", Log(window));
+                Assert.Contains("V2'02.30'", Ask(window, "\x02KcQQQ\r"));
+
                 // Managed flash: the M-Boot box shows in the window, and the printer runs the image, then keeps it
                 string mboot = TempFile("mboot.bin", MBootImage("21.01"));
                 SendBootFiles(window, loader =>
