@@ -331,8 +331,11 @@ namespace BellaNia.Tests
                 DataGridView grid = Page<BRIBERIO_DataGridViewUserControl>(window, "SystemSettings").dataGridView;
                 SetNewValue(grid, "AT", DO_DPL_CommandTypes.SelectedToggleModesForAutoInputMode[0]);
                 Assert.Equal("DPL, or CPCL (5 : 0x0005)", ((CommandAttribute)Row(grid, "AT").Tag).NewValue);
+                SetNewValue(grid, "4", "M2");  // an XY text of two characters goes out whole
                 Send(window);
-                Assert.Contains(";AT5;", KcQQQ(window));
+                string reply = KcQQQ(window);
+                Assert.Contains(";AT5;", reply);
+                Assert.Contains("4,'M2'", reply);
             }
         }
     }
