@@ -237,6 +237,20 @@ namespace BellaNia.Tests
                     Get<TextBox>(dlg, "DescriptionTB").Text = "test form";
                     Click(dlg, "AddButton_Click");
                 });
+                // EZ-Print first in a new dialog: the printer-name box, off and empty, is not asked for
+                Modal<DO_SelectStoredLabelFileForm>(() => Click(page, "AddButton_Click"), dlg =>
+                {
+                    Get<ComboBox>(dlg, "StoredLabelTypeComboBox").Text = "EZ-Print";
+                    Get<TextBox>(dlg, "StoredLabelFileNameTB").Text = ez;
+                    Get<TextBox>(dlg, "N5TB").Text = "FORMB";
+                    using (var refusal = new Timer { Interval = 100 })
+                    {
+                        refusal.Tick += (s, e) => Application.OpenForms.OfType<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.DialogResult = DialogResult.OK);
+                        refusal.Start();
+                        Click(dlg, "AddButton_Click");
+                    }
+                });
+                Assert.Equal(3, page.NewFileDataGridView.Rows.Count);
                 Check(page.NewFileDataGridView, 0);
                 Check(page.NewFileDataGridView, 1);
                 SendPage(w);
