@@ -1,5 +1,5 @@
 // Stand-in printer: the state of one printer and the replies computed from it, in the shapes the program reads
-// (BRIBERIO.4.cs queries, BRIBERIO_DPL_PrinterObject.4.cs parses, BRIBERIO_FirmwareLoaderForm.cs and BRIBERIOCommonLoader.cs load).
+// (BRIBERIO.ModelOptions.cs queries, BRIBERIO_DPL_PrinterObject.Parsing.cs parses, BRIBERIO_FirmwareLoaderForm.cs and BRIBERIOCommonLoader.cs load).
 using System;
 using System.Collections.Generic;
 using System.IO;

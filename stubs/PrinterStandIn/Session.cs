@@ -516,7 +516,7 @@ namespace PrinterStandIn
                 case 'V': status = BootVersion(); break;
                 // the architecture as the boot code names itself, e.g. {BOOT C1.0R0001} (BRIBERIOCommonLoader.cs DetectPrinterArchitecture)
                 case 'N': status = "{" + (P.BootMode == 3 ? "M-BOOT " : "BOOT ") + P.S.Get("A" + Math.Min(P.BootMode, 2)) + "}"; break;
-                // M-Boot also reports its partition, which the loader waits for (BRIBERIOBoot1Boot2LoaderForm.4.cs:323-342)
+                // M-Boot also reports its partition, which the loader waits for (BRIBERIOBoot1Boot2LoaderForm.MBootStages.cs:323-342)
                 case 'S': status = "{SV:0,1;UV:0,1" + (P.BootMode == 3 ? ";P1:0,1;" : "") + "}"; break;
                 case '*': P.Armed = true; w = ""; break;
                 case '@': case '#': case '$': status = "{ERASED " + c + "}"; download = null; break;
@@ -528,7 +528,7 @@ namespace PrinterStandIn
                     else status = P.Ram != null && P.TakeBoot(P.Ram, 0x428, "BOOT 1") ? "{COPIED}" : "{NO IMAGE}";
                     break;
                 case 'G':
-                    // in M-Boot {G} asks whether the fuses are blown (BRIBERIOBoot1Boot2LoaderForm.4.cs:433-436)
+                    // in M-Boot {G} asks whether the fuses are blown (BRIBERIOBoot1Boot2LoaderForm.MBootStages.cs:433-436)
                     if (P.BootMode == 3) a = P.Fuses ? "{A}" : "{N}";
                     else { P.BootMode = 2; P.Beacon = true; }
                     break;
@@ -536,14 +536,14 @@ namespace PrinterStandIn
                 case 'P': case ':': break;
                 case '=': P.BootMode = 1; w = a = ""; break;
                 case 'R':
-                    // M-Boot restarts from flash into itself and waits for {Q} (BRIBERIOBoot1Boot2LoaderForm.4.cs:311-353)
+                    // M-Boot restarts from flash into itself and waits for {Q} (BRIBERIOBoot1Boot2LoaderForm.MBootStages.cs:311-353)
                     bool mboot = P.BootMode == 3;
                     P.Reset("{R}");
                     if (mboot) P.BootMode = 3;
                     w = a = "";
                     break;
                 case 'Q':
-                    // leaving M-Boot, the printer reports the version it runs (BRIBERIOBoot1Boot2LoaderForm.5.cs:484-505 waits for it)
+                    // leaving M-Boot, the printer reports the version it runs (BRIBERIOBoot1Boot2LoaderForm.BootRom.cs:484-505 waits for it)
                     if (P.BootMode == 3) a += BootVersion();
                     P.Reset("{Q}");
                     w = "";
@@ -586,7 +586,7 @@ namespace PrinterStandIn
                 case 0x0202: Out(ok.Concat(new byte[] { 0x12, 0x8A, 0x8A, 0x12 }).ToArray()); break;
                 case 0x0404:
                     Out(ok);
-                    // a write of no data is the end-of-image mark (BRIBERIOBoot1Boot2LoaderForm.5.cs:263-276): RAM keeps the image
+                    // a write of no data is the end-of-image mark (BRIBERIOBoot1Boot2LoaderForm.BootRom.cs:263-276): RAM keeps the image
                     int n = c[7] << 24 | c[8] << 16 | c[9] << 8 | c[10];
                     if (n > 0) Phase(M.Exact, n, d => { P.Ram = d; Printer.Log("boot ROM: " + d.Length + " bytes written"); });
                     break;

@@ -1,4 +1,4 @@
-// Stand-in printer: the KcQQQ settings table (keys and groups as BRIBERIO_DPL_PrinterObject.3.cs declares them).
+// Stand-in printer: the KcQQQ settings table (keys and groups as BRIBERIO_DPL_PrinterObject.CommandTables.cs declares them).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -99,7 +99,7 @@ namespace PrinterStandIn
             return string.Concat(t.Items.Select(i => i.Key + sep + V(i) + (sep == "" ? ";" : ":")));
         }
 
-        /// <summary>The KcQQQ reply line (without its CR) as ParseConfigurationInformation (BRIBERIO_DPL_PrinterObject.4.cs) reads it.</summary>
+        /// <summary>The KcQQQ reply line (without its CR) as ParseConfigurationInformation (BRIBERIO_DPL_PrinterObject.Parsing.cs) reads it.</summary>
         public string Query()
         {
             var sb = new StringBuilder("Kc");
