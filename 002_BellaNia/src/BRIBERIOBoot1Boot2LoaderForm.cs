@@ -554,7 +554,7 @@ public partial class BRIBERIOBoot1Boot2LoaderForm : System.Windows.Forms.Form
 				//
 				Thread.Sleep(4000);
 
-				// # 19213 'The printer's service menu' should be blocked when boot1 is updated
+				// 'The printer's service menu' should be blocked when boot1 is updated
 				// because the printer's service menu will hang the printer
 				// and don't allow it to save the downloaded boot1 file
 				//
