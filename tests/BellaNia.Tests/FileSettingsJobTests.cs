@@ -8,7 +8,7 @@ using Xunit;
 
 namespace BellaNia.Tests
 {
-    // Jobs 1-9: File (Open, Save As, View Log File, Exit) and Settings (RS232, TCP/IP, Options, Save Settings), the connection combo.
+    // File (Open, Save As, View Log File, Exit) and Settings (RS232, TCP/IP, Options, Save Settings), the connection combo.
     public class FileSettingsJobTests
     {
         static object Call(object target, string method, params object[] args)

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace BellaNia.Tests
 {
-    // Jobs 29-34: boot loader, firmware loader, Wi-Fi certificates, file streaming, drag and drop, recovery.
+    // Boot loader, firmware loader, Wi-Fi certificates, file streaming, drag and drop, recovery.
     public class LoaderJobTests
     {
         static readonly Encoding L1 = Encoding.GetEncoding(28591);

@@ -13,9 +13,8 @@ using Xunit;
 
 namespace BellaNia.Tests
 {
-    // Jobs 20, 37-45, 48-50, 52, 53: the file pages (fonts, images, stored labels, menu languages), the
-    // read-only pages, auto update, the hidden Help items and the printer demo. (About, job 51, shows
-    // Application.ProductName, which under the test runner is not the program's.)
+    // The file pages (fonts, images, stored labels, menu languages), the read-only pages, auto update,
+    // the hidden Help items and the printer demo.
     public class PrinterFilesJobTests : IDisposable
     {
         static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
@@ -152,7 +151,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 37: a TrueType font and a PCL bitmap font (a header and one character, each with its length).
+        // A TrueType font and a PCL bitmap font (a header and one character, each with its length).
         [Fact]
         public void FontPickedInItsDialogIsDownloadedAndListed()
         {
@@ -184,7 +183,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 38: a PCX image (a 16x2 run-length coded picture) to protected module Y.
+        // A PCX image (a 16x2 run-length coded picture) to protected module Y.
         [Fact]
         public void ImagePickedInItsDialogIsDownloadedAndListed()
         {
@@ -210,7 +209,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 39: a DPL label format and an EZ-Print format to protected module Y, whose CRC16 the printer checks.
+        // A DPL label format and an EZ-Print format to protected module Y, whose CRC16 the printer checks.
         [Fact]
         public void StoredLabelsOfBothFormatsAreDownloadedAndListed()
         {
@@ -261,7 +260,6 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 40
         [Fact]
         public void MenuLanguageFileIsDownloadedAndListed()
         {
@@ -283,7 +281,6 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 41
         [Fact]
         public void CheckedFileIsDeletedFromPrinterMemory()
         {
@@ -300,7 +297,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 42: a stored DPL label is recalled twice, printed as stored and with its fields updated.
+        // A stored DPL label is recalled twice, printed as stored and with its fields updated.
         [Fact]
         public void StoredLabelIsTestPrinted()
         {
@@ -316,7 +313,6 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 43
         [Fact]
         public void RefreshListsAFileStoredSinceTheQuery()
         {
@@ -332,7 +328,6 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 44
         [Fact]
         public void InternalFontsAreListed()
         {
@@ -344,7 +339,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 45, from the Auto Update page and from the Cloud Connectivity (HCC) page, which sets CA item 10
+        // Auto update, from the Auto Update page and from the Cloud Connectivity (HCC) page, which sets CA item 10
         [Fact]
         public void AutoUpdateRequestReachesThePrinter()
         {
@@ -363,7 +358,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 48: the print-head page exists for a print-head model only; Dot Check shows the printer's report.
+        // The print-head page exists for a print-head model only; Dot Check shows the printer's report.
         [Fact]
         public void DotCheckDetailsOfAPrintHeadModel()
         {
@@ -377,7 +372,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 49: printer information and, on a battery model, smart battery; neither can be sent.
+        // Printer information and, on a battery model, smart battery; neither can be sent.
         [Fact]
         public void ReadOnlyPagesShowThePrinterValues()
         {
@@ -394,7 +389,6 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 50
         [Fact]
         public void MemoryModulesPageShowsModulesAndFiles()
         {
@@ -408,7 +402,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 51: Help > About shows the product name and version of the program's assembly.
+        // Help > About shows the product name and version of the program's assembly.
         [Fact]
         public void AboutBoxShowsTheProductNameAndVersion()
         {
@@ -422,7 +416,6 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 52
         [Fact]
         public void ExportDplObjectWritesDataTxt()
         {
@@ -438,7 +431,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 53: no USB printer here; the message box says so and the program goes on.
+        // No USB printer here; the message box says so and the program goes on.
         [Fact]
         public void UsbTestingWithoutAUsbPrinterReportsIt()
         {
@@ -449,7 +442,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 20: two label files, printed twice in shuffled order; then Enter HexDump Mode, answered Yes.
+        // Two label files, printed twice in shuffled order; then Enter HexDump Mode, answered Yes.
         [Fact]
         public void PrinterDemoPrintsTheChosenFilesRepeatedly()
         {

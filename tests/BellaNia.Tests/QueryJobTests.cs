@@ -3,7 +3,7 @@ using Xunit;
 
 namespace BellaNia.Tests
 {
-    // Job 10: Query fills the printer object and the tree from the printer's replies.
+    // Query fills the printer object and the tree from the printer's replies.
     public class QueryJobTests
     {
         [Fact]

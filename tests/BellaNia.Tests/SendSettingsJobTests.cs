@@ -11,7 +11,7 @@ using Xunit;
 
 namespace BellaNia.Tests
 {
-    // Jobs 11-15, 46 and 47: settings sent to the printer from the dialogs and the tree pages.
+    // Settings sent to the printer from the dialogs and the tree pages.
     public class SendSettingsJobTests
     {
         /// <summary>Answers each modal form (message boxes included) once, from the loop that shows it.</summary>
@@ -145,7 +145,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 12 on a page of the generic send path; the next query shows the sent value.
+        // Send on a page of the generic send path; the next query shows the sent value.
         [Fact]
         public void SendOfTheSensorCalibrationPageSetsThePrintersValue()
         {
@@ -163,7 +163,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 12 on the RS232 page over the RS232 link: the PC port follows the printer to parity Even
+        // Send on the RS232 page over the RS232 link: the PC port follows the printer to parity Even
         // and 7 data bits, the serial settings file keeps them, and the next query runs on them.
         [Fact]
         public void SendOfTheRs232PageOverRs232MovesThePcPortAlong()
@@ -189,7 +189,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 12 on the WIFI page (its own send path): a WPA/WPA2-PSK pass phrase.
+        // Send on the WIFI page (its own send path): a WPA/WPA2-PSK pass phrase.
         [Fact]
         public void SendOfTheWifiPageSetsThePassPhrase()
         {
@@ -267,7 +267,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 15: the file is listed on the Memory Modules page and is what the factory-default restore brings back.
+        // The file is listed on the Memory Modules page and is what the factory-default restore brings back.
         [Fact]
         public void SaveSettingsToFlashStoresTheFactoryDefaultFile()
         {

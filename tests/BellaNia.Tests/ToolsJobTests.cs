@@ -13,7 +13,7 @@ using Xunit;
 
 namespace BellaNia.Tests
 {
-    // Jobs 16-28, 35 and 36: the Tools menu, toolbar and Printer Diagnostic jobs against the stand-in printer.
+    // The Tools menu, toolbar and Printer Diagnostic jobs against the stand-in printer.
     public class ToolsJobTests
     {
         const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
@@ -76,7 +76,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Jobs 16-18: the three Tools menu items send Z, F and T (the printer counts each kind).
+        // The three Tools menu items send Z, F and T (the printer counts each kind).
         [Fact]
         public void PrintConfigurationFormFeedAndTestLabelReachThePrinter()
         {
@@ -90,7 +90,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 19: Refresh lists the stand-in's files; Delete removes the checked one.
+        // Refresh lists the stand-in's files; Delete removes the checked one.
         [Fact]
         public void FileExplorerListsAndDeletesAFile()
         {
@@ -121,7 +121,7 @@ namespace BellaNia.Tests
             return Application.OpenForms.OfType<BRIBERIO_PrinterDiagnosticForm>().Last();
         }
 
-        // Job 21: a typed command repeated twice and a predefined one; replies in the list, and in the log file once asked.
+        // A typed command repeated twice and a predefined one; replies in the list, and in the log file once asked.
         [Fact]
         public void DiagnosticConsoleSendsRepeatsAndLogs()
         {
@@ -153,7 +153,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 22: the stand-in's clock shows the date and time set.
+        // The stand-in's clock shows the date and time set.
         [Fact]
         public void SetDateTimeSetsThePrinterClock()
         {
@@ -167,7 +167,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 23: the next query shows the new serial number.
+        // The next query shows the new serial number.
         [Fact]
         public void SetSerialNumberChangesItOnThePrinter()
         {
@@ -181,7 +181,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Jobs 23 and 24: the dialogs take no empty serial number and no Bluetooth address but 12 hex digits.
+        // The dialogs take no empty serial number and no Bluetooth address but 12 hex digits.
         [Fact]
         public void DialogsRefuseAnEmptySerialNumberAndAMalformedAddress()
         {
@@ -199,7 +199,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 24: the Bluetooth address the dialog sends is the printer's in the next query.
+        // The Bluetooth address the dialog sends is the printer's in the next query.
         [Fact]
         public void SetBDAddressChangesItOnThePrinter()
         {
@@ -219,7 +219,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 25: a Guardian printer with auto calibration enabled; the button shows and the stand-in's reply is reported as passed.
+        // A Guardian printer with auto calibration enabled; the button shows and the stand-in's reply is reported as passed.
         [Fact]
         public void EmptyCalibrationReportsThePrinterResult()
         {
@@ -237,7 +237,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 26: the monitor shows the stand-in's paused flag.
+        // The monitor shows the stand-in's paused flag.
         [Fact]
         public void MonitorShowsThePrinterStatus()
         {
@@ -253,7 +253,6 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 27
         [Fact]
         public void PingOfTheLoopbackAddressGetsReplies()
         {
@@ -268,7 +267,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 28: the key is read from the printer; the code goes out and the printer refuses it (its extended status counts refusals).
+        // The key is read from the printer; the code goes out and the printer refuses it (its extended status counts refusals).
         [Fact]
         public void UnlockSendsTheCodeThePrinterRefuses()
         {
@@ -289,7 +288,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 35: the reset clears the paused state.
+        // The reset clears the paused state.
         [Fact]
         public void ResetRestartsThePrinter()
         {
@@ -302,7 +301,7 @@ namespace BellaNia.Tests
             }
         }
 
-        // Job 36: the toolbar button turns the radio off; the printer and the toolbar label show it.
+        // The toolbar button turns the radio off; the printer and the toolbar label show it.
         [Fact]
         public void RadioButtonTurnsTheRadioOff()
         {
