@@ -37,16 +37,16 @@ namespace BellaNia
                 // Holds "0" to "255", 256 entries with index equal to value. This single array is
                 // passed to PT, SA, BD and all the 0-255 sensor calibration entries. Do not alter
                 // it after it is handed on, or every one of those lists changes.
-                string[] internStrs = new string[256];
+                string[] zeroTo255Strs = new string[256];
                 for (int k = 0; k < 256; k++)
                 {
-                    internStrs[k] = k.ToString();
+                    zeroTo255Strs[k] = k.ToString();
                 }
                 // Holds "0" to "200" with index equal to value. Only HC uses it.
-                string[] internStrs_0_to_200 = new string[201];
+                string[] zeroTo200Strs = new string[201];
                 for (int k = 0; k < 201; k++)
                 {
-                    internStrs_0_to_200[k] = k.ToString();
+                    zeroTo200Strs[k] = k.ToString();
                 }
                 // Dwell times for WiFi keys 61 and 62. Index k holds k + 20, so index 0 is "20"
                 // and index 230 is "250". The 105 ms default named in their labels sits at index
@@ -111,13 +111,13 @@ namespace BellaNia
                 // typed text, so lengths outside this list can be entered up to the 9999 (99.99
                 // inch) limit named in the label. Example: "2000" is 20.00 inches, or 200.0 mm in
                 // 1/10 mm units.
-                string[] internStrs1 = new string[] { "100", "200", "300", "400", "500", "600", "700", "800", "900", "1000", "1100", "1200", "1300", "1400", "1500", "1600", "1700", "1800", "1900", "2000", "3000", "4000", "5000" };
+                string[] labelLengthStrs = new string[] { "100", "200", "300", "400", "500", "600", "700", "800", "900", "1000", "1100", "1200", "1300", "1400", "1500", "1600", "1700", "1800", "1900", "2000", "3000", "4000", "5000" };
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "ML", "Maximum Label Length (1/100 inch, max. 99.99 inches; or 1/10 mm, max. 2357mm)",
-                                    internStrs1, ComboBoxStyle.DropDown, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                                    labelLengthStrs, ComboBoxStyle.DropDown, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForMediaLabelSettings_Dictionary.Add("ML", tmpCmdAttr);
 
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "CL", "Continuous Label Length (1/100 inch, max. 99.99 inches; or 1/10 mm, max. 2357mm)",
-                                    internStrs1, ComboBoxStyle.DropDown, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                                    labelLengthStrs, ComboBoxStyle.DropDown, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForMediaLabelSettings_Dictionary.Add("CL", tmpCmdAttr);
 
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "ST", "Sensor Type", DO_DPL_CommandTypes.SensorTypeStrs, ComboBoxStyle.DropDownList, false, true, DO_DPL_CommandTypes.SensorTypeValues);
@@ -126,9 +126,9 @@ namespace BellaNia
 
                 // The PO suggestions run from "0" up to "9999", the 99.99 inch maximum given in
                 // the label.
-                string[] internStrs2 = new string[] { "0", "25", "50", "100", "200", "300", "400", "500", "600", "700", "800", "900", "1000", "2000", "3000", "4000", "5000", "6000", "7000", "8000", "9999" };
+                string[] paperEmptyDistanceStrs = new string[] { "0", "25", "50", "100", "200", "300", "400", "500", "600", "700", "800", "900", "1000", "2000", "3000", "4000", "5000", "6000", "7000", "8000", "9999" };
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "PO", "Paper Empty Distance (1/100 inch, max. 99.99 inches; or 1/10 mm, max. 2357mm)",
-                                     internStrs2, ComboBoxStyle.DropDown, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                                     paperEmptyDistanceStrs, ComboBoxStyle.DropDown, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForMediaLabelSettings_Dictionary.Add("PO", tmpCmdAttr);
 
                 // Label widths in 1/100 inch, e.g. "416" is 4.16 inches and "25" is a quarter
@@ -138,8 +138,8 @@ namespace BellaNia
                 this.m_DPL_KcQQQ_ForMediaLabelSettings_Dictionary.Add("LW", tmpCmdAttr);
 
                 // DropDownList accepts only listed items, so the 201 entries of
-                // internStrs_0_to_200 are what hold HC to its 0-200 range.
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "HC", "Head Cleaning Threshold (0 - 200 thousand inches)", internStrs_0_to_200,
+                // zeroTo200Strs are what hold HC to its 0-200 range.
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "HC", "Head Cleaning Threshold (0 - 200 thousand inches)", zeroTo200Strs,
                                     ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForMediaLabelSettings_Dictionary.Add("HC", tmpCmdAttr);
 
@@ -162,22 +162,22 @@ namespace BellaNia
                 // Two parallel 401-entry arrays holding "0" to "400". Only the display copy is
                 // relabelled below; the value copy keeps plain numbers. Picking "0 (Auto)"
                 // therefore still maps to the value "0".
-                string[] internStrs4 = new string[401];
-                string[] internStrs4_Custom = new string[401];
+                string[] presentDistanceStrs = new string[401];
+                string[] presentDistanceDisplayStrs = new string[401];
                 for (int k = 0; k < 401; k++)
                 {
-                    internStrs4[k] = k.ToString();
-                    internStrs4_Custom[k] = k.ToString();
+                    presentDistanceStrs[k] = k.ToString();
+                    presentDistanceDisplayStrs[k] = k.ToString();
                 }
                 // Only indexes 0 and 1 of the display array change. Display text and value stay
                 // paired because neither array is reordered.
-                internStrs4_Custom[0] = "0 (Auto)";
-                internStrs4_Custom[1] = "1 (None)";
+                presentDistanceDisplayStrs[0] = "0 (Auto)";
+                presentDistanceDisplayStrs[1] = "1 (None)";
                 // DropDown also accepts typed text. Values above 400, within the ranges named in
                 // the label (999 in inches or 2537 in metric), have to be typed in.
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "PD", "Present Distance or Advance After QMark/Gap or Backup Distance (For Inches: unit is 1/100 inch, range 0-999; or for Metric: unit is 1/10 mm, range 0-2537)",
-                                    internStrs4_Custom,
-                                    ComboBoxStyle.DropDown, false, true, internStrs4);
+                                    presentDistanceDisplayStrs,
+                                    ComboBoxStyle.DropDown, false, true, presentDistanceStrs);
                 this.m_DPL_KcQQQ_ForMediaLabelSettings_Dictionary.Add("PD", tmpCmdAttr);
 
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "SL", "Stop Location", DO_DPL_CommandTypes.StopLocationStrs, 
@@ -253,17 +253,17 @@ namespace BellaNia
 
                 // There are 121 slots indexed by value + 20, because an array index cannot be
                 // negative. -20 lands at index 0, 0 at index 20 and 100 at index 120.
-                string[] internStrs5 = new string[121];
+                string[] shutdownTemperatureStrs = new string[121];
                 for (int k = -20; k <= 100; k++)
                 {
-                    internStrs5[k + 20] = k.ToString();
+                    shutdownTemperatureStrs[k + 20] = k.ToString();
                 }
                 // Keys 17 and 18 get the same array instance, so both offer exactly the same list.
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "17", "Shutdown Temperature Low (-20 to 100)", internStrs5,
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "17", "Shutdown Temperature Low (-20 to 100)", shutdownTemperatureStrs,
                     ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForSystemXYSettings_Dictionary.Add("17", tmpCmdAttr);
 
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "18", "Shutdown Temperature High (-20 to 100)", internStrs5,
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "18", "Shutdown Temperature High (-20 to 100)", shutdownTemperatureStrs,
                     ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForSystemXYSettings_Dictionary.Add("18", tmpCmdAttr);
 
@@ -300,7 +300,7 @@ namespace BellaNia
                 //
 
 
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "PT", "PRESENT_SENSOR Threshold ( 0-255: where 0 is highest chances for Presenter to be disable. This helps to remove the'Remove label' message from LCD)", internStrs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "PT", "PRESENT_SENSOR Threshold ( 0-255: where 0 is highest chances for Presenter to be disable. This helps to remove the'Remove label' message from LCD)", zeroTo255Strs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 // PT takes the shared 0-255 list. DropDownList keeps the threshold inside that
                 // range.
                 this.m_DPL_KcQQQ_ForSystemSettings_Dictionary.Add("PT", tmpCmdAttr);
@@ -335,12 +335,12 @@ namespace BellaNia
                 this.m_DPL_KcQQQ_ForSystemSettings_Dictionary.Add("SE", tmpCmdAttr);
                 // SA offers the same 0-255 numbers as PT but is registered as DPL_DT_ENUM rather
                 // than DPL_DT_INT.
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "SA", "Start Of Print (SOP) Adjust (0-255)", internStrs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "SA", "Start Of Print (SOP) Adjust (0-255)", zeroTo255Strs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
                 this.m_DPL_KcQQQ_ForSystemSettings_Dictionary.Add("SA", tmpCmdAttr);
                 // Only "D" and "G" are suggested. DropDown still lets another module letter be
                 // typed in.
-                string[] internStrs7 = new string[] { "D", "G" };
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "DM", "Default Module (Printer will automatically Reboot)", internStrs7, ComboBoxStyle.DropDown, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
+                string[] defaultModuleStrs = new string[] { "D", "G" };
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "DM", "Default Module (Printer will automatically Reboot)", defaultModuleStrs, ComboBoxStyle.DropDown, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
                 this.m_DPL_KcQQQ_ForSystemSettings_Dictionary.Add("DM", tmpCmdAttr);
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "IL", "Image Mode", DO_DPL_CommandTypes.ImageModeStrs,
                                     ComboBoxStyle.DropDownList, false, true, DO_DPL_CommandTypes.ImageModeValues);
@@ -364,38 +364,38 @@ namespace BellaNia
                 this.m_DPL_KcQQQ_ForSystemSettings_Dictionary.Add("LE", tmpCmdAttr);
                 // There are 101 slots for the values 153 to 253, at index value - 153. Taking 203
                 // as the centre, the list runs from 203 - 50 to 203 + 50.
-                string[] internStrs8 = new string[101];
+                string[] columnEmulationStrs = new string[101];
                 for (int k = 153; k < 254; k++)
                 {
-                    internStrs8[k - 153] = k.ToString();
+                    columnEmulationStrs[k - 153] = k.ToString();
                 }
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "EC", "Emulation for Column(+/- 50 units from DPI)", internStrs8, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "EC", "Emulation for Column(+/- 50 units from DPI)", columnEmulationStrs, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForSystemSettings_Dictionary.Add("EC", tmpCmdAttr);
 
                 // The values start at 103, which is 203 - 100, stored at index value - 103. The
                 // loop bound 303 is inclusive, so the values written run from 103 to 303.
-                string[] internStrs9 = new string[201];
+                string[] rowEmulationStrs = new string[201];
                 for (int k = 103; k <= 303; k++)
                 {
-                    internStrs9[k - 103] = k.ToString();
+                    rowEmulationStrs[k - 103] = k.ToString();
                 }
 
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "ER", "Emulation for Row(+/- 100 units from DPI)", internStrs9, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "ER", "Emulation for Row(+/- 100 units from DPI)", rowEmulationStrs, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForSystemSettings_Dictionary.Add("ER", tmpCmdAttr);
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "FHL", "Fault Handling Level", DO_DPL_CommandTypes.FHLStrs,
                                     ComboBoxStyle.DropDownList, false, true, DO_DPL_CommandTypes.FHLValues);
                 this.m_DPL_KcQQQ_ForSystemSettings_Dictionary.Add("FHL", tmpCmdAttr);
                 // Void distances are in dots. DropDown lets distances other than these eleven be
                 // typed.
-                string[] internStrs10 = new string[] { "10", "20", "30", "40", "50", "60", "70", "80", "90", "100", "200" };
+                string[] voidDistanceStrs = new string[] { "10", "20", "30", "40", "50", "60", "70", "80", "90", "100", "200" };
 
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "FHD", "Fault Handling Void Distance (dot)", internStrs10, ComboBoxStyle.DropDown, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "FHD", "Fault Handling Void Distance (dot)", voidDistanceStrs, ComboBoxStyle.DropDown, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForSystemSettings_Dictionary.Add("FHD", tmpCmdAttr);
 
                 // Retry counts 0 to 3. DropDownList allows nothing else.
-                string[] internStrs6 = new string[] { "0", "1", "2", "3" };
+                string[] retryCountStrs = new string[] { "0", "1", "2", "3" };
 
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "FHR", "Fault Handling Retry Count", internStrs6, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "FHR", "Fault Handling Retry Count", retryCountStrs, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
                 this.m_DPL_KcQQQ_ForSystemSettings_Dictionary.Add("FHR", tmpCmdAttr);
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "FHB", "Fault Handling Backup",
                                                 DO_DPL_CommandTypes.YesNoEnableDisableStrs,
@@ -418,14 +418,14 @@ namespace BellaNia
                 this.m_DPL_KcQQQ_ForSystemSettings_Dictionary.Add("ED", tmpCmdAttr);
                 // Holds "1" to "255" at index value - 1; zero is not offered. In 10 ms steps, 1 is
                 // 10 ms and 255 is 2.55 s.
-                string[] internStrs11 = new string[255];
+                string[] retractDelayStrs = new string[255];
                 for (int k = 1; k < 256; k++)
                 {
-                    internStrs11[k - 1] = k.ToString();
+                    retractDelayStrs[k - 1] = k.ToString();
                 }
 
                 // DropDownList keeps the retract delay between 1 and 255 steps.
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "RW", "Retract Delay ((1 - 255)*10ms)", internStrs11, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "RW", "Retract Delay ((1 - 255)*10ms)", retractDelayStrs, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForSystemSettings_Dictionary.Add("RW", tmpCmdAttr);
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "LR", "Label Rotation", DO_DPL_CommandTypes.LabelRotationStrs,
                                     ComboBoxStyle.DropDownList, false, true, DO_DPL_CommandTypes.LabelRotationValues);
@@ -435,13 +435,13 @@ namespace BellaNia
                 this.m_DPL_KcQQQ_ForSystemSettings_Dictionary.Add("LM", tmpCmdAttr);
 
                 // Holds "1" to "36" at index value - 1. Zero bolding is not offered.
-                string[] internStrs12 = new string[36];
+                string[] fontBoldingStrs = new string[36];
                 for (int k = 1; k < 37; k++)
                 {
-                    internStrs12[k - 1] = k.ToString();
+                    fontBoldingStrs[k - 1] = k.ToString();
                 }
 
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "FB", "Scalable Font Bolding (1-36)", internStrs12, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "FB", "Scalable Font Bolding (1-36)", fontBoldingStrs, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForSystemSettings_Dictionary.Add("FB", tmpCmdAttr);
 
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "DC", "Printhead dot check on Startup",
@@ -470,33 +470,33 @@ namespace BellaNia
                                     ComboBoxStyle.DropDownList, false, true, DO_DPL_CommandTypes.YesNoEnableDisableValues);
                 this.m_DPL_KcQQQ_ForSystemSettings_Dictionary.Add("BZ", tmpCmdAttr);
                 // Holds "1" to "60" seconds at index value - 1. A zero timeout is not in the list.
-                string[] internStrs13 = new string[60];
+                string[] hostTimeoutStrs = new string[60];
                 for (int k = 0; k < 60; k++)
                 {
-                    internStrs13[k] = (k + 1).ToString();
+                    hostTimeoutStrs[k] = (k + 1).ToString();
                 }
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "HT", "Host Timeout (seconds)", internStrs13, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "HT", "Host Timeout (seconds)", hostTimeoutStrs, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
                 this.m_DPL_KcQQQ_ForSystemSettings_Dictionary.Add("HT", tmpCmdAttr);
                 // 10,000 strings from "0" to "9999" are built on every call, with index equal to
                 // seconds. "0" means off, per the label.
-                string[] internStrs14 = new string[10000];
-                for (int k = 0; k < internStrs14.Length; k++)
+                string[] sleepTimeoutStrs = new string[10000];
+                for (int k = 0; k < sleepTimeoutStrs.Length; k++)
                 {
-                    internStrs14[k] = k.ToString();
+                    sleepTimeoutStrs[k] = k.ToString();
                 }
                 // A 10,000-item DropDownList: only whole seconds from 0 to 9999 can be chosen.
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "ZT", "Printer Sleep TimeOut Value (0(Off = LCD is always ON)- 9999 seconds)", internStrs14, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "ZT", "Printer Sleep TimeOut Value (0(Off = LCD is always ON)- 9999 seconds)", sleepTimeoutStrs, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForSystemSettings_Dictionary.Add("ZT", tmpCmdAttr);
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "BM", "Backlight mode", DO_DPL_CommandTypes.BacklightModeStrs,
                                     ComboBoxStyle.DropDownList, false, true, DO_DPL_CommandTypes.BacklightModeValues);
                 this.m_DPL_KcQQQ_ForSystemSettings_Dictionary.Add("BM", tmpCmdAttr);
                 // Index k holds k + 5, giving "5" to "255" seconds.
-                string[] internStrs15 = new string[251];
+                string[] backlightTimerStrs = new string[251];
                 for (int k = 0; k < 251; k++)
                 {
-                    internStrs15[k] = (k + 5).ToString();
+                    backlightTimerStrs[k] = (k + 5).ToString();
                 }
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "BN", "Backlight Auto On Timer (5-255 seconds)", internStrs15, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "BN", "Backlight Auto On Timer (5-255 seconds)", backlightTimerStrs, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForSystemSettings_Dictionary.Add("BN", tmpCmdAttr);
 
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "ZR", "Radio Power State (On: Printer will automatically reboot)", DO_DPL_CommandTypes.OneZeroOffOnStrs,
@@ -528,68 +528,68 @@ namespace BellaNia
                 // KcQQQ Command: Print/Control Settings
                 //
 
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "BD", "Backup Delay ((0 - 255)*1/50sec)", internStrs, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "BD", "Backup Delay ((0 - 255)*1/50sec)", zeroTo255Strs, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 // Steps are 1/50 s: 50 is one second and 255 is 5.1 s.
                 this.m_DPL_KcQQQ_ForPrintControl_Dictionary.Add("BD", tmpCmdAttr);
                 // Holds "0" to "400" with index equal to value, shared by RO and CO. Both use
                 // DropDown, so offsets up to the 999 or 2537 limits in their labels have to be
                 // typed.
-                string[] internStrs16 = new string[401];
+                string[] offsetStrs = new string[401];
                 for (int k = 0; k <= 400; k++)
                 {
-                    internStrs16[k] = k.ToString();
+                    offsetStrs[k] = k.ToString();
                 }
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "RO", "Offset for Row (For Inches: unit is 1/100 inch, range 0-999; or for Metric: unit is 1/10 mm, range 0-2537)",
-                                    internStrs16,
+                                    offsetStrs,
                                     ComboBoxStyle.DropDown, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForPrintControl_Dictionary.Add("RO", tmpCmdAttr);
 
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "CO", "Offset for Column (For Inches: unit is 1/100 inch, range 0-999; or for Metric: unit is 1/10 mm, range 0-2537)",
-                                    internStrs16,
+                                    offsetStrs,
                                     ComboBoxStyle.DropDown, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForPrintControl_Dictionary.Add("CO", tmpCmdAttr);
                 // 2131 entries for -100 to 2030: index k holds k - 100. Index 0 is "-100", index
                 // 100 is "0" and index 2130 is "2030". RF, CF and PJ share this one array.
-                string[] internStrs17 = new string[2131];
+                string[] fineTuneStrs = new string[2131];
                 for (int k = 0; k <= 2130; k++)
                 {
-                    internStrs17[k] = (k - 100).ToString();
+                    fineTuneStrs[k] = (k - 100).ToString();
                 }
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "RF", "Adjust Fine Tune for Row (dot)", internStrs17, ComboBoxStyle.DropDown, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "RF", "Adjust Fine Tune for Row (dot)", fineTuneStrs, ComboBoxStyle.DropDown, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForPrintControl_Dictionary.Add("RF", tmpCmdAttr);
 
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "CF", "Adjust Fine Tune for Column(dot)", internStrs17, ComboBoxStyle.DropDown, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "CF", "Adjust Fine Tune for Column(dot)", fineTuneStrs, ComboBoxStyle.DropDown, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForPrintControl_Dictionary.Add("CF", tmpCmdAttr);
 
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "PJ", "Adjust Fine Tune for Present (dot)", internStrs17, ComboBoxStyle.DropDown, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "PJ", "Adjust Fine Tune for Present (dot)", fineTuneStrs, ComboBoxStyle.DropDown, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForPrintControl_Dictionary.Add("PJ", tmpCmdAttr);
                 // Holds "0" to "64" with index equal to value, so the default of 32 sits at index
                 // 32.
-                string[] internStrs18 = new string[65];
+                string[] contrastStrs = new string[65];
                 for (int k = 0; k < 65; k++)
                 {
-                    internStrs18[k] = (k).ToString();
+                    contrastStrs[k] = (k).ToString();
                 }
                 // DropDownList allows only 0 to 64.
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "PC", "Contrast (Preheat value (0 - 64): 0 No Preheat; 32: default; 64: max PreHeat)", internStrs18, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "PC", "Contrast (Preheat value (0 - 64): 0 No Preheat; 32: default; 64: max PreHeat)", contrastStrs, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForPrintControl_Dictionary.Add("PC", tmpCmdAttr);
                 // Holds "1" to "64" at index value - 1. Unlike PC, there is no zero.
-                string[] internStrs19 = new string[64];
+                string[] heatFineTuneStrs = new string[64];
                 for (int k = 1; k < 65; k++)
                 {
-                    internStrs19[k - 1] = (k).ToString();
+                    heatFineTuneStrs[k - 1] = (k).ToString();
                 }
                 // DropDownList allows only 1 to 64.
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "DK", "Heat Fine Tune Value (or formerly known as Darkness: 1 - 64)", internStrs19, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "DK", "Heat Fine Tune Value (or formerly known as Darkness: 1 - 64)", heatFineTuneStrs, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForPrintControl_Dictionary.Add("DK", tmpCmdAttr);
                 // Holds "0" to "30" with index equal to value, from lightest to darkest.
-                string[] internStrs20 = new string[31];
+                string[] heatStrs = new string[31];
                 for (int k = 0; k < 31; k++)
                 {
-                    internStrs20[k] = (k).ToString();
+                    heatStrs[k] = (k).ToString();
                 }
                 // DropDownList keeps Heat within the 31 listed levels.
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "HE", "Heat (Level of darkness for printing: 0:lightest - 30:darkest)", internStrs20, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "HE", "Heat (Level of darkness for printing: 0:lightest - 30:darkest)", heatStrs, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForPrintControl_Dictionary.Add("HE", tmpCmdAttr);
                 // Fills the shared speed tables in DO_DPL_CommandTypes in place, before BS, SS, pS
                 // and FS are built from them. SpeedValues holds the one-character speed code and
@@ -657,22 +657,22 @@ namespace BellaNia
                 // KcQQQ Command: Sensor Calibration
                 //
 
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "PV", "Paper Value or Level (0-255)", internStrs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "PV", "Paper Value or Level (0-255)", zeroTo255Strs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 // The calibration levels share the 0-255 list. The D and T variants (PVD/PVT,
                 // GMD/GMT, EVD/EVT) hold separate values for direct thermal and thermal transfer
                 // media.
                 this.m_DPL_KcQQQ_ForSensorCalibration_Dictionary.Add("PV", tmpCmdAttr);
 
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "PVD", "Paper Value or Level (0-255) with Direct Thermal Media", internStrs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "PVD", "Paper Value or Level (0-255) with Direct Thermal Media", zeroTo255Strs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForSensorCalibration_Dictionary.Add("PVD", tmpCmdAttr);
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "PVT", "Paper Value or Level (0-255) with Thermal Transfer Media", internStrs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "PVT", "Paper Value or Level (0-255) with Thermal Transfer Media", zeroTo255Strs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForSensorCalibration_Dictionary.Add("PVT", tmpCmdAttr);
 
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "GM", "Gap/Mark Value or Level (0-255)", internStrs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "GM", "Gap/Mark Value or Level (0-255)", zeroTo255Strs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForSensorCalibration_Dictionary.Add("GM", tmpCmdAttr);
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "GMD", "Gap/Mark Value or Level (0-255) with Direct Thermal Media", internStrs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "GMD", "Gap/Mark Value or Level (0-255) with Direct Thermal Media", zeroTo255Strs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForSensorCalibration_Dictionary.Add("GMD", tmpCmdAttr);
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "GMT", "Gap/Mark Value or Level (0-255) with Thermal Transfer Media", internStrs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "GMT", "Gap/Mark Value or Level (0-255) with Thermal Transfer Media", zeroTo255Strs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_INT);
                 this.m_DPL_KcQQQ_ForSensorCalibration_Dictionary.Add("GMT", tmpCmdAttr);
 
                 // DropDownList limits each gain to the DO_Range_0_to_31_Inclusive list. SG, SGD,
@@ -698,19 +698,19 @@ namespace BellaNia
                     ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
                 this.m_DPL_KcQQQ_ForSensorCalibration_Dictionary.Add("PG", tmpCmdAttr);
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "RV", "Black Mark Paper Value (0-255)",
-                    internStrs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
+                    zeroTo255Strs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
                 this.m_DPL_KcQQQ_ForSensorCalibration_Dictionary.Add("RV", tmpCmdAttr);
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "MV", "Black Mark Value (0-255)",
-                    internStrs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
+                    zeroTo255Strs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
                 this.m_DPL_KcQQQ_ForSensorCalibration_Dictionary.Add("MV", tmpCmdAttr);
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "EV", "Sensor Clear Value (0-255)",
-                    internStrs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
+                    zeroTo255Strs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
                 this.m_DPL_KcQQQ_ForSensorCalibration_Dictionary.Add("EV", tmpCmdAttr);
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "EVD", "Sensor Clear Value (0-255) with Direct Thermal Media",
-                    internStrs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
+                    zeroTo255Strs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
                 this.m_DPL_KcQQQ_ForSensorCalibration_Dictionary.Add("EVD", tmpCmdAttr);
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "EVT", "Sensor Clear Value (0-255) with Thermal Transfer Media",
-                    internStrs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
+                    zeroTo255Strs, ComboBoxStyle.DropDownList, false, false, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
                 this.m_DPL_KcQQQ_ForSensorCalibration_Dictionary.Add("EVT", tmpCmdAttr);
 
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "AC", "Auto Calibration Mode",
@@ -721,13 +721,13 @@ namespace BellaNia
                 //
                 // KcQQQ Command: Miscellaneous
                 //
-                string[] internStrs21 = new string[121];
+                string[] delayRateStrs = new string[121];
                 // Holds "0" to "120" seconds with index equal to value.
                 for (int k = 0; k < 121; k++)
                 {
-                    internStrs21[k] = k.ToString();
+                    delayRateStrs[k] = k.ToString();
                 }
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "DR", "Delay Rate (seconds)", internStrs21, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "DR", "Delay Rate (seconds)", delayRateStrs, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
                 this.m_DPL_KcQQQ_ForMisc_Dictionary.Add("DR", tmpCmdAttr);
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "PS", "Present Sensor Equipped", DO_DPL_CommandTypes.EquippedOptionStrs,
                                     ComboBoxStyle.DropDownList, false, true, DO_DPL_CommandTypes.EquippedOptionValues);
@@ -741,12 +741,12 @@ namespace BellaNia
                                     true);
                 this.m_DPL_KcQQQ_ForMisc_Dictionary.Add("CC", tmpCmdAttr);
                 // Holds "0" to "9" with index equal to value.
-                string[] internStrs22 = new string[10];
+                string[] cutBehindStrs = new string[10];
                 for (int k = 0; k < 10; k++)
                 {
-                    internStrs22[k] = k.ToString();
+                    cutBehindStrs[k] = k.ToString();
                 }
-                tmpCmdAttr = new CommandAttribute("KcQQQ", "CB", "Cut Behind (0-9)", internStrs22, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
+                tmpCmdAttr = new CommandAttribute("KcQQQ", "CB", "Cut Behind (0-9)", cutBehindStrs, ComboBoxStyle.DropDownList, false, true, CommandAttribute.DPL_DATA_TYPE.DPL_DT_ENUM);
                 this.m_DPL_KcQQQ_ForMisc_Dictionary.Add("CB", tmpCmdAttr);
                 tmpCmdAttr = new CommandAttribute("KcQQQ", "EQ", "Start of Print Signal", DO_DPL_CommandTypes.SOPSignalStrs,
                                     ComboBoxStyle.DropDownList, false, true, DO_DPL_CommandTypes.SOPSignalValues);
