@@ -326,9 +326,9 @@ namespace BellaNia
         {
             // e.Argument is the node passed by btnSend_Click. The node's own handler does the send
             // on the worker thread.
-            BRIBERIOGenericConfigurePrinterTreeNode Temp 
+            BRIBERIOGenericConfigurePrinterTreeNode SelectedNode 
                 = e.Argument as BRIBERIOGenericConfigurePrinterTreeNode;
-            Temp.BackGroundWorkderForSendEventHandler(sender, e);
+            SelectedNode.BackGroundWorkderForSendEventHandler(sender, e);
         }
       
         private void SendBackgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
