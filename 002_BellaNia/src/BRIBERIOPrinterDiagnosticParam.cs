@@ -106,24 +106,24 @@ namespace BellaNia
                 fs = new FileStream(ConfigFileName, FileMode.Open);
 
                 // Use the Deserialize method to restore the object's state.
-                BRIBERIOPrinterDiagnosticParam briberio2 = new BRIBERIOPrinterDiagnosticParam();
+                BRIBERIOPrinterDiagnosticParam loadedParam = new BRIBERIOPrinterDiagnosticParam();
                 // Deserialize returns a new object and cannot fill this instance, so the fields
                 // are copied one by one below. A field added to the class must also be copied
                 // here, or it will be saved but never loaded.
-                briberio2 = (BRIBERIOPrinterDiagnosticParam)serializer.Deserialize(fs);
+                loadedParam = (BRIBERIOPrinterDiagnosticParam)serializer.Deserialize(fs);
 
                 // Reset the object's fields to reflect the changes in the XML document.
-                ClearResultLogForEverySend = briberio2.ClearResultLogForEverySend;
-                ListOfCommands = briberio2.ListOfCommands;
-                CurrentSelectedCommand = briberio2.CurrentSelectedCommand;
+                ClearResultLogForEverySend = loadedParam.ClearResultLogForEverySend;
+                ListOfCommands = loadedParam.ListOfCommands;
+                CurrentSelectedCommand = loadedParam.CurrentSelectedCommand;
 
-                RepeatSend = briberio2.RepeatSend;
-                TimeInterval = briberio2.TimeInterval;
-                CounterNumber = briberio2.CounterNumber;
-                LogToFile = briberio2.LogToFile;
-                DiagnoseLogFilename = briberio2.DiagnoseLogFilename;
-                AppendSuffixToCommand = briberio2.AppendSuffixToCommand;
-                SuffixStr = briberio2.SuffixStr;
+                RepeatSend = loadedParam.RepeatSend;
+                TimeInterval = loadedParam.TimeInterval;
+                CounterNumber = loadedParam.CounterNumber;
+                LogToFile = loadedParam.LogToFile;
+                DiagnoseLogFilename = loadedParam.DiagnoseLogFilename;
+                AppendSuffixToCommand = loadedParam.AppendSuffixToCommand;
+                SuffixStr = loadedParam.SuffixStr;
 
             }
             catch (System.IO.DirectoryNotFoundException)

@@ -663,7 +663,7 @@ namespace ValleVo.DO_TCPIP
                 fs = new FileStream(ConfigFileName, FileMode.Open);
                 // The fields are copied one by one from a separate instance, because XmlSerializer
                 // builds a new object and cannot fill this one in place.
-                DO_TCPIPContext person = new DO_TCPIPContext();
+                DO_TCPIPContext loadedContext = new DO_TCPIPContext();
                 XmlReaderSettings settings = new XmlReaderSettings();
                 // DTD processing is prohibited and no resolver is set, so the file cannot pull in
                 // external entities or expand a document type definition.
@@ -672,11 +672,11 @@ namespace ValleVo.DO_TCPIP
                 XmlReader reader = XmlReader.Create(fs, settings);
                 // A malformed file or one with a different root element throws
                 // InvalidOperationException. In that case none of the fields are changed.
-                person = (DO_TCPIPContext)serializer.Deserialize(reader);
-                this.m_IPAddressStr = person.IPAddressStr;
-                this.m_TCPIPPortNumber = person.TCPIPPortNumber;
-                this.m_SendTimeout = person.SendTimeout;
-                this.m_ReceiveTimeout = person.ReceiveTimeout;
+                loadedContext = (DO_TCPIPContext)serializer.Deserialize(reader);
+                this.m_IPAddressStr = loadedContext.IPAddressStr;
+                this.m_TCPIPPortNumber = loadedContext.TCPIPPortNumber;
+                this.m_SendTimeout = loadedContext.SendTimeout;
+                this.m_ReceiveTimeout = loadedContext.ReceiveTimeout;
             }
             catch (DirectoryNotFoundException )
             {
