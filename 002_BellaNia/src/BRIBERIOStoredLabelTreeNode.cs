@@ -496,32 +496,45 @@ namespace BellaNia
                 {
                     System.Collections.Generic.List<DO_StoredFormatContext> keyOfContextList =protectedModuleHT[key] as System.Collections.Generic.List<DO_StoredFormatContext> ;
                     // "0" before the sends and "1" after them bracket the transfers to this
-                    // module.
+                    // module; the "1" is also sent when a send fails, throws or the user cancels.
                     m_UserControl.MemoryModuleProtect(key, "0", ref nPercentProgress, WorkerThread, DLPCmds);
-                    if (keyOfContextList.Count>0)
+                    try
                     {
-                        foreach (DO_StoredFormatContext item in keyOfContextList)
+                        if (keyOfContextList.Count>0)
                         {
-                            // The return value is not checked here.
-                            if (item.TypeStr == DO_Global.StoredLabelTypeStrs.ElementAt(1).ToString())
+                            foreach (DO_StoredFormatContext item in keyOfContextList)
                             {
-                                SendAnEZStoredFormat(item, ref nPercentProgress, WorkerThread, e, DLPCmds);
-                            }
-                            else
-                            {
-                                SendAStoredLabel(item, ref nPercentProgress, WorkerThread, e, DLPCmds);
-                            }
-                            item.bSent = true;
-                            if (WorkerThread.CancellationPending)
-                            {
-                                e.Cancel = true;
-                                throw new DO_StatusException(BRIBERIO.GetTextFromResource("BRIBERIO_QUERY_ABORT_BY_USER"));
-                            }
+                                if (item.TypeStr == DO_Global.StoredLabelTypeStrs.ElementAt(1).ToString())
+                                {
+                                    item.bSent = SendAnEZStoredFormat(item, ref nPercentProgress, WorkerThread, e, DLPCmds);
+                                }
+                                else
+                                {
+                                    item.bSent = SendAStoredLabel(item, ref nPercentProgress, WorkerThread, e, DLPCmds);
+                                }
+                                if (item.bSent != true)
+                                {
+                                    bStoredLabelSent = false;
+                                    break;
+                                }
+                                if (WorkerThread.CancellationPending)
+                                {
+                                    e.Cancel = true;
+                                    throw new DO_StatusException(BRIBERIO.GetTextFromResource("BRIBERIO_QUERY_ABORT_BY_USER"));
+                                }
 
-                            bStoredLabelSent = true;
+                                bStoredLabelSent = true;
+                            }
                         }
                     }
-                    this.m_UserControl.MemoryModuleProtect(key, "1", ref nPercentProgress, WorkerThread, DLPCmds);            
+                    finally
+                    {
+                        this.m_UserControl.MemoryModuleProtect(key, "1", ref nPercentProgress, WorkerThread, DLPCmds);            
+                    }
+                    if (bStoredLabelSent != true)
+                    {
+                        break;
+                    }
                 }
             
             }

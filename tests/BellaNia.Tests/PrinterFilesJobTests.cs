@@ -257,6 +257,22 @@ namespace BellaNia.Tests
                 Assert.Contains("HELLO, ", listing);
                 Assert.Contains("MODULE: Y\rFORMA, " + (42 + 11) + ", Z\r", listing);
                 Assert.Equal(new object[] { "FORMA", "HELLO" }, Column(page.FileOnPrinterDataGridView, "Image-Name-Column").OrderBy(n => n));
+
+                // Abort while an EZ-Print format goes to Y: the module is protected again, so a label stored there is refused
+                Modal<DO_SelectStoredLabelFileForm>(() => Click(page, "AddButton_Click"), dlg =>
+                {
+                    Get<ComboBox>(dlg, "StoredLabelTypeComboBox").Text = "EZ-Print";
+                    Get<ComboBox>(dlg, "MemoryModulesCB").Text = "Y";
+                    Get<TextBox>(dlg, "StoredLabelFileNameTB").Text = ez;
+                    Get<TextBox>(dlg, "N5TB").Text = "FORMC";
+                    Click(dlg, "AddButton_Click");
+                });
+                Check(page.NewFileDataGridView, 0);
+                w.Click("btnSend_Click");
+                w.Form.g_BRIBERIOProgressForm.AbortButton.PerformClick();
+                MainWindow.WaitFor(() => !w.Field<BackgroundWorker>("SendBackgroundWorker").IsBusy);
+                Ask(w, "\x02L\rD11\r1911000001000100X\rsYPROBE\r");
+                Assert.DoesNotContain("PROBE", Listing(w));
             }
         }
 
