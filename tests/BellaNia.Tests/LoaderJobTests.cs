@@ -275,6 +275,25 @@ namespace BellaNia.Tests
                     Get<CheckBox>(loader, "ClientPrivateKeyPasswordCheckBox").Checked = true;
                     Call(loader, "SendFileButton_Click", null, EventArgs.Empty);
                     MainWindow.WaitFor(() => !Get<BackgroundWorker>(loader, "WIFICertificateLoaderBackgroundWorker").IsBusy);
+
+                    // Property of an elliptic-curve certificate: its fields are shown and the key's type is said to be unsupported
+                    Get<TextBox>(loader, "CACertificateTextBox").Text = TempFile("ec.cer", Convert.FromBase64String(
+                        "MIIBbzCCARWgAwIBAgIUUTZZvsuttAJAs791uvgQUhRNNcMwCgYIKoZIzj0EAwIwDTELMAkGA1UEAwwCZWMwHhcNMjYxMjE3MTc1MDE2WhcNMjcwMTE2MTc1MDE2WjANMQswCQYDVQQDDAJlYzBZMBMGByqGSM49AgEGCCqGSM49AwEHA0IABDyVJZjBm0nPUiPvxDVngDBiMPKmCxCcUQdiQcu2/+Rx4jTdV36f9ByzYNY7JBPanbNoSC/saqqAD8mcKQ/4fCOjUzBRMB0GA1UdDgQWBBRd4/DHrn4Vo0NY/YX5id/d4eHriTAfBgNVHSMEGDAWgBRd4/DHrn4Vo0NY/YX5id/d4eHriTAPBgNVHRMBAf8EBTADAQH/MAoGCCqGSM49BAMCA0gAMEUCIQDL6+ueJi7rJ6ckyiRlrzG5a1ERmzAEPKQr735n87OP9wIgPiN8YR7CNWMdD+MJ4EXrpPYJSx5D1tFMGgsaBE48FQM="));
+                    object[] shown = null;
+                    using (AnsweringOk())
+                    using (var viewer = new System.Windows.Forms.Timer { Interval = 100 })
+                    {
+                        viewer.Tick += (s, e) =>
+                        {
+                            Form v = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DO_CertificateViewerForm");
+                            if (v == null) return;
+                            shown = Get<DataGridView>(v, "CertificateDataGridView").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray();
+                            v.Close();
+                        };
+                        viewer.Start();
+                        Call(loader, "CACertPropertyButton_Click", null, EventArgs.Empty);
+                    }
+                    Assert.Contains("Public Key", shown);
                 });
                 Assert.Contains("CERTIFICATES 1,5,6", Ask(window, "\x02K8\r"));
             }

@@ -98,6 +98,10 @@ namespace ValleVo.Certificate.Forms
             {
                 MessageBox.Show("Error: Permission to read the file was denied.", Application.ProductName);
             }
+            catch (System.NotSupportedException Error)
+            {
+                MessageBox.Show(Error.Message, Application.ProductName);
+            }
         }
 
         /// <summary>
