@@ -587,8 +587,8 @@ namespace BellaNia
         /// Masks the value after the first occurrence of Key, meaning the text between Key and the
         /// next ':', with the same number of '*'. For example, "45,'bob':46,'pw':" with key "45,"
         /// becomes "45,*****:46,'pw':". String.Replace swaps every occurrence of that value text in
-        /// Data, not only the one after Key. If Key is absent, or no ':' follows it, Data comes
-        /// back unchanged.
+        /// Data, not only the one after Key. If Key is absent, no ':' follows it or the value is
+        /// empty, Data comes back unchanged.
         /// </summary>
         private string RemoveDataByKey(string Data, string Key)
         {
@@ -598,7 +598,7 @@ namespace BellaNia
             {
                 int KeyStartIdx = Data.IndexOf(Key); // 45,
                 int ValueEndIdx = Data.IndexOf(':', KeyStartIdx + Key.Length); // Found ':' or -1
-                if (ValueEndIdx != -1)
+                if (ValueEndIdx > KeyStartIdx + Key.Length) // An empty value has nothing to mask
                 {
                     string KeyValueStr = Data.Substring(KeyStartIdx + Key.Length,
                         ValueEndIdx - (KeyStartIdx + Key.Length));

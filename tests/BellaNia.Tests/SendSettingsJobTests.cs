@@ -210,6 +210,12 @@ namespace BellaNia.Tests
                 window.Query();
                 wifi = Page<BRIBERIO_WIFISettingUserControl>(window, "WIFISettings");
                 Assert.Equal("WPA/WPA2-PSK", ((CommandAttribute)Row(wifi.SpecificWPA_WPA2AuthenticationSettingDataGridView, "42").Tag).Value);
+
+                // WEP with a checked key left empty is sent
+                wifi.WEPAuthenticationRadioButton.Checked = true;
+                wifi.m_WEPUserControl.WEPKey1CheckBox.Checked = true;
+                Send(window);
+                Assert.Contains("42,0:", KcQQQ(window));
             }
         }
 
