@@ -323,8 +323,12 @@ namespace BellaNia
                 sb.AppendLine(item.ToString());
             }
 
-            // The clipboard needs an STA thread.
-            Clipboard.SetText(sb.ToString());
+            // The clipboard needs an STA thread, and takes no empty text: with no line selected
+            // nothing is copied.
+            if (sb.Length > 0)
+            {
+                Clipboard.SetText(sb.ToString());
+            }
         }
 
         private void CopyLogToClipBoardButton_Click(object sender, EventArgs e)

@@ -130,6 +130,8 @@ namespace BellaNia.Tests
                 BRIBERIO_PrinterDiagnosticForm form = OpenDiagnostic(window);
                 var console = Get<BRIBERIO_DiagnosticUserControl>(form, "BRIBERIODiagnosticUserControl");
                 var worker = Get<BackgroundWorker>(form, "PrinterDiagnosticBackgroundWorker");
+                // Copy with no line to copy copies nothing
+                Press(console, "CopyLogToClipBoardButton_Click");
                 string log = Get<TextBox>(console, "DiagnoseLogFileTextBox").Text;
                 Get<CheckBox>(console, "LogResultToFileCheckBox").Checked = false;
                 Get<ComboBox>(console, "CommandComboBox").Text = "<STX>Z";
