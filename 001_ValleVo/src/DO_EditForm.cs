@@ -43,7 +43,7 @@ namespace ValleVo
             // never shown for a file that cannot be read.
             string Content = File.ReadAllText(m_FileName);
             FileContentRichTextBox.Clear();
-            FileContentRichTextBox.AppendText(Content);
+            FileContentRichTextBox.Text = Content;
 
         }
 
@@ -54,10 +54,8 @@ namespace ValleVo
 
         private void SaveButton_Click(object sender, EventArgs e)
         {
-            // WriteAllLines writes the system newline after every line, so the saved file always
-            // ends with a line break.
-            string[] SaveStrs = FileContentRichTextBox.Lines;
-            File.WriteAllLines(m_FileName, SaveStrs);
+            // The text is written as it stands, so lone CR and LF characters stay as they are.
+            File.WriteAllText(m_FileName, FileContentRichTextBox.Text);
 
             string pMsg = string.Format(DO_Global.GetTextFromResource("DO_FILE_SAVED"), Path.GetFileName(m_FileName));
             MessageBox.Show(pMsg, Application.ProductName);
@@ -83,8 +81,7 @@ namespace ValleVo
             {
                 m_FileName = SaveFileDialog.FileName;
 
-                string[] SaveStrs = FileContentRichTextBox.Lines;
-                File.WriteAllLines(m_FileName, SaveStrs);
+                File.WriteAllText(m_FileName, FileContentRichTextBox.Text);
                 string pMsg = string.Format(DO_Global.GetTextFromResource("DO_FILE_SAVED"), Path.GetFileName(m_FileName));
                 MessageBox.Show(pMsg, Application.ProductName);
 
